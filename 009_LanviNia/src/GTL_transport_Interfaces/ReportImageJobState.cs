@@ -1,0 +1,14 @@
+namespace GTL_transport_Interfaces
+{
+    public enum ReportImageJobState
+    {
+        PENDING,
+        RUNNING,
+        COMPLETED,
+        /// <summary>
+        /// FAILED and IGNORED are end states alongside COMPLETED.
+        /// </summary>
+        FAILED,
+        IGNORED
+    };
+}

@@ -1,0 +1,12 @@
+namespace LanviNia
+{
+	public enum AnnotationUnit
+	{
+		/// <summary>
+		/// PERCENT is zero and is the default unit.
+		/// </summary>
+		PERCENT,
+		PIXEL,
+		DATA,
+    }
+}

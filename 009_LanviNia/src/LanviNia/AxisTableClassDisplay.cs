@@ -1,0 +1,11 @@
+namespace LanviNia
+{
+	public enum AxisTableClassDisplay
+	{
+		/// <summary>
+		/// STACK is zero and is the default class display.
+		/// </summary>
+		STACK,
+		CLUSTER,
+	}
+}

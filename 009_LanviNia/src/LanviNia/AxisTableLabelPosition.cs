@@ -1,0 +1,11 @@
+namespace LanviNia
+{
+	public enum AxisTableLabelPosition
+	{
+		/// <summary>
+		/// MIN is zero and is the default label position.
+		/// </summary>
+		MIN,
+		MAX,
+	}
+}

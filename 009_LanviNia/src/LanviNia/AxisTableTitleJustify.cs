@@ -1,0 +1,12 @@
+namespace LanviNia
+{
+	public enum AxisTableTitleJustify
+	{
+		/// <summary>
+		/// LEFT is zero and is the default title justification.
+		/// </summary>
+		LEFT,
+		CENTER,
+		RIGHT,
+	}
+}

@@ -1,0 +1,37 @@
+namespace LanviNia
+{
+	public enum AxisTickValueFitPolicy
+	{
+		/// <summary>
+		/// Fit policies for tick values that do not fit. NONE is zero and is the default, and the
+		/// combined names pair the base strategies.
+		/// </summary>
+		NONE,
+		THIN,
+		ROTATE,
+		ROTATETHIN,
+		STAGGER,
+		STAGGERTHIN,
+		STAGGERTRUNCATE,
+		STAGGERTRUNCATEDROP,
+		STAGGERROTATE,
+		TRUNCATE,
+		TRUNCATEROTATE,
+		TRUNCATESTAGGER,
+		TRUNCATETHIN,
+		PERCENTILETHINFROMMIN,
+		PERCENTILETHINFROMMEDIAN,
+		PERCENTILETHINFROMMAX,
+		EXTRACT,
+		EXTRACTALWAYS,
+		ROTATEALWAYS,
+		ROTATEALWAYSDROP,
+		SPLIT,
+		SPLITALWAYS,
+		SPLITROTATE,
+		SPLITTHIN,
+		SPLITALWAYSTHIN,
+		SHOWEXTREMESALWAYS,
+		SHOWEXTREMESALWAYSTHIN,
+	}
+}

@@ -1,0 +1,16 @@
+namespace LanviNia
+{
+    public enum MapUnits
+    {
+	      /// <summary>
+	      /// INVALID is the zero value, so a default MapUnits reads as invalid.
+	      /// </summary>
+	      INVALID,
+	      DEGREE,
+	      METER,
+	      KILOMETER,
+	      FOOT,
+	      MILE,
+	      INCH
+    }
+}

@@ -1,0 +1,12 @@
+#pragma warning disable
+
+namespace LanviNia {
+/// <summary>
+/// INSIDE = 0 is the default.
+/// </summary>
+public enum ThresholdNodeIconLocation
+{
+INSIDE,
+OUTSIDE
+}
+}

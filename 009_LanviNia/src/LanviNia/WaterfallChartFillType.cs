@@ -1,0 +1,12 @@
+#pragma warning disable
+
+namespace LanviNia {
+/// <summary>
+/// SOLID = 0 is the default.
+/// </summary>
+public enum WaterfallChartFillType
+{
+SOLID,
+GRADIENT
+}
+}

@@ -1,0 +1,11 @@
+namespace SybeTix
+{
+	/// <summary>
+	/// Color theme for the viewer.
+	/// </summary>
+	public enum Theme
+	{
+				DARK,	
+				LIGHT	
+		}
+}

@@ -1,0 +1,13 @@
+using SybeTix;
+namespace LanviNia
+{
+	/// <summary>
+	/// Wraps map pick result details with no members of its own.
+	/// </summary>
+	public class MapPickResultDetailsWrapper : global::SybeTix.PickResultDetailsWrapper, global::LanviNia.IMapPickResultDetails
+	{
+		protected MapPickResultDetailsWrapper()
+		{
+		}
+	}
+}

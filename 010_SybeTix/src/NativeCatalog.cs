@@ -1,0 +1,63 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+public partial class NativeCatalog : IDisposable
+{
+	/// <summary>
+	/// Raw native pointer stored as given.
+	/// </summary>
+	private unsafe NativeLayouts.NativeEdge2* _ptr;
+
+	public unsafe NativeCatalog(NativeLayouts.NativeEdge2* ptr)
+	{
+		_ptr = ptr;
+	}
+
+	private unsafe void DestroyWrapped()
+	{
+		Reset(0L);
+	}
+
+	private unsafe void DeleteWrapped()
+	{
+		Reset(0L);
+	}
+
+	[SpecialName]
+	public unsafe NativeLayouts.NativeEdge2* op_PointerDereference()
+	{
+		return _ptr;
+	}
+
+	public unsafe void Reset()
+	{
+		Reset(0L);
+	}
+
+	/// <summary>
+	/// Both branches perform the same reset.
+	/// </summary>
+	[HandleProcessCorruptedStateExceptions]
+	protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			Reset(0L);
+		}
+		else
+		{
+			Reset(0L);
+		}
+	}
+
+	/// <summary>
+	/// Suppresses finalization after the release.
+	/// </summary>
+	public void Dispose()
+	{
+		Dispose(true);
+		GC.SuppressFinalize(this);
+	}
+}

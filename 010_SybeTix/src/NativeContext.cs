@@ -1,0 +1,63 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+public partial class NativeContext : IDisposable
+{
+	/// <summary>
+	/// Raw native pointer stored as given, with no null check.
+	/// </summary>
+	private unsafe NativeLayouts.NativeBlock0956* _ptr;
+
+	/// <summary>
+	/// Both branches perform the same reset.
+	/// </summary>
+	[HandleProcessCorruptedStateExceptions]
+	protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			Reset(0L);
+		}
+		else
+		{
+			Reset(0L);
+		}
+	}
+
+	/// <summary>
+	/// Suppresses finalization after the release.
+	/// </summary>
+	public void Dispose()
+	{
+		Dispose(true);
+		GC.SuppressFinalize(this);
+	}
+
+	public unsafe NativeContext(NativeLayouts.NativeBlock0956* ptr)
+	{
+		_ptr = ptr;
+	}
+
+	private unsafe void DestroyWrapped()
+	{
+		Reset(0L);
+	}
+
+	private unsafe void DeleteWrapped()
+	{
+		Reset(0L);
+	}
+
+	[SpecialName]
+	public unsafe NativeLayouts.NativeBlock0956* op_PointerDereference()
+	{
+		return _ptr;
+	}
+
+	public unsafe void Reset()
+	{
+		Reset(0L);
+	}
+}

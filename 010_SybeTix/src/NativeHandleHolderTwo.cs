@@ -1,0 +1,42 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+public partial class NativeHandleHolderTwo : IDisposable
+{
+	private unsafe NativeLayouts.RawBlock039* _ptr;
+
+	[SpecialName]
+	public unsafe NativeLayouts.RawBlock039* op_PointerDereference()
+	{
+		return _ptr;
+	}
+
+	public unsafe void Reset()
+	{
+		Reset(0L);
+	}
+
+	[HandleProcessCorruptedStateExceptions]
+	protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			Reset(0L);
+			return;
+		}
+		Reset(0L);
+	}
+
+	public void Dispose()
+	{
+		Dispose(true);
+		GC.SuppressFinalize(this);
+	}
+
+	public unsafe NativeHandleHolderTwo(NativeLayouts.RawBlock039* ptr)
+	{
+		_ptr = ptr;
+	}
+}

@@ -1,0 +1,49 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+public partial class NativeIteratorHandle2 : IDisposable
+{
+	/// <summary>
+	/// Raw pointer to the native iterator block; released only through the Reset overload taking a
+	/// long.
+	/// </summary>
+	private unsafe NativeLayouts.RawBlock041* _ptr;
+
+	[HandleProcessCorruptedStateExceptions]
+	protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			Reset(0L);
+			return;
+		}
+		Reset(0L);
+	}
+
+	public void Dispose()
+	{
+		Dispose(disposing: true);
+		GC.SuppressFinalize(this);
+	}
+
+	public unsafe NativeIteratorHandle2(NativeLayouts.RawBlock041* ptr)
+	{
+		_ptr = ptr;
+	}
+
+	[SpecialName]
+	public unsafe NativeLayouts.RawBlock041* op_PointerDereference()
+	{
+		return _ptr;
+	}
+
+	/// <summary>
+	/// Clears the handle by delegating to Reset with zero.
+	/// </summary>
+	public unsafe void Reset()
+	{
+		Reset(0L);
+	}
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+public partial class NativeSource : IDisposable
+{
+	/// <summary>
+	/// Raw native pointer; this class does not expose op_PointerDereference.
+	/// </summary>
+	private unsafe NativeLayouts.NativeSet* _ptr;
+
+	public unsafe NativeSource(NativeLayouts.NativeSet* ptr)
+	{
+		_ptr = ptr;
+	}
+
+	private unsafe void DestroyWrapped()
+	{
+		Reset(0L);
+	}
+
+	private unsafe void DeleteWrapped()
+	{
+		Reset(0L);
+	}
+
+	public unsafe void Reset()
+	{
+		Reset(0L);
+	}
+
+	/// <summary>
+	/// Both branches perform the same reset.
+	/// </summary>
+	[HandleProcessCorruptedStateExceptions]
+	protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			Reset(0L);
+		}
+		else
+		{
+			Reset(0L);
+		}
+	}
+
+	/// <summary>
+	/// Suppresses finalization after the release.
+	/// </summary>
+	public void Dispose()
+	{
+		Dispose(true);
+		GC.SuppressFinalize(this);
+	}
+}

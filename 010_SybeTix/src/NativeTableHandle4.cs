@@ -1,0 +1,49 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+public partial class NativeTableHandle4 : System.IDisposable {
+/// <summary>
+/// Raw native pointer, stored exactly as given.
+/// </summary>
+private unsafe NativeLayouts.NativeTable4* _ptr;
+private unsafe void OnDestroy (){
+Reset (0);
+}
+
+private unsafe void OnFinalize (){
+Reset (0);
+}
+
+[SpecialName]
+public unsafe NativeLayouts.NativeTable4* op_PointerDereference (){
+return _ptr;
+}
+
+public unsafe void Reset (){
+Reset (0);
+}
+
+[HandleProcessCorruptedStateExceptions]
+protected    virtual unsafe void Dispose ([MarshalAsAttribute (UnmanagedType.U1)] bool A_0){
+if ( A_0 )
+    {
+    Reset (0);
+    }
+else
+    {
+    Reset (0);
+    }
+}
+
+public void Dispose (){
+Dispose (true);
+// Prevents a second release from the finalizer.
+System.GC.SuppressFinalize (this);
+}
+
+public unsafe NativeTableHandle4 (NativeLayouts.NativeTable4* ptr){
+_ptr = ptr;
+}
+
+};

@@ -1,0 +1,56 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+public partial class NativeTimerHandle2 : IDisposable
+{
+	private unsafe NativeLayouts.NativeTimerState* _ptr;
+
+	[HandleProcessCorruptedStateExceptions]
+	protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	{
+		if (A_0)
+		{
+			this.Reset(0L);
+			return;
+		}
+		this.Reset(0L);
+	}
+
+	public void Dispose()
+	{
+		this.Dispose(true);
+		GC.SuppressFinalize(this);
+	}
+
+	/// <summary>
+	/// Takes ownership of ptr; the caller must not free the block separately.
+	/// </summary>
+	public unsafe NativeTimerHandle2(NativeLayouts.NativeTimerState* ptr)
+	{
+		_ptr = ptr;
+	}
+
+	private unsafe void ReleaseOnDispose()
+	{
+		this.Reset(0L);
+	}
+
+	private unsafe void ReleaseOnFinalize()
+	{
+		this.Reset(0L);
+	}
+
+	[SpecialName]
+	public unsafe NativeLayouts.NativeTimerState* op_PointerDereference()
+	{
+		// Returned as stored, with no check; do not use it after Dispose or Reset.
+		return _ptr;
+	}
+
+	public unsafe void Reset()
+	{
+		this.Reset(0L);
+	}
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+public partial class NativeViewHandle3 : IDisposable
+{
+  /// <summary>
+  /// Raw pointer to the native view object held by this handle.
+  /// </summary>
+  private unsafe NativeLayouts.NativeView* _ptr;
+  public unsafe NativeViewHandle3(NativeLayouts.NativeView* ptr)
+  {
+    // Stores the view pointer as given, with no null check.
+    _ptr = ptr;
+    return;
+  }
+
+
+  #region Finalizer Block
+
+  private unsafe void ReleaseOnFinalize()
+  {
+    Reset(0L);
+  }
+
+
+  private unsafe void ReleaseOnDispose()
+  {
+    Reset(0L);
+  }
+
+  #endregion
+
+  [SpecialName]
+  public unsafe NativeLayouts.NativeView* op_PointerDereference()
+  { return _ptr; }
+
+  #region Reset Block
+
+  public unsafe void Reset()
+  {
+    Reset(0L);
+  }
+
+
+  /// <summary>
+  /// Both dispose paths release through Reset(0L).
+  /// </summary>
+  [HandleProcessCorruptedStateExceptions]
+  protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+  {
+    if (disposing)
+    { ReleaseOnDispose(); } // End of if
+    else
+    {
+      ReleaseOnFinalize();
+    }
+    return;
+  }
+
+  #endregion
+
+  /// <summary>
+  /// Suppressing finalization prevents the release from being repeated.
+  /// </summary>
+  public void Dispose()
+  {
+    Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+}

@@ -1,0 +1,48 @@
+using System;
+
+public unsafe partial class PreferredSizeRequestEventHandle : IDisposable
+{
+    /// <summary>
+    /// Native pointer owned by this handle and stored as given.
+    /// </summary>
+    private NativeLayouts.NativeBlock0917*
+          _ptr;
+
+    public unsafe void Reset()
+    {
+        Reset(0);
+    }
+    [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+    protected virtual unsafe void
+          Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+    {
+        if (disposing)
+            Reset(0);
+        else
+        {
+            Reset(0);
+        }
+    }
+    public void Dispose()
+    {
+        this.Dispose(true);
+        // Skips finalization after Dispose so the native pointer is not reset twice.
+        System.GC.SuppressFinalize(this);
+    }
+    public PreferredSizeRequestEventHandle(NativeLayouts.NativeBlock0917* ptr)
+    {
+        _ptr = ptr;
+    }
+    private unsafe void ReleaseOnDestroy()
+    {
+        Reset(0);
+    }
+    private unsafe void ReleaseOnFinalize()
+    {
+        Reset(0);
+    }
+    public NativeLayouts.NativeBlock0917* op_PointerDereference()
+    {
+        return _ptr;
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+
+public unsafe partial class ResourceManagerHandle : IDisposable
+{
+    /// <summary>
+    /// Native pointer owned by this handle and stored as passed.
+    /// </summary>
+    private NativeLayouts.NativeBlock1077*
+          _ptr;
+    public ResourceManagerHandle(NativeLayouts.NativeBlock1077* ptr)
+    {
+        _ptr = ptr;
+    }
+    private unsafe void ReleaseOnDestroy()
+    {
+        Reset(0);
+    }
+    private unsafe void ReleaseOnFinalize()
+    {
+        Reset(0);
+    }
+    public NativeLayouts.NativeBlock1077* op_PointerDereference()
+    {
+        return _ptr;
+    }
+    public unsafe void Reset()
+    {
+        Reset(0);
+    }
+    [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+    protected virtual unsafe void
+          Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+    {
+        if (disposing)
+            Reset(0);
+        else
+        {
+            Reset(0);
+        }
+    }
+    public void Dispose()
+    {
+        this.Dispose(true);
+        // Prevents a second reset from the finalizer.
+        System.GC.SuppressFinalize(this);
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace SybeTix;
+
+/// <summary>
+/// Rule action whose native block is reached through the base class handle via getWrappedClass.
+/// </summary>
+public class AttributeBundleActionWrapper : RuleActionWrapper, IAttributeBundleAction
+{
+	/// <summary>
+	/// Throws a null reference error if called after cleanup, since the base handle is then null.
+	/// </summary>
+	[HandleProcessCorruptedStateExceptions]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public virtual unsafe bool getClearAttributeBundle()
+	{
+		try
+		{
+			return NativeMethods.AttributeBundleActionGetClearAttributeBundle(*(long*)getWrappedClass().op_PointerDereference()) ? true : false;
+		}
+		catch (Exception ex)
+		{
+			throw ex;
+		}
+	}
+
+	[HandleProcessCorruptedStateExceptions]
+	public virtual unsafe void setClearAttributeBundle([MarshalAs(UnmanagedType.U1)] bool clearAttributeBundle)
+	{
+		try
+		{
+			NativeMethods.AttributeBundleActionSetClearAttributeBundle(*(long*)getWrappedClass().op_PointerDereference(), clearAttributeBundle);
+		}
+		catch (Exception ex)
+		{
+			throw ex;
+		}
+		GC.KeepAlive(this);
+	}
+}
