@@ -751,7 +751,9 @@ namespace GARRETRA.EG.Images
                                               new EGIMAGETORESITEM(EGIMAGEID.Log_Note, "Information.png"),
                                               new EGIMAGETORESITEM(EGIMAGEID.Bug, "Bug.png"),
                                               new EGIMAGETORESITEM(EGIMAGEID.CustomReport, "CustomReport.ico"),
+                                              new EGIMAGETORESITEM(EGIMAGEID.GARRETRAListing, "GARRETRAListing.ico"),
                                               new EGIMAGETORESITEM(EGIMAGEID.GenericReportingTable, "GenericReportingTable.ico"),
+                                              new EGIMAGETORESITEM(EGIMAGEID.HTML5Report, "HTML5Report.ico"),
                                           };
         #endregion
     }
