@@ -263,7 +263,7 @@ namespace SwitcherUtility
                     string versionFormat = (addinType == AddInType.AMO) ? Resources.AMOVersionFormat : Resources.ViewerVersionFormat;
 
                     vstoAddinKey.SetValue("CommandLineSafe", 1, RegistryValueKind.DWord);
-                    vstoAddinKey.SetValue("Description", string.Format(CultureInfo.InvariantCulture, Resources.VstoAddInDescriptionFormat, "Excel"));
+                    vstoAddinKey.SetValue("Description", string.Format(CultureInfo.InvariantCulture, Resources.VstoAddInDescriptionFormat, officeApp));
                     vstoAddinKey.SetValue("FriendlyName", string.Format(CultureInfo.InvariantCulture, versionFormat, versionNumber));
                     // LoadBehavior 3 loads the add-in at startup and 2 registers it without
                     // loading, which is how the enabled flag takes effect.

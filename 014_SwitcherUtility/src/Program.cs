@@ -37,7 +37,7 @@ namespace SwitcherUtility
                 // With no arguments the tool is interactive and shows the error in a message box;
                 // with any argument it writes to the console so scripted runs do not block.
                 if (commandLineArgs.Length == 0)
-                    MessageBox.Show(x.ToString());
+                    System.Windows.Forms.MessageBox.Show(x.ToString());
                 else
                     Console.WriteLine(x.ToString());
             }

@@ -554,9 +554,9 @@ namespace SwitcherUtility
         {
             RegistryKey versionKey = null;
 
-            // Anything other than Classic selects the VA Viewer key. For version "5.1" Classic
+            // Anything other than AMO selects the VA Viewer key. For version "5.1" AMO
             // gives Software\GARRETRA Institute Inc.\AddIn for Microsoft Office\5.1.
-            string keyTemplate = ((addinType == AddInType.Classic)
+            string keyTemplate = ((addinType == AddInType.AMO)
                 ? @"Software\GARRETRA Institute Inc.\AddIn for Microsoft Office\{0}"
                 : @"Software\GARRETRA Institute Inc.\VA Viewer for Microsoft Office\{0}");
             string versionKeyName = string.Format(CultureInfo.InvariantCulture, keyTemplate, version);
