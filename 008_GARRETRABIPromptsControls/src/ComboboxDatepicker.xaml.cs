@@ -137,7 +137,7 @@ namespace GARRETRA.BI.Prompts.Controls
         /// Using a DependencyProperty as the backing store for IsRangeType.  This enables animation, styling, binding, etc...
         /// </summary>
         private static readonly DependencyProperty IsRangeTypeProperty =
-            DependencyProperty.Register("IsRange", typeof(bool), typeof(ComboboxDatepicker));
+            DependencyProperty.Register("IsRangeType", typeof(bool), typeof(ComboboxDatepicker));
 
         /// <summary>
         /// Using a DependencyProperty as the backing store for IncludeRelativeDates.  This enables animation, styling, binding, etc...
@@ -467,6 +467,7 @@ namespace GARRETRA.BI.Prompts.Controls
             _popup = GetTemplateChild("PopupOtherDateTypes") as Popup;
             _birdComboBox = GetTemplateChild("BirdComboBox") as BirdComboBox;
             _calendarHelper = GetTemplateChild("Calendar") as CalendarHelper;
+            _calendarHelper.SelectDateComplete += CalendarHelper_SelectDateComplete;
 
             _otherDateTypesPicker = GetTemplateChild("OtherDateTypesPicker") as Grid;
 

@@ -1,6 +1,8 @@
 using System.Windows.Media;
 using System.Windows;
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Documents;
 
 namespace GARRETRA.BI.Prompts.Controls
 {
@@ -69,6 +71,37 @@ namespace GARRETRA.BI.Prompts.Controls
                 depObj = VisualTreeHelper.GetParent(depObj);
 
             return (T)depObj;
+        }
+
+        /// <summary>
+        /// Adds the adorner to the element's adorner layer unless one of type T is already there;
+        /// does nothing when the element has no adorner layer yet.
+        /// </summary>
+        public static void TryAddAdorner<T>(this UIElement element, T adorner) where T : Adorner
+        {
+            AdornerLayer layer = AdornerLayer.GetAdornerLayer(element);
+            if (layer == null)
+                return;
+
+            Adorner[] adorners = layer.GetAdorners(element);
+            if (adorners != null && adorners.OfType<T>().Any())
+                return;
+
+            layer.Add(adorner);
+        }
+
+        /// <summary>
+        /// Removes every adorner of type T from the element's adorner layer, if it has one.
+        /// </summary>
+        public static void TryRemoveAdorners<T>(this UIElement element) where T : Adorner
+        {
+            AdornerLayer layer = AdornerLayer.GetAdornerLayer(element);
+            Adorner[] adorners = layer == null ? null : layer.GetAdorners(element);
+            if (adorners == null)
+                return;
+
+            foreach (T adorner in adorners.OfType<T>())
+                layer.Remove(adorner);
         }
     }
 
