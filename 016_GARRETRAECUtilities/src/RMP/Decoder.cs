@@ -43,7 +43,7 @@ namespace GARRETRA.EC.Utilities.RMP
             }
 
             if (typeof(Message).IsAssignableFrom(type))
-                return new Message(element.Name == "Message" ? element : element.Element("Message"));
+                return new Message(element.DescendantsAndSelf("Message").First());
             if (type == typeof(object))
                 return element.Value;
             if (Encoder.IsSimple(type))
