@@ -107,7 +107,7 @@ namespace GARRETRA.EC.Utilities.RMP
         /// <param name="error">Exception of the call, or null.</param>
         /// <param name="once">True to remove the handler after use.</param>
         /// <returns>False when nothing received the result.</returns>
-        protected bool Deliver(string name, object result, Exception error, bool once)
+        private protected bool Deliver(string name, object result, Exception error, bool once)
         {
             if (error != null)
             {
