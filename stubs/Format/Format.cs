@@ -4,6 +4,8 @@
 using System;
 using System.Globalization;
 using System.Text.RegularExpressions;
+using GARRETRA.EC.Format;
+using GARRETRA.EC.FormatEngine;
 using GARRETRA.Shared;
 
 namespace GARRETRA.EC.Format
@@ -78,11 +80,6 @@ namespace GARRETRA.EC.Format
 
     public class GARRETRAFormatter_Engine
     {
-        static readonly string[] s_currency = { "DOLLAR", "EURO", "EUROX", "NLMNY", "YEN" };
-        static readonly string[] s_date = { "DATE", "DAY", "DDMMYY", "JULIAN", "MMDDYY", "MONTH", "MONYY", "QTR", "WEEKDATE", "WEEKDAY", "WORDDATE", "YEAR", "YYMMDD", "YYMON", "E8601DA", "NLDATE" };
-        static readonly string[] s_datetime = { "DATETIME", "DATEAMPM", "E8601DT", "NLDATM" };
-        static readonly string[] s_time = { "TIME", "TIMEAMPM", "HHMM", "HOUR", "MMSS", "TOD", "E8601TM" };
-
         public GARRETRAFormatter_Engine()
         {
         }
@@ -115,7 +112,7 @@ namespace GARRETRA.EC.Format
             var result = new string[values.GetLength(0), values.GetLength(1)];
             for (int row = 0; row < values.GetLength(0); row++)
                 for (int col = 0; col < values.GetLength(1); col++)
-                    result[row, col] = FormatNumber(values[row, col], formats[Math.Min(col, formats.Length - 1)] ?? DefaultNumericFormat);
+                    result[row, col] = NumberFormatter.FormatNumber(values[row, col], formats[Math.Min(col, formats.Length - 1)] ?? DefaultNumericFormat);
             return result;
         }
 
@@ -168,18 +165,55 @@ namespace GARRETRA.EC.Format
                 return FormatCategory.Unknown;
             string name = format != null && format.Name.Length > 0 ? format.Name : informat != null ? informat.Name : string.Empty;
             name = name.ToUpperInvariant();
-            if (Array.IndexOf(s_currency, name) >= 0)
+            if (Array.IndexOf(NumberFormatter.s_currency, name) >= 0)
                 return FormatCategory.Currency;
-            if (Array.IndexOf(s_datetime, name) >= 0)
+            if (Array.IndexOf(NumberFormatter.s_datetime, name) >= 0)
                 return FormatCategory.DateTime;
-            if (Array.IndexOf(s_date, name) >= 0)
+            if (Array.IndexOf(NumberFormatter.s_date, name) >= 0)
                 return FormatCategory.Date;
-            if (Array.IndexOf(s_time, name) >= 0)
+            if (Array.IndexOf(NumberFormatter.s_time, name) >= 0)
                 return FormatCategory.Time;
             return FormatCategory.Numeric;
         }
+    }
 
-        static string FormatNumber(double value, GARRETRAFormat format)
+    /// <summary>
+    /// Turns the server's date (days) and datetime (seconds) numbers, counted from 1 January 1960,
+    /// into .NET dates; a missing value (NaN) gives null.
+    /// </summary>
+    public static class DateTimeValuesConverter
+    {
+        static readonly DateTime s_epoch = new DateTime(1960, 1, 1);
+
+        public static DateTime? GARRETRADatetimeToDotNet(double seconds)
+        {
+            if (double.IsNaN(seconds))
+                return null;
+            return s_epoch.AddSeconds(Math.Floor(seconds));
+        }
+
+        public static DateTime? GARRETRADateToDotNet(double days)
+        {
+            if (double.IsNaN(days))
+                return null;
+            return s_epoch.AddDays(Math.Floor(days));
+        }
+    }
+}
+
+namespace GARRETRA.EC.FormatEngine
+{
+    /// <summary>
+    /// The engine's own formatting of one number, by format name.
+    /// </summary>
+    internal static class NumberFormatter
+    {
+        internal static readonly string[] s_currency = { "DOLLAR", "EURO", "EUROX", "NLMNY", "YEN" };
+        internal static readonly string[] s_date = { "DATE", "DAY", "DDMMYY", "JULIAN", "MMDDYY", "MONTH", "MONYY", "QTR", "WEEKDATE", "WEEKDAY", "WORDDATE", "YEAR", "YYMMDD", "YYMON", "E8601DA", "NLDATE" };
+        internal static readonly string[] s_datetime = { "DATETIME", "DATEAMPM", "E8601DT", "NLDATM" };
+        internal static readonly string[] s_time = { "TIME", "TIMEAMPM", "HHMM", "HOUR", "MMSS", "TOD", "E8601TM" };
+
+        internal static string FormatNumber(double value, GARRETRAFormat format)
         {
             CultureInfo culture = CultureInfo.InvariantCulture;
             int width = format.Width;
@@ -250,29 +284,6 @@ namespace GARRETRA.EC.Format
                 default:
                     return value.ToString(width > 0 && width < 9 ? "ddMMMyy" : "ddMMMyyyy", culture).ToUpperInvariant();
             }
-        }
-    }
-
-    /// <summary>
-    /// Turns the server's date (days) and datetime (seconds) numbers, counted from 1 January 1960,
-    /// into .NET dates; a missing value (NaN) gives null.
-    /// </summary>
-    public static class DateTimeValuesConverter
-    {
-        static readonly DateTime s_epoch = new DateTime(1960, 1, 1);
-
-        public static DateTime? GARRETRADatetimeToDotNet(double seconds)
-        {
-            if (double.IsNaN(seconds))
-                return null;
-            return s_epoch.AddSeconds(Math.Floor(seconds));
-        }
-
-        public static DateTime? GARRETRADateToDotNet(double days)
-        {
-            if (double.IsNaN(days))
-                return null;
-            return s_epoch.AddDays(Math.Floor(days));
         }
     }
 }
