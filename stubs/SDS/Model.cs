@@ -214,6 +214,7 @@ namespace GARRETRA.EG.SDS.Model
             }
             if (workspace == null && create)
             {
+                Directory.CreateDirectory(m_folder);
                 workspace = new IomGARRETRAWorkspace();
                 foreach (Library library in GetLibraries(eOrigin.All))
                     library.TryAssignOnPooledWorkspace(workspace);
