@@ -919,7 +919,7 @@ namespace GARRETRA.EC.Workspace
         public void Load()
         {
             string temptarget = Path.Combine(m_TempPath, c_WSFilename);
-            string temptargetPG = Path.Combine(m_TempPath, c_PGFilename);
+            string temptargetPG = Path.Combine(Util.CurrentSession.TempFolderPath, c_PGFilename);
             File.Copy(m_SavePath, temptarget);
             QuickZip.Unzip(temptarget, Util.CurrentSession.TempFolderPath, true, false, false, "*.*");
             m_PG.FromXML(File.ReadAllText(temptargetPG));
@@ -1184,7 +1184,7 @@ namespace GARRETRA.EC.Workspace
 
         string GetState(string filename)
         {
-            string path = Path.Combine(m_TempPath, filename);
+            string path = Path.Combine(Util.CurrentSession.TempFolderPath, filename);
             return File.ReadAllText(path);
         }
     }
