@@ -154,6 +154,11 @@ namespace GARRETRA.EG.SDS.Model
 
         public Library UserLibrary { get; private set; }
 
+        /// <summary>
+        /// The release of the server's language that the code is written for.
+        /// </summary>
+        public string GARRETRAVersion { get { return "9.4"; } }
+
         public override string ToString()
         {
             return Name;

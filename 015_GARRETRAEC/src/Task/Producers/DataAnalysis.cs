@@ -122,7 +122,7 @@ namespace GARRETRA.EC.Task.Producers
                         strsortby = sortByXml.Value;
                     }
 
-                    if (librarytype == GARRETRA.EC.Utilities.eLibraryTypes.Server)
+                    if (librarytype == GARRETRA.EC.Utilities.eLibraryTypes.User)
                     {
                         var server = SDS.Model.Broker.Instance.Root.Servers[xsource.Attribute("Server").Value] as SDS.Model.Server;
                         try
@@ -239,7 +239,7 @@ namespace GARRETRA.EC.Task.Producers
                         strsortby = sortByXml.Value;
                     }
 
-                    if (librarytype == GARRETRA.EC.Utilities.eLibraryTypes.Server)
+                    if (librarytype == GARRETRA.EC.Utilities.eLibraryTypes.User)
                     {
                         var server = SDS.Model.Broker.Instance.Root.Servers[xsource.Attribute("Server").Value] as SDS.Model.Server;
                         try
@@ -376,7 +376,7 @@ namespace GARRETRA.EC.Task.Producers
                         strsortby = sortByXml.Value;
                     }
 
-                    if (librarytype == GARRETRA.EC.Utilities.eLibraryTypes.Server)
+                    if (librarytype == GARRETRA.EC.Utilities.eLibraryTypes.User)
                     {
                         var server = SDS.Model.Broker.Instance.Root.Servers[xsource.Attribute("Server").Value] as SDS.Model.Server;
                         try
@@ -492,7 +492,7 @@ namespace GARRETRA.EC.Task.Producers
                         strsortby = sortByXml.Value;
                     }
 
-                    if (librarytype == GARRETRA.EC.Utilities.eLibraryTypes.Server)
+                    if (librarytype == GARRETRA.EC.Utilities.eLibraryTypes.User)
                     {
                         var server = SDS.Model.Broker.Instance.Root.Servers[xsource.Attribute("Server").Value] as SDS.Model.Server;
                         try
@@ -618,7 +618,7 @@ namespace GARRETRA.EC.Task.Producers
                         strsortby = sortByXml.Value;
                     }
 
-                    if (librarytype == GARRETRA.EC.Utilities.eLibraryTypes.Server)
+                    if (librarytype == GARRETRA.EC.Utilities.eLibraryTypes.User)
                     {
                         var server = SDS.Model.Broker.Instance.Root.Servers[xsource.Attribute("Server").Value] as SDS.Model.Server;
                         try
@@ -751,7 +751,7 @@ namespace GARRETRA.EC.Task.Producers
                         strsortby = sortByXml.Value;
                     }
 
-                    if (librarytype == GARRETRA.EC.Utilities.eLibraryTypes.Server)
+                    if (librarytype == GARRETRA.EC.Utilities.eLibraryTypes.User)
                     {
                         var server = SDS.Model.Broker.Instance.Root.Servers[xsource.Attribute("Server").Value] as SDS.Model.Server;
                         try
@@ -877,7 +877,7 @@ namespace GARRETRA.EC.Task.Producers
                         strsortby = sortByXml.Value;
                     }
 
-                    if (librarytype == GARRETRA.EC.Utilities.eLibraryTypes.Server)
+                    if (librarytype == GARRETRA.EC.Utilities.eLibraryTypes.User)
                     {
                         var server = SDS.Model.Broker.Instance.Root.Servers[xsource.Attribute("Server").Value] as SDS.Model.Server;
                         try
@@ -996,7 +996,7 @@ namespace GARRETRA.EC.Task.Producers
                         throw new InvalidOperationException("Columns were not specified or type is invalid.");
                     }
 
-                    if (librarytype == GARRETRA.EC.Utilities.eLibraryTypes.Server)
+                    if (librarytype == GARRETRA.EC.Utilities.eLibraryTypes.User)
                     {
                         var server = SDS.Model.Broker.Instance.Root.Servers[xsource.Attribute("Server").Value] as SDS.Model.Server;
                         try

@@ -398,7 +398,7 @@ namespace GARRETRA.EC.Task.Producers
             string libref = ((IBase)server.UserLibrary).Name;
             // The output table name is "DR" followed by a 10-character unique key in upper case,
             // for example "DRAB12CD34EF".
-            string outTableName = "DR" + Util.GetUniqueKey(10, true).ToUpper();
+            string outTableName = "DR" + GARRETRA.EC.Utilities.Util.GetUniqueKey(10, true).ToUpper();
             string parentlibref = ((IBase)datainfo.dataset.Library).Name;
             // parentDataId is computed here, and GetOutputDataSource runs for whatever effect it
             // has, but the value is not placed in the job.

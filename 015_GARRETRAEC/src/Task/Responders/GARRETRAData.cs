@@ -484,7 +484,7 @@ namespace GARRETRA.EC.Task.Responders
 				Dataset dataset1 = DataUtilities.GetDataset(sbip);
 				xDoc = XDocument.Load(new StringReader(DataUtilities.GetValues(dataset1, (int)requestroot.Element("Rows"), -1, null)));
 				
-				XElement root = xDoc.Element("GetData");
+				XElement root = xDoc.Element("Values");
                 if (id1 != null)
                 {
                     root.Add(new XAttribute("RequestId", id1));
@@ -516,7 +516,7 @@ namespace GARRETRA.EC.Task.Responders
 						Dataset dataset1 = DataUtilities.GetDataset(sbip);
 						xDoc = XDocument.Load(new StringReader(DataUtilities.GetValues(dataset1, (int)requestroot.Element("Rows"), -1, null)));
 						
-						XElement root = xDoc.Element("GetData");
+						XElement root = xDoc.Element("Values");
                         if (id1 != null)
                         {
                             root.Add(new XAttribute("RequestId", id1));
@@ -560,7 +560,7 @@ namespace GARRETRA.EC.Task.Responders
 								
                                 xDoc = XDocument.Load(new StringReader(DataUtilities.GetValues(dataset, (int)requestroot.Element("Rows"), -1, null)));
 
-                                XElement root = xDoc.Element("GetData");
+                                XElement root = xDoc.Element("Values");
                                 if (id1 != null)
                                 {
                                     root.Add(new XAttribute("RequestId", id1));
@@ -586,7 +586,7 @@ namespace GARRETRA.EC.Task.Responders
                             Dataset dataset = DataUtilities.GetDataset(xBip.Attribute("Server").Value, xBip.Attribute("Library").Value, xBip.Attribute("Name").Value);
                             xDoc = XDocument.Load(new StringReader(DataUtilities.GetValues(dataset, (int)requestroot.Element("Rows"), -1, null)));
 
-                            XElement root = xDoc.Element("GetData");
+                            XElement root = xDoc.Element("Values");
                             if (id1 != null)
                             {
                                 root.Add(new XAttribute("RequestId", id1));
@@ -730,7 +730,7 @@ namespace GARRETRA.EC.Task.Responders
                 xDoc = XDocument.Load(new StringReader(DataUtilities.GetValues(dataset, rowindex, rowlimit, cols)));
 
 
-                XElement root = xDoc.Element("GetValues");
+                XElement root = xDoc.Element("Values");
                 if (id1 != null)
                 {
                     root.Add(new XAttribute("RequestId", id1));
@@ -771,7 +771,7 @@ namespace GARRETRA.EC.Task.Responders
                         }
                         xDoc = XDocument.Load(new StringReader(DataUtilities.GetValues(dataset, rowindex, rowlimit, cols)));
 
-                        XElement root = xDoc.Element("GetValues");
+                        XElement root = xDoc.Element("Values");
                         if (id1 != null)
                         {
                             root.Add(new XAttribute("RequestId", id1));
@@ -824,7 +824,7 @@ namespace GARRETRA.EC.Task.Responders
                                 }
                                 xDoc = XDocument.Load(new StringReader(DataUtilities.GetValues(dataset1, rowindex, rowlimit, cols)));
 
-                                XElement root = xDoc.Element("GetValues");
+                                XElement root = xDoc.Element("Values");
                                 if (id1 != null)
                                 {
                                     root.Add(new XAttribute("RequestId", id1));
@@ -858,7 +858,7 @@ namespace GARRETRA.EC.Task.Responders
                             }
                             xDoc = XDocument.Load(new StringReader(DataUtilities.GetValues(dataset, rowindex, rowlimit, cols)));
 
-                            XElement root = xDoc.Element("GetValues");
+                            XElement root = xDoc.Element("Values");
                             if (id1 != null)
                             {
                                 root.Add(new XAttribute("RequestId", id1));
