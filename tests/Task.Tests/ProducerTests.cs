@@ -46,6 +46,17 @@ namespace GARRETRA.EC.Task.Tests
         }
 
         [Fact]
+        public void CountOfAUserLibraryTableIsReadBack()
+        {
+            RunOne("GARRETRAProcess", "Execute", "<Garretra Server=\"Local\">PROC SQL; CREATE TABLE USERLIB.RATED AS SELECT Name FROM SAMPLE.STAFF WHERE Rating > 4; QUIT;</Garretra>");
+            Invoice invoice = RunOne("DataAnalysis", "Counts", "<CountType Name=\"N\"/><Column Name=\"Name\" VarNum=\"1\"/>"
+                + "<Data><Source Id=\"d2\" Type=\"table\" Server=\"Local\" Library=\"USERLIB\" Libref=\"USERLIB\" Name=\"RATED\" LibraryType=\"User\"/></Data>");
+
+            Assert.Contains("FROM USERLIB.RATED", invoice.Output["code"]);
+            Assert.Equal(new[] { "3" }, Column(XElement.Parse(invoice.Output["result"]), "N1"));
+        }
+
+        [Fact]
         public void AutoAnalyzeRunsSummaryAndCounts()
         {
             Invoice[] invoices = Run("DataAnalysis", "AutoAnalyze", "<Column Name=\"Rating\" VarNum=\"6\"/>" + Staff);
