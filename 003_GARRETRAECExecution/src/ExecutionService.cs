@@ -263,6 +263,22 @@ namespace GARRETRA.EC.Execution
             }
         }
 
+        /// <summary>
+        /// Calls a responder's static non-public method (string) → string at once, loading the
+        /// class as BatchRequest loads a producer.
+        /// </summary>
+        /// <param name="inData">The request</param>
+        /// <param name="assemblyName">Assembly name</param>
+        /// <param name="className">Class name</param>
+        /// <param name="methodName">Method name</param>
+        /// <returns>The response.</returns>
+        public string DirectRequest(string inData, string assemblyName, string className, string methodName)
+        {
+            return Util.ClassLoader(assemblyName, className, c_ResponderNS).InvokeMember(methodName,
+                BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.InvokeMethod, null, null,
+                new object[] { inData }, CultureInfo.InvariantCulture) as string;
+        }
+
         #region Job control
 
         /// <summary>
