@@ -5,4 +5,7 @@ namespace GARRETRA.EC.Data.Events {
   /// Handler type for provider events.
   /// </summary>
   public delegate void ProviderEventHandler(object sender, ProviderEventArgs e);
+
+  public class ProviderEventArgs : System.EventArgs {
+  }
 }

@@ -6,4 +6,7 @@ namespace GARRETRA.EC.Data.Events {
   /// </summary>
   public enum eStatisticsType { Summary, DistinctCounts, DistinctValues, NCounts, NMissCounts, FrequencyChart, DistributionChart, Frequencies, Top25DistinctValues, ScatterplotMatrixChart }
   public delegate void StatisticsEventHandler(object sender, StatisticsEventArgs e);
+
+  public class StatisticsEventArgs : System.EventArgs {
+  }
 }

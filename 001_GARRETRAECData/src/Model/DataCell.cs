@@ -1,7 +1,6 @@
 using System.Media;
 using System.Windows.Media;
 using GARRETRA.EC.Format;
-using GARRETRA.EC.FormatEngine;
 using log4net;
 
 namespace GARRETRA.EC.Data.Model

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using GARRETRA.EC.Format;
-using GARRETRA.EC.FormatEngine;
 
 namespace GARRETRA.EC.Data.Model
 {

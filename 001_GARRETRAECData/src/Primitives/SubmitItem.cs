@@ -1,5 +1,4 @@
 using System.Threading;
-using GARRETRA.EC.Base.Abstracts;
 using GARRETRA.EC.Utilities;
 
 namespace GARRETRA.EC.Data.Primitives {

@@ -12,7 +12,6 @@ using System.Xml.Linq;
 using System.Threading;
 using System.Data.OleDb;
 using log4net;
-using GARRETRA.EC.Data.Collections;
 
 using GARRETRA.EC.Data.Model;
 using GARRETRA.EC.Format;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GARRETRA.EC.Session.Providers;
 
 namespace GARRETRA.EC.Data.Providers
 {

@@ -1,4 +1,3 @@
-using GARRETRA.EC.Base.Helpers;
 using GARRETRA.EC.Data.Primitives;
 using GARRETRA.EC.Utilities;
 
