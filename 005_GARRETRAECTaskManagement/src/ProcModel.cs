@@ -346,7 +346,7 @@ namespace GARRETRA.EC.TaskManagement
 			XDocument optionsx = XDocument.Load(new StringReader(xmls));
 			XElement options = optionsx.Element("ProcedureOptions");
 			options.Add(optionsElement.Elements());
-			optionsx.Save("C:\\GARRETRA\\Phoenix\\dev\\GCHARTPanel3\\xml\\propgrid2.xml");
+			optionsx.Save(Path.Combine(Util.CurrentSession.TempFolderPath, "propgrid2.xml"));
 
 			return Util.EscapeXML(optionsElement.ToString());
 		}
@@ -363,7 +363,7 @@ namespace GARRETRA.EC.TaskManagement
 			XDocument optionsx = XDocument.Load(new StringReader(xmls));
 			XElement options = optionsx.Element("StatementOptions");
 			options.Add(optionsElement.Elements());
-			optionsx.Save("C:\\GARRETRA\\Phoenix\\dev\\GCHARTPanel3\\xml\\propgrid1.xml");
+			optionsx.Save(Path.Combine(Util.CurrentSession.TempFolderPath, "propgrid1.xml"));
 
 			return Util.EscapeXML(optionsElement.ToString());
 		}
@@ -379,7 +379,7 @@ namespace GARRETRA.EC.TaskManagement
             XDocument optionsx = XDocument.Load(new StringReader(xmls));
             XElement options = optionsx.Element("StatementOptions");
             options.Add(optionsElement.Elements());
-            optionsx.Save("C:\\GARRETRA\\falcon\\dev\\GCHARTPanel3\\xml\\propgrid1.xml");
+            optionsx.Save(Path.Combine(Util.CurrentSession.TempFolderPath, "propgrid1.xml"));
 
             return Util.EscapeXML(optionsElement.ToString());
         }
@@ -724,8 +724,9 @@ namespace GARRETRA.EC.TaskManagement
 								procSort = new XElement("ProcSort");
 								preProcStatements.Add(procSort);
 							}
-							// The KEEP list is built before DATA= is redirected below, because
-							// GenerateProcSortCode reads the current DATA= value.
+							// GenerateProcSortCode reads the current DATA= value, so DATA= is pointed
+							// back at the source table first and redirected to the sorted one below.
+							SetDataStatement(root.Element("CurrentLibrary").Value, root.Element("CurrentDataSet").Value);
 							procSort.Value = GenerateProcSortCode(roles, varList);
 
 							SetDataStatement("WORK", "SORTTempTableSorted");

@@ -27,17 +27,16 @@ namespace GARRETRA.EC.TaskManagement
         /// </summary>
         /// <param name="args">Assembly, class, library and dataset names</param>
         /// <returns>The created task model</returns>
-        private TaskModel OpenModel(object[] args)
+        private ProcModel OpenModel(object[] args)
         {
             String sDLL = args[0] as String;
             String sClass = args[1] as String;
             string sLibrary = args[2] as string;
             string sDataset = args[3] as string;
             Type tModel = Util.ClassLoader(sDLL, sClass);
-            TaskModel tmTasknodel = tModel.InvokeMember(sClass, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.CreateInstance, null, null, null, System.Globalization.CultureInfo.InvariantCulture) as TaskModel;
+            object[] ctorArgs = new object[] { Enum.Parse(typeof(eProcType), tModel.Name), sLibrary, sDataset };
+            ProcModel tmTasknodel = tModel.InvokeMember(sClass, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.CreateInstance, null, null, ctorArgs, System.Globalization.CultureInfo.InvariantCulture) as ProcModel;
             tmTasknodel.TaskManager = this;
-            tmTasknodel.m_DataSet = sDataset;
-            tmTasknodel.m_Library = sLibrary;
             return tmTasknodel;
         }
 
@@ -63,7 +62,7 @@ namespace GARRETRA.EC.TaskManagement
         }
 
         [Callable]
-        public TaskModel OpenModel(string dll, string name, string library, string dataset)
+        public ProcModel OpenModel(string dll, string name, string library, string dataset)
         {
             var args = new object[] { dll, name, library, dataset };
             if (AsyncNeeded)
