@@ -129,6 +129,7 @@ namespace GARRETRA.EC.TaskManagement
                     {
                         // Stock behavior
                         this.UpdateModelForRoleChange(strRoleName, strRoleValue, eProcStatements);
+                        ProcModel.AddRoleValue(strRoleValue, eRole);
                     }
                     else
                     {
@@ -151,7 +152,6 @@ namespace GARRETRA.EC.TaskManagement
                     {
                         eProcOptionData.Element("ProcedureOptionCurrentValue").SetValue("WORK.SORTTempTableSorted");
                     }
-                    ProcModel.AddRoleValue(strRoleValue, eRole);
 
                     ePreProcSort.Value = GenerateForecastProcSortCode(eRoles, eRoot.Element("CurrentLibrary").Value, eRoot.Element("CurrentDataSet").Value);
 

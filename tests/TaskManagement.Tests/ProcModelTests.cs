@@ -89,8 +89,9 @@ namespace TaskManagement.Tests
 
 			forecast.UpdateRoleProperty("Add", "Time ID variable", "DATE");
 			forecast.UpdateRoleProperty("Add", "Forecast variable", "AIR");
+			forecast.UpdateRoleProperty("Add", "'By' Grouping", "REGION");
 			string code = forecast.GetCode();
-			Assert.StartsWith("PROC SORT DATA=MYLIB.AIR(KEEP= DATE AIR ) OUT=WORK.SORTTempTableSorted; BY  DATE; QUIT; RUN;", code);
+			Assert.StartsWith("PROC SORT DATA=MYLIB.AIR(KEEP= DATE AIR  REGION) OUT=WORK.SORTTempTableSorted; BY  REGION DATE; QUIT; RUN;", code);
 			Assert.Contains(NL("PROC FORECAST DATA=WORK.SORTTempTableSorted\nINTERVAL=MONTH\nLEAD=12\nOUT=WORK.FCS0FORECASTCITIYR_0000(LABEL='MYLIB.AIR')\nOUTFULL\n;\nID DATE;\nVAR AIR;\n"), code);
 			Assert.Contains("DATEVAR = VARNUM(DSID, 'DATE');", code);
 			Assert.Contains(NL("PROC GPLOT DATA = WORK.FCS0FORECASTCITIYR_0000;\nPLOT ( AIR) * DATE = _TYPE_ /"), code);
