@@ -1428,6 +1428,7 @@ namespace GARRETRA.EC.Data.Providers
                             result.Add(newRow);
 
                             readcount++;
+                            rowidx++;
                         }
 
                         FormatData(result, startColumnIndex, pageColumnCount);
@@ -1931,6 +1932,7 @@ namespace GARRETRA.EC.Data.Providers
                                 result.Add(newRow);
 
                                 readcount++;
+                                rowidx++;
 
                                 // Reading stops after exactly pageRowCount rows. The shared reader
                                 // keeps its position, so the next page call continues from the
