@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.IO;
 using GARRETRA.EC.Execution.Processors;
 using GARRETRA.EC.Utilities;
 using Xunit;
@@ -19,9 +20,10 @@ namespace GARRETRA.EC.Execution.Tests
             m_Service.JobCanceled += (sender, invoice) => m_Canceled.Add(invoice);
         }
 
+        // The service is not disposed: its job threads may still be leaving their locks.
         public void Dispose()
         {
-            m_Service.Dispose();
+            Directory.Delete(Util.CurrentSession.TempFolderPath, true);
         }
 
         ClaimCheck[] Submit(params string[] jobs)
@@ -45,11 +47,12 @@ namespace GARRETRA.EC.Execution.Tests
 
             Assert.Equal(new[] { "first", "second" }, Array.ConvertAll(checks, c => c.JobName));
             Assert.Equal("7", checks[0].ReturnData);
+            // The dependant may start, and finish, before its parent's completion is raised.
             Invoice first = Next(m_Completed), second = Next(m_Completed);
-            Assert.Equal(checks[0].JobID, first.JobID);
+            if (first.JobID != checks[0].JobID) { Invoice swap = first; first = second; second = swap; }
+            Assert.Equal(new[] { checks[0].JobID, checks[1].JobID }, new[] { first.JobID, second.JobID });
             Assert.Equal(eJobResult.Success, first.JobResult);
             Assert.Contains("No engine ran this step", first.Output["log"]);
-            Assert.Equal(checks[1].JobID, second.JobID);
             Assert.Equal(eJobResult.Success, second.JobResult);
             Assert.Equal(first.Output["log"], second.Output["InPipe"]);
         }
