@@ -264,8 +264,8 @@ namespace GARRETRA.EC.Execution
         }
 
         /// <summary>
-        /// Calls a responder's static non-public method (string) → string at once, loading the
-        /// class as BatchRequest loads a producer.
+        /// Calls a responder's static non-public method, which takes and returns a string, at
+        /// once, loading the class as BatchRequest loads a producer.
         /// </summary>
         /// <param name="inData">The request</param>
         /// <param name="assemblyName">Assembly name</param>
