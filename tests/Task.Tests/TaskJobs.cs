@@ -25,7 +25,7 @@ namespace GARRETRA.EC.Task.Tests
         static TaskJobs()
         {
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libraries");
-            Directory.CreateDirectory(folder);
+            System.IO.Directory.CreateDirectory(folder);
             string file = Path.Combine(folder, "SAMPLE.db");
             File.Delete(file);
             using (var connection = new SqliteConnection("Data Source=" + file))
@@ -94,7 +94,7 @@ namespace GARRETRA.EC.Task.Tests
         class TestSession : ISession
         {
             public string SessionID { get { return "TASK_1"; } }
-            public string TempFolderPath { get; } = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            public string TempFolderPath { get; } = System.IO.Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "session")).FullName;
             public object GetService(string name) { return null; }
             public void AddCachedObject(string key, object value) { }
             public object GetCachedObject(string key) { return null; }
