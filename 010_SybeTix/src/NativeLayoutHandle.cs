@@ -9,7 +9,7 @@ public partial class NativeLayoutHandle : IDisposable
 	/// Owns the native pointer passed to the constructor. Every release path goes through
 	/// Reset(0L).
 	/// </summary>
-	private unsafe NativeLayouts.LayoutState* _ptr;
+	private unsafe BIRD.LayoutState* _ptr;
 
 	private unsafe void ReleaseOnDestroy()
 	{
@@ -22,7 +22,7 @@ public partial class NativeLayoutHandle : IDisposable
 	}
 
 	[SpecialName]
-	public unsafe NativeLayouts.LayoutState* op_PointerDereference()
+	public unsafe BIRD.LayoutState* op_PointerDereference()
 	{
 		return _ptr;
 	}
@@ -52,7 +52,7 @@ public partial class NativeLayoutHandle : IDisposable
 		GC.SuppressFinalize(this);
 	}
 
-	public unsafe NativeLayoutHandle(NativeLayouts.LayoutState* ptr)
+	public unsafe NativeLayoutHandle(BIRD.LayoutState* ptr)
 	{
 		_ptr = ptr;
 	}

@@ -393,7 +393,7 @@ internal struct LayoutOptions
 
 [StructLayout(LayoutKind.Sequential, Size = 112)]
 [NativeCppClass]
-internal struct LayoutState
+public struct LayoutState
 {
     private long alignment;
 }

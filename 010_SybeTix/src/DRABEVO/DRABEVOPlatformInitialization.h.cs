@@ -10,7 +10,7 @@ namespace DRABEVO {
 		/// Global setting passed straight to the native engine; no range check on dpi.
 		/// </summary>
 		public static void setDPI(float dpi) {
-			_Singleton_.bdsx( dpi );
+			Module1.bdsx( dpi );
 		}
 		
 		
@@ -18,7 +18,7 @@ namespace DRABEVO {
 		/// Marshalled as a one-byte bool for the native side.
 		/// </summary>
 		public static void setUseThreadedFetch([MarshalAs(UnmanagedType.U1)]bool useThreadedFetch) {
-			_Singleton_.bdsw( useThreadedFetch );
+			Module1.bdsw( useThreadedFetch );
 		}
 		
 		
@@ -26,7 +26,7 @@ namespace DRABEVO {
 		/// Marshalled as a one-byte bool for the native side.
 		/// </summary>
 		public static void setUseManagedResourceManager([MarshalAs(UnmanagedType.U1)]bool useManagedResourceManager) {
-			_Singleton_.bdve( useManagedResourceManager );
+			Module1.bdve( useManagedResourceManager );
 		}
 		
 		

@@ -12,12 +12,12 @@ namespace DRABEVO
 		private unsafe void ReleaseNative()
 		{
 			// Reads the instance slot as a 64-bit value and releases the native object it holds.
-			NativeMethods.ReleaseObject(*(long*)NativeMethods.GetInstancePointer());
+			Module1.ReleaseObject(*(long*)Module1.GetInstancePointer());
 		}
 
 		public unsafe void cleanup()
 		{
-			NativeMethods.ReleaseObject(*(long*)NativeMethods.GetInstancePointer());
+			Module1.ReleaseObject(*(long*)Module1.GetInstancePointer());
 		}
 
 		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -26,7 +26,7 @@ namespace DRABEVO
 			// nothing.
 			if (disposing)
 			{
-				NativeMethods.ReleaseObject(*(long*)NativeMethods.GetInstancePointer());
+				Module1.ReleaseObject(*(long*)Module1.GetInstancePointer());
 			}
 		}
 

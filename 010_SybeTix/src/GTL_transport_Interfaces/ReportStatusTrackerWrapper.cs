@@ -22,7 +22,7 @@ namespace GTL_transport_Interfaces
 			try
 			{
 				
-				type = NativeMethods.ReportStatusTracker_getCurrentValue(*(long*)getWrappedClass().op_PointerDereference());
+				type = Module1.ReportStatusTracker_getCurrentValue(*(long*)getWrappedClass().op_PointerDereference());
 				// A direct numeric cast, so the managed ReportStatus members must keep the same
 				// values as the native enum; a native value with no managed member still comes
 				// through as an unnamed number.

@@ -26,7 +26,7 @@ namespace GTL_transport_Interfaces
 				
 				// The native handle is read as a 64-bit value, so this wrapper assumes a 64-bit
 				// process.
-				result = (NativeMethods.Report_isTransient(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
+				result = (Module1.Report_isTransient(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
 			}
 			catch(Exception ex)
 			{

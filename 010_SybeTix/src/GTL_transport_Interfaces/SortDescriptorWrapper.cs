@@ -23,7 +23,7 @@ namespace GTL_transport_Interfaces
 			try
 			{
 				
-				result = (NativeMethods.SortDescriptor_getAscending(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
+				result = (Module1.SortDescriptor_getAscending(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
 			}
 			catch(Exception ex)
 			{

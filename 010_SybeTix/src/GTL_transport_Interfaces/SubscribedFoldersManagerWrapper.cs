@@ -21,7 +21,7 @@ namespace GTL_transport_Interfaces
 			try
 			{
 				
-				NativeMethods.SubscribedFoldersManager_updateFolderSubscriptionsStatus(*(long*)getWrappedClass().op_PointerDereference());
+				Module1.SubscribedFoldersManager_updateFolderSubscriptionsStatus(*(long*)getWrappedClass().op_PointerDereference());
 			}
 			catch(Exception ex)
 			{
@@ -36,7 +36,7 @@ namespace GTL_transport_Interfaces
 			try
 			{
 				
-				NativeMethods.SubscribedFoldersManager_checkForZombies(*(long*)getWrappedClass().op_PointerDereference());
+				Module1.SubscribedFoldersManager_checkForZombies(*(long*)getWrappedClass().op_PointerDereference());
 			}
 			catch(Exception ex)
 			{
@@ -54,7 +54,7 @@ namespace GTL_transport_Interfaces
 			{
 				
 				// Query this before offering a subscription; the wrapper enforces nothing itself.
-				result = (NativeMethods.SubscribedFoldersManager_shouldAllowFolderSubscription(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
+				result = (Module1.SubscribedFoldersManager_shouldAllowFolderSubscription(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
 			}
 			catch(Exception ex)
 			{

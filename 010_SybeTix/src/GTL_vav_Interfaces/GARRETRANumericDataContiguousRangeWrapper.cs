@@ -22,7 +22,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				double num = NativeMethods.GARRETRANumericDataContiguousRange_getMin(*(long*)getWrappedClass().op_PointerDereference());
+				double num = Module1.GARRETRANumericDataContiguousRange_getMin(*(long*)getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch(Exception ex)
@@ -39,7 +39,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				double num = NativeMethods.GARRETRANumericDataContiguousRange_getMax(*(long*)getWrappedClass().op_PointerDereference());
+				double num = Module1.GARRETRANumericDataContiguousRange_getMax(*(long*)getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch(Exception ex)
@@ -59,7 +59,7 @@ namespace GTL_vav_Interfaces
 				
 				// Whether the bounds are inclusive and how NaN is treated are decided by the
 				// native isInRange, not here.
-				result = (NativeMethods.GARRETRANumericDataContiguousRange_isInRange(*(long*)getWrappedClass().op_PointerDereference(), value) ? true : false);
+				result = (Module1.GARRETRANumericDataContiguousRange_isInRange(*(long*)getWrappedClass().op_PointerDereference(), value) ? true : false);
 			}
 			catch(Exception ex)
 			{

@@ -19,7 +19,7 @@ namespace GTL_vav_Interfaces
 				try
 				{
 					// Returns the native answer on whether section filters are currently active.
-					bool flag = global::NativeMethods.NavigationManager_areSectionFiltersActive(*(long*)base.getWrappedClass().op_PointerDereference());
+					bool flag = global::Module1.NavigationManager_areSectionFiltersActive(*(long*)base.getWrappedClass().op_PointerDereference());
 					result = flag;
 				}
 				catch (Exception)

@@ -15,7 +15,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				// Returns the page number unchanged as an unsigned int.
-				uint num = global::NativeMethods.PageNumberDescription_getPageNumber(*(long*)base.getWrappedClass().op_PointerDereference());
+				uint num = global::Module1.PageNumberDescription_getPageNumber(*(long*)base.getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch (Exception)

@@ -17,7 +17,7 @@ namespace GTL_vav_Interfaces
 			{
 				// The native operation is cast directly to PromptOperation, so both enums must
 				// keep the same numbering.
-				operation = global::NativeMethods.PromptDescription_getOperation(*(long*)base.getWrappedClass().op_PointerDereference());
+				operation = global::Module1.PromptDescription_getOperation(*(long*)base.getWrappedClass().op_PointerDereference());
 				result = (global::GTL_vav_Interfaces.PromptOperation)operation;
 			}
 			catch (Exception)

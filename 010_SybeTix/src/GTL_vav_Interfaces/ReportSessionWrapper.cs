@@ -26,7 +26,7 @@ namespace GTL_vav_Interfaces
 				
 				// The ternary turns the native return into a strict true or false before the U1
 				// marshaling on the return value.
-				result = (NativeMethods.ReportSession_getAutoSavePrimaryState(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
+				result = (Module1.ReportSession_getAutoSavePrimaryState(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
 			}
 			catch(Exception ex)
 			{
@@ -44,7 +44,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				NativeMethods.ReportSession_setAutoSavePrimaryState(*(long*)getWrappedClass().op_PointerDereference(), autoSavePrimaryState);
+				Module1.ReportSession_setAutoSavePrimaryState(*(long*)getWrappedClass().op_PointerDereference(), autoSavePrimaryState);
 			}
 			catch(Exception ex)
 			{
@@ -62,7 +62,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				double num = NativeMethods.ReportSession_getAutoSaveIntervalInSeconds(*(long*)getWrappedClass().op_PointerDereference());
+				double num = Module1.ReportSession_getAutoSaveIntervalInSeconds(*(long*)getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch(Exception ex)
@@ -82,7 +82,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				NativeMethods.ReportSession_setAutoSaveIntervalInSeconds(*(long*)getWrappedClass().op_PointerDereference(), autoSaveIntervalInSeconds);
+				Module1.ReportSession_setAutoSaveIntervalInSeconds(*(long*)getWrappedClass().op_PointerDereference(), autoSaveIntervalInSeconds);
 			}
 			catch(Exception ex)
 			{
@@ -97,7 +97,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				NativeMethods.ReportSession_savePrimaryState(*(long*)getWrappedClass().op_PointerDereference());
+				Module1.ReportSession_savePrimaryState(*(long*)getWrappedClass().op_PointerDereference());
 			}
 			catch(Exception ex)
 			{
@@ -112,7 +112,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				NativeMethods.ReportSession_resetPrimaryStateToDefault(*(long*)getWrappedClass().op_PointerDereference());
+				Module1.ReportSession_resetPrimaryStateToDefault(*(long*)getWrappedClass().op_PointerDereference());
 			}
 			catch(Exception ex)
 			{
@@ -133,7 +133,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				result = (NativeMethods.ReportSession_canSaveState(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
+				result = (Module1.ReportSession_canSaveState(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
 			}
 			catch(Exception ex)
 			{
@@ -150,7 +150,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				result = (NativeMethods.ReportSession_canResetState(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
+				result = (Module1.ReportSession_canResetState(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
 			}
 			catch(Exception ex)
 			{
@@ -167,7 +167,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				result = (NativeMethods.ReportSession_hasPrimaryStateChangedSinceLastSave(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
+				result = (Module1.ReportSession_hasPrimaryStateChangedSinceLastSave(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
 			}
 			catch(Exception ex)
 			{
@@ -184,7 +184,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				result = (NativeMethods.ReportSession_canSaveReport(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
+				result = (Module1.ReportSession_canSaveReport(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
 			}
 			catch(Exception ex)
 			{
@@ -202,7 +202,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				NativeMethods.ReportSession_saveReport(*(long*)getWrappedClass().op_PointerDereference());
+				Module1.ReportSession_saveReport(*(long*)getWrappedClass().op_PointerDereference());
 			}
 			catch(Exception ex)
 			{
@@ -219,7 +219,7 @@ namespace GTL_vav_Interfaces
 				
 				// Always passes true as the second native argument; callers of this wrapper cannot
 				// choose false.
-				NativeMethods.ReportSession_openReport(*(long*)getWrappedClass().op_PointerDereference(), true);
+				Module1.ReportSession_openReport(*(long*)getWrappedClass().op_PointerDereference(), true);
 			}
 			catch(Exception ex)
 			{
@@ -234,7 +234,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				NativeMethods.ReportSession_closeReport(*(long*)getWrappedClass().op_PointerDereference());
+				Module1.ReportSession_closeReport(*(long*)getWrappedClass().op_PointerDereference());
 			}
 			catch(Exception ex)
 			{
@@ -251,7 +251,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				result = (NativeMethods.ReportSession_isReportOpen(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
+				result = (Module1.ReportSession_isReportOpen(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
 			}
 			catch(Exception ex)
 			{
@@ -266,7 +266,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				NativeMethods.ReportSession_cancelPrinting(*(long*)getWrappedClass().op_PointerDereference());
+				Module1.ReportSession_cancelPrinting(*(long*)getWrappedClass().op_PointerDereference());
 			}
 			catch(Exception ex)
 			{

@@ -22,7 +22,7 @@ namespace GTL_vav_Interfaces
 				
 				// The answer is not checked against the range here, so any limits are left to the
 				// native side.
-				NativeMethods.ChooseOneIntegerFromRangeChoice_setAnswer(*(long*)getWrappedClass().op_PointerDereference(), answer);
+				Module1.ChooseOneIntegerFromRangeChoice_setAnswer(*(long*)getWrappedClass().op_PointerDereference(), answer);
 			}
 			catch(Exception ex)
 			{
@@ -38,7 +38,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				result = NativeMethods.ChooseOneIntegerFromRangeChoice_getAnswer(*(long*)getWrappedClass().op_PointerDereference());
+				result = Module1.ChooseOneIntegerFromRangeChoice_getAnswer(*(long*)getWrappedClass().op_PointerDereference());
 			}
 			catch(Exception ex)
 			{

@@ -20,7 +20,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				NativeMethods.SidePanelController_exitHiddenSection(*(long*)getWrappedClass().op_PointerDereference());
+				Module1.SidePanelController_exitHiddenSection(*(long*)getWrappedClass().op_PointerDereference());
 			}
 			catch(Exception ex)
 			{
@@ -37,7 +37,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				type = NativeMethods.SidePanelController_getLevel(*(long*)getWrappedClass().op_PointerDereference());
+				type = Module1.SidePanelController_getLevel(*(long*)getWrappedClass().op_PointerDereference());
 				// A numeric cast, so SidePanelControllerLevel must mirror the native enum values.
 				result = (SidePanelControllerLevel)type;
 			}
@@ -54,7 +54,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				NativeMethods.SidePanelController_requestComments(*(long*)getWrappedClass().op_PointerDereference());
+				Module1.SidePanelController_requestComments(*(long*)getWrappedClass().op_PointerDereference());
 			}
 			catch(Exception ex)
 			{
@@ -69,7 +69,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				NativeMethods.SidePanelController_requestAlerts(*(long*)getWrappedClass().op_PointerDereference());
+				Module1.SidePanelController_requestAlerts(*(long*)getWrappedClass().op_PointerDereference());
 			}
 			catch(Exception ex)
 			{

@@ -22,7 +22,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				double num = NativeMethods.VisualizationRecipe_getPriority(*(long*)getWrappedClass().op_PointerDereference());
+				double num = Module1.VisualizationRecipe_getPriority(*(long*)getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch(Exception ex)
@@ -40,7 +40,7 @@ namespace GTL_vav_Interfaces
 				
 				// Pairs with restoreState; whatever is saved lives in the native object, not in
 				// this wrapper.
-				NativeMethods.VisualizationRecipe_saveState(*(long*)getWrappedClass().op_PointerDereference());
+				Module1.VisualizationRecipe_saveState(*(long*)getWrappedClass().op_PointerDereference());
 			}
 			catch(Exception ex)
 			{
@@ -55,7 +55,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				NativeMethods.VisualizationRecipe_restoreState(*(long*)getWrappedClass().op_PointerDereference());
+				Module1.VisualizationRecipe_restoreState(*(long*)getWrappedClass().op_PointerDereference());
 			}
 			catch(Exception ex)
 			{
@@ -72,7 +72,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				result = (NativeMethods.VisualizationRecipe_isInReport(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
+				result = (Module1.VisualizationRecipe_isInReport(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
 			}
 			catch(Exception ex)
 			{
@@ -89,7 +89,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				type = NativeMethods.VisualizationRecipe_getKind(*(long*)getWrappedClass().op_PointerDereference());
+				type = Module1.VisualizationRecipe_getKind(*(long*)getWrappedClass().op_PointerDereference());
 				// A numeric cast, so VisualizationKind must mirror the native enum values.
 				result = (VisualizationKind)type;
 			}

@@ -20,7 +20,7 @@ namespace GTL_vav_Interfaces
 			try
 			{
 				
-				NativeMethods.VisualizationSection_undoLastRemoveRecipe(*(long*)getWrappedClass().op_PointerDereference());
+				Module1.VisualizationSection_undoLastRemoveRecipe(*(long*)getWrappedClass().op_PointerDereference());
 			}
 			catch(Exception ex)
 			{

@@ -31,7 +31,7 @@ namespace LanviNia {
 		public virtual unsafe void cleanup() {
 			global::fdf rval = m_PortableObject;
 			if (rval != null) { 
-				_Singleton_.aswz( rval.op_PointerDereference() );
+				Module1.aswz( rval.op_PointerDereference() );
 				m_PortableObject = null;
 			}
 		}

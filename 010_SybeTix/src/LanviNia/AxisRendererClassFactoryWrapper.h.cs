@@ -30,7 +30,7 @@ namespace LanviNia {
 		public virtual unsafe void cleanup() {
 			global::ffa rval = m_PortableObject;
 			if (rval != null) { 
-				_Singleton_.atdh( rval.op_PointerDereference() );
+				Module1.atdh( rval.op_PointerDereference() );
 				m_PortableObject = null;
 			}
 		}

@@ -57,7 +57,7 @@ namespace LanviNia
 				}
 				else
 				{
-					throw new GtlWrappedConstructorFailedException();
+					throw new DRABEVO.GtlWrappedConstructorFailedException();
 				}
 			}
 			catch (Exception ex)

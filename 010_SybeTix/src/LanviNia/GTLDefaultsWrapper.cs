@@ -29,7 +29,7 @@ public virtual unsafe void cleanup()
 	NativeDefaultsHandle tempWrappedPtr = m_PortableObject;
 	if (tempWrappedPtr != null)
 	{
-		NativeModule.ReleaseDefaults(tempWrappedPtr.op_PointerDereference());
+		Module1.ReleaseDefaults(tempWrappedPtr.op_PointerDereference());
 		m_PortableObject = null;
 	}
 	// Keeps this wrapper reachable until the native release has returned, so finalization cannot
@@ -45,43 +45,43 @@ protected GTLDefaultsWrapper()
 
 public static bool getOverlayZoomControllerHonorsPan()
 {
-	return NativeModule.GetOverlayZoomControllerHonorsPan();
+	return Module1.GetOverlayZoomControllerHonorsPan();
 }
 public static void setOverlayZoomControllerHonorsPan(bool value)
 {
-	NativeModule.SetOverlayZoomControllerHonorsPan(value);
+	Module1.SetOverlayZoomControllerHonorsPan(value);
 }
 public static bool getInstallBrushController()
 {
-	return NativeModule.GetInstallBrushController();
+	return Module1.GetInstallBrushController();
 }
 public static void setInstallBrushController(bool value)
 {
-	NativeModule.SetInstallBrushController(value);
+	Module1.SetInstallBrushController(value);
 }
 public static bool getControlKeyExtendsSelection()
 {
-	return NativeModule.GetControlKeyExtendsSelection();
+	return Module1.GetControlKeyExtendsSelection();
 }
 public static void setControlKeyExtendsSelection(bool value)
 {
-	NativeModule.SetControlKeyExtendsSelection(value);
+	Module1.SetControlKeyExtendsSelection(value);
 }
 public static bool getShowTimeTips()
 {
-	return NativeModule.GetShowTimeTips();
+	return Module1.GetShowTimeTips();
 }
 public static void setShowTimeTips(bool value)
 {
-	NativeModule.SetShowTimeTips(value);
+	Module1.SetShowTimeTips(value);
 }
 public static bool getShowColorSwatchInTips()
 {
-	return NativeModule.GetShowColorSwatchInTips();
+	return Module1.GetShowColorSwatchInTips();
 }
 public static void setShowColorSwatchInTips(bool value)
 {
-	NativeModule.SetShowColorSwatchInTips(value);
+	Module1.SetShowColorSwatchInTips(value);
 }
 /// <summary>
 /// The upper bound on colour swatches shown in tips, passed straight through with no range check
@@ -89,11 +89,11 @@ public static void setShowColorSwatchInTips(bool value)
 /// </summary>
 public static int getColorSwatchMax()
 {
-	return NativeModule.GetColorSwatchMax();
+	return Module1.GetColorSwatchMax();
 }
 public static void setColorSwatchMax(int value)
 {
-	NativeModule.SetColorSwatchMax(value);
+	Module1.SetColorSwatchMax(value);
 }
 #endregion
 
@@ -159,7 +159,7 @@ public virtual unsafe void cleanup()
 	NativeViewFactoryHandle tempWrappedPtr = m_PortableObject;
 	if (tempWrappedPtr != null)
 	{
-		NativeModule.ReleaseViewFactory(tempWrappedPtr.op_PointerDereference());
+		Module1.ReleaseViewFactory(tempWrappedPtr.op_PointerDereference());
 		m_PortableObject = null;
 	}
 	GC.KeepAlive((object)this);
@@ -224,7 +224,7 @@ public virtual unsafe void cleanup()
 	NativeOutputGeneratorHandle tempWrappedPtr = m_PortableObject;
 	if (tempWrappedPtr != null)
 	{
-		NativeModule.ReleaseOutputGenerator(tempWrappedPtr.op_PointerDereference());
+		Module1.ReleaseOutputGenerator(tempWrappedPtr.op_PointerDereference());
 		m_PortableObject = null;
 	}
 	GC.KeepAlive((object)this);

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 namespace LanviNia {
     public class GraphRuleActionWrapper : AttributeBundleActionWrapper, IGraphRuleAction {
         [HandleProcessCorruptedStateExceptions]
-        public unsafe virtual void setShouldClearStyleAttributeValue( StyleAttribute attributeName , [MarshalAs( UnmanagedType.U1 )] bool shouldClear ) {
+        public unsafe virtual void setShouldClearStyleAttributeValue( AttributeNames attributeName , [MarshalAs( UnmanagedType.U1 )] bool shouldClear ) {
             try {
                 drabevo._GraphRuleAction.setShouldClearStyleAttributeValue( (nint) getWrappedClass()[0] , attributeName , shouldClear );
             }

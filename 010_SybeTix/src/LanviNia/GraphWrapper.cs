@@ -17,7 +17,7 @@ public class GraphWrapper : LayoutWrapper, IGraph
             // The scaling factor comes straight from the native graph; no managed check or
             // conversion is applied.
             unsafe
-            { retVal =  GTLNativeLinkerForManagedRelease.Graph_getLinearScalingFactor(*(long*)this.getWrappedClass().op_PointerDereference()); }
+            { retVal =  Module1.Graph_getLinearScalingFactor(*(long*)this.getWrappedClass().op_PointerDereference()); }
         }
         catch(Exception ex)
         {
@@ -37,7 +37,7 @@ public class GraphWrapper : LayoutWrapper, IGraph
         try
         {
             unsafe
-            { retVal =  GTLNativeLinkerForManagedRelease.Graph_isOverviewSupported(*(long*)this.getWrappedClass().op_PointerDereference()); }
+            { retVal =  Module1.Graph_isOverviewSupported(*(long*)this.getWrappedClass().op_PointerDereference()); }
             
         }
         catch(Exception ex)
@@ -57,7 +57,7 @@ public class GraphWrapper : LayoutWrapper, IGraph
         try
         {
             unsafe
-            { retVal =  GTLNativeLinkerForManagedRelease.Graph_isZoomOverlaySupported(*(long*)this.getWrappedClass().op_PointerDereference()); }
+            { retVal =  Module1.Graph_isZoomOverlaySupported(*(long*)this.getWrappedClass().op_PointerDereference()); }
             
         }
         catch(Exception ex)

@@ -20,7 +20,7 @@ namespace LanviNia
 				{
 					// The wrapped class yields a pointer to the native object's address, which is
 					// read as a 64-bit value and passed to the native call.
-					bool flag = global::NativeMethods.ItemMoveEvent_hasEnded(*(long*)base.getWrappedClass().op_PointerDereference());
+					bool flag = global::Module1.ItemMoveEvent_hasEnded(*(long*)base.getWrappedClass().op_PointerDereference());
 					result = flag;
 				}
 				catch (Exception)

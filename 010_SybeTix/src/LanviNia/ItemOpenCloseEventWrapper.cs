@@ -17,7 +17,7 @@ namespace LanviNia
 			{
 				try
 				{
-					bool flag = global::NativeMethods.ItemOpenCloseEvent_getOpen(*(long*)base.getWrappedClass().op_PointerDereference());
+					bool flag = global::Module1.ItemOpenCloseEvent_getOpen(*(long*)base.getWrappedClass().op_PointerDereference());
 					result = flag;
 				}
 				catch (Exception)
@@ -38,7 +38,7 @@ namespace LanviNia
 			{
 				try
 				{
-					global::NativeMethods.ItemOpenCloseEvent_setOpen(*(long*)base.getWrappedClass().op_PointerDereference(), isOpen);
+					global::Module1.ItemOpenCloseEvent_setOpen(*(long*)base.getWrappedClass().op_PointerDereference(), isOpen);
 				}
 				catch (Exception)
 				{

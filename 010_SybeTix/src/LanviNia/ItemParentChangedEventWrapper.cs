@@ -14,7 +14,7 @@ namespace LanviNia
 			int result;
 			try
 			{
-				int num = global::NativeMethods.ItemParentChangedEvent_getNewParentObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference());
+				int num = global::Module1.ItemParentChangedEvent_getNewParentObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch (Exception)
@@ -32,7 +32,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.ItemParentChangedEvent_setNewParentObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference(), newParentObsIndex);
+				global::Module1.ItemParentChangedEvent_setNewParentObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference(), newParentObsIndex);
 			}
 			catch (Exception)
 			{
@@ -48,7 +48,7 @@ namespace LanviNia
 			int result;
 			try
 			{
-				int num = global::NativeMethods.ItemParentChangedEvent_getOldParentObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference());
+				int num = global::Module1.ItemParentChangedEvent_getOldParentObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch (Exception)
@@ -66,7 +66,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.ItemParentChangedEvent_setOldParentObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference(), oldParentObsIndex);
+				global::Module1.ItemParentChangedEvent_setOldParentObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference(), oldParentObsIndex);
 			}
 			catch (Exception)
 			{

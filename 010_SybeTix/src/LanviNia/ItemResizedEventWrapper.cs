@@ -18,7 +18,7 @@ namespace LanviNia
 				try
 				{
 					// Only reports whether the resize has ended, as flagged by the native event.
-					bool flag = global::NativeMethods.ItemResizedEvent_hasEnded(*(long*)base.getWrappedClass().op_PointerDereference());
+					bool flag = global::Module1.ItemResizedEvent_hasEnded(*(long*)base.getWrappedClass().op_PointerDereference());
 					result = flag;
 				}
 				catch (Exception)

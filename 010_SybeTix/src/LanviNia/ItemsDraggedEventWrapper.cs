@@ -15,7 +15,7 @@ namespace LanviNia
 			int result;
 			try
 			{
-				int num = global::NativeMethods.ItemsDraggedEvent_getDropTargetItemObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference());
+				int num = global::Module1.ItemsDraggedEvent_getDropTargetItemObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch (Exception)
@@ -33,7 +33,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.ItemsDraggedEvent_setDropTargetItemObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference(), dropTargetItemObservationIndex);
+				global::Module1.ItemsDraggedEvent_setDropTargetItemObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference(), dropTargetItemObservationIndex);
 			}
 			catch (Exception)
 			{
@@ -51,7 +51,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.ItemsDraggedEvent_acceptTargetItem(*(long*)base.getWrappedClass().op_PointerDereference());
+				global::Module1.ItemsDraggedEvent_acceptTargetItem(*(long*)base.getWrappedClass().op_PointerDereference());
 			}
 			catch (Exception)
 			{
@@ -68,7 +68,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.ItemsDraggedEvent_reject(*(long*)base.getWrappedClass().op_PointerDereference());
+				global::Module1.ItemsDraggedEvent_reject(*(long*)base.getWrappedClass().op_PointerDereference());
 			}
 			catch (Exception)
 			{
@@ -87,7 +87,7 @@ namespace LanviNia
 				try
 				{
 					// Reports the acceptance state held by the native event.
-					bool flag = global::NativeMethods.ItemsDraggedEvent_targetItemAccepted(*(long*)base.getWrappedClass().op_PointerDereference());
+					bool flag = global::Module1.ItemsDraggedEvent_targetItemAccepted(*(long*)base.getWrappedClass().op_PointerDereference());
 					result = flag;
 				}
 				catch (Exception)

@@ -19,7 +19,7 @@ namespace LanviNia
 					{
 						// Reads the color property at byte offset 4640 from the native object's
 						// base address. The 32-bit value is reinterpreted as unsigned.
-						uint num = (uint)(*(int*)global::NativeMethods.ColorPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 4640));
+						uint num = (uint)(*(int*)global::Module1.ColorPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 4640));
 						result = num;
 					}
 					catch (Exception)
@@ -43,7 +43,7 @@ namespace LanviNia
 					{
 						// Reads the color property at byte offset 4960, the same way as
 						// underflowColor.
-						uint num = (uint)(*(int*)global::NativeMethods.ColorPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 4960));
+						uint num = (uint)(*(int*)global::Module1.ColorPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 4960));
 						result = num;
 					}
 					catch (Exception)

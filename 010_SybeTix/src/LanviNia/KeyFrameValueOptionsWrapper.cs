@@ -15,7 +15,7 @@ namespace LanviNia
 			{
 				// The native enum value is cast directly to the managed enum, so both enums must
 				// keep the same numeric values.
-				global::drabevo.HorizontalAlignment.type type = global::NativeMethods.KeyFrameValueOptions_getHAlign(*(long*)base.getWrappedClass().op_PointerDereference());
+				global::drabevo.HorizontalAlignment.type type = global::Module1.KeyFrameValueOptions_getHAlign(*(long*)base.getWrappedClass().op_PointerDereference());
 				GC.KeepAlive(this);
 				result = (global::LanviNia.HorizontalAlignment)type;
 			}
@@ -35,7 +35,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.KeyFrameValueOptions_setHAlign(*(long*)base.getWrappedClass().op_PointerDereference(), (global::drabevo.HorizontalAlignment.type)hAlign);
+				global::Module1.KeyFrameValueOptions_setHAlign(*(long*)base.getWrappedClass().op_PointerDereference(), (global::drabevo.HorizontalAlignment.type)hAlign);
 			}
 			catch (Exception)
 			{
@@ -52,7 +52,7 @@ namespace LanviNia
 			{
 				// Reads the vertical alignment as a native enum. It is cast directly to the
 				// managed enum.
-				global::drabevo.VerticalAlignment.type type = global::NativeMethods.KeyFrameValueOptions_getVAlign(*(long*)base.getWrappedClass().op_PointerDereference());
+				global::drabevo.VerticalAlignment.type type = global::Module1.KeyFrameValueOptions_getVAlign(*(long*)base.getWrappedClass().op_PointerDereference());
 				GC.KeepAlive(this);
 				result = (global::LanviNia.VerticalAlignment)type;
 			}
@@ -72,7 +72,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.KeyFrameValueOptions_setVAlign(*(long*)base.getWrappedClass().op_PointerDereference(), (global::drabevo.VerticalAlignment.type)vAlign);
+				global::Module1.KeyFrameValueOptions_setVAlign(*(long*)base.getWrappedClass().op_PointerDereference(), (global::drabevo.VerticalAlignment.type)vAlign);
 			}
 			catch (Exception)
 			{

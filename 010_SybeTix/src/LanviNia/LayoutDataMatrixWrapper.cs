@@ -21,7 +21,7 @@ namespace LanviNia
 					{
 						// Reads the bool property at offset 4256 as one signed byte; any nonzero
 						// value counts as true.
-						bool flag = *(sbyte*)global::NativeMethods.BoolPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 4256) != 0;
+						bool flag = *(sbyte*)global::Module1.BoolPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 4256) != 0;
 						result = flag;
 					}
 					catch (Exception)
@@ -46,7 +46,7 @@ namespace LanviNia
 					{
 						// Reads the bool property at offset 4456 as one signed byte; nonzero means
 						// true.
-						bool flag = *(sbyte*)global::NativeMethods.BoolPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 4456) != 0;
+						bool flag = *(sbyte*)global::Module1.BoolPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 4456) != 0;
 						result = flag;
 					}
 					catch (Exception)

@@ -14,7 +14,7 @@ namespace LanviNia
 			try
 			{
 				// Returns the native row count as is.
-				int num = global::NativeMethods.LayoutLatticeOperations_getRowCount(*(long*)base.getWrappedClass().op_PointerDereference());
+				int num = global::Module1.LayoutLatticeOperations_getRowCount(*(long*)base.getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch (Exception)
@@ -31,7 +31,7 @@ namespace LanviNia
 			try
 			{
 				// Returns the native column count as is.
-				int num = global::NativeMethods.LayoutLatticeOperations_getColumnCount(*(long*)base.getWrappedClass().op_PointerDereference());
+				int num = global::Module1.LayoutLatticeOperations_getColumnCount(*(long*)base.getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch (Exception)

@@ -14,7 +14,7 @@ namespace LanviNia
 			try
 			{
 				// Returns the native effective row count without changing it.
-				int num = global::NativeMethods.LayoutLattice_getEffectiveNumRows(*(long*)base.getWrappedClass().op_PointerDereference());
+				int num = global::Module1.LayoutLattice_getEffectiveNumRows(*(long*)base.getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch (Exception)
@@ -31,7 +31,7 @@ namespace LanviNia
 			try
 			{
 				// Returns the native effective column count without changing it.
-				int num = global::NativeMethods.LayoutLattice_getEffectiveNumColumns(*(long*)base.getWrappedClass().op_PointerDereference());
+				int num = global::Module1.LayoutLattice_getEffectiveNumColumns(*(long*)base.getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch (Exception)

@@ -21,7 +21,7 @@ namespace LanviNia
 					{
 						// Reads the color at offset 160 and reinterprets the signed 32-bit value
 						// as unsigned.
-						uint num = (uint)(*(int*)global::NativeMethods.ColorPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 160));
+						uint num = (uint)(*(int*)global::Module1.ColorPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 160));
 						result = num;
 					}
 					catch (Exception)
@@ -45,7 +45,7 @@ namespace LanviNia
 					{
 						// Uses the color accessor at offset 360, so the style comes back as a
 						// 32-bit unsigned value.
-						uint num = (uint)(*(int*)global::NativeMethods.ColorPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 360));
+						uint num = (uint)(*(int*)global::Module1.ColorPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 360));
 						result = num;
 					}
 					catch (Exception)
@@ -69,7 +69,7 @@ namespace LanviNia
 					{
 						// Reads the interpolation at offset 784 as a 32-bit int. It is cast
 						// directly to LineInterpolation.
-						int num = *(int*)global::NativeMethods.LineInterpolationPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 784);
+						int num = *(int*)global::Module1.LineInterpolationPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 784);
 						GC.KeepAlive(this);
 						result = (LineInterpolation)num;
 					}
@@ -93,7 +93,7 @@ namespace LanviNia
 					try
 					{
 						// Reads the float property at offset 984.
-						float num = *global::NativeMethods.FloatPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 984);
+						float num = *global::Module1.FloatPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 984);
 						result = num;
 					}
 					catch (Exception)

@@ -17,7 +17,7 @@ namespace LanviNia
 			{
 				// The native statistic enum value is cast directly to the managed StatisticType,
 				// so the two enums must keep the same numbering.
-				statisticAsStatisticType = global::NativeMethods.LineChart_getStatisticAsStatisticType(*(long*)base.getWrappedClass().op_PointerDereference());
+				statisticAsStatisticType = global::Module1.LineChart_getStatisticAsStatisticType(*(long*)base.getWrappedClass().op_PointerDereference());
 				result = (global::SybeTix.StatisticType)statisticAsStatisticType;
 			}
 			catch (Exception)

@@ -14,7 +14,7 @@ namespace LanviNia
 			int result;
 			try
 			{
-				int num = global::NativeMethods.LinkAddEvent_getFromNodeObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference());
+				int num = global::Module1.LinkAddEvent_getFromNodeObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch (Exception)
@@ -30,7 +30,7 @@ namespace LanviNia
 			int result;
 			try
 			{
-				int num = global::NativeMethods.LinkAddEvent_getToNodeObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference());
+				int num = global::Module1.LinkAddEvent_getToNodeObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch (Exception)
@@ -48,7 +48,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.LinkAddEvent_accept(*(long*)base.getWrappedClass().op_PointerDereference());
+				global::Module1.LinkAddEvent_accept(*(long*)base.getWrappedClass().op_PointerDereference());
 			}
 			catch (Exception)
 			{
@@ -65,7 +65,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.LinkAddEvent_reject(*(long*)base.getWrappedClass().op_PointerDereference());
+				global::Module1.LinkAddEvent_reject(*(long*)base.getWrappedClass().op_PointerDereference());
 			}
 			catch (Exception)
 			{

@@ -18,7 +18,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.LinkMoveEvent_accept(*(long*)base.getWrappedClass().op_PointerDereference(), value);
+				global::Module1.LinkMoveEvent_accept(*(long*)base.getWrappedClass().op_PointerDereference(), value);
 			}
 			catch (Exception)
 			{
@@ -33,7 +33,7 @@ namespace LanviNia
 			int result;
 			try
 			{
-				int num = global::NativeMethods.LinkMoveEvent_getLinkObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference());
+				int num = global::Module1.LinkMoveEvent_getLinkObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch (Exception)
@@ -52,7 +52,7 @@ namespace LanviNia
 			int result;
 			try
 			{
-				int num = global::NativeMethods.LinkMoveEvent_getRelatedNodeObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference());
+				int num = global::Module1.LinkMoveEvent_getRelatedNodeObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch (Exception)
@@ -68,7 +68,7 @@ namespace LanviNia
 			int result;
 			try
 			{
-				int num = global::NativeMethods.LinkMoveEvent_getFromNodeObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference());
+				int num = global::Module1.LinkMoveEvent_getFromNodeObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch (Exception)
@@ -84,7 +84,7 @@ namespace LanviNia
 			int result;
 			try
 			{
-				int num = global::NativeMethods.LinkMoveEvent_getToNodeObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference());
+				int num = global::Module1.LinkMoveEvent_getToNodeObservationIndex(*(long*)base.getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch (Exception)

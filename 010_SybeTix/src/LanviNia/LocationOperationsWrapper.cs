@@ -14,7 +14,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.LocationOperations_clearAllFeatures(*(long*)base.getWrappedClass().op_PointerDereference());
+				global::Module1.LocationOperations_clearAllFeatures(*(long*)base.getWrappedClass().op_PointerDereference());
 			}
 			catch (Exception)
 			{
@@ -31,7 +31,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.LocationOperations_listenForLocation(*(long*)base.getWrappedClass().op_PointerDereference(), shouldListen);
+				global::Module1.LocationOperations_listenForLocation(*(long*)base.getWrappedClass().op_PointerDereference(), shouldListen);
 			}
 			catch (Exception)
 			{
@@ -52,7 +52,7 @@ namespace LanviNia
 			{
 				try
 				{
-					bool flag = global::NativeMethods.LocationOperations_canDoGeographicSelections(*(long*)base.getWrappedClass().op_PointerDereference());
+					bool flag = global::Module1.LocationOperations_canDoGeographicSelections(*(long*)base.getWrappedClass().op_PointerDereference());
 					result = flag;
 				}
 				catch (Exception)
@@ -71,7 +71,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.LocationOperations_setAllFeaturesVisible(*(long*)base.getWrappedClass().op_PointerDereference(), isVisible);
+				global::Module1.LocationOperations_setAllFeaturesVisible(*(long*)base.getWrappedClass().op_PointerDereference(), isVisible);
 			}
 			catch (Exception)
 			{
@@ -90,7 +90,7 @@ namespace LanviNia
 			float result;
 			try
 			{
-				float num = global::NativeMethods.LocationOperations_getMaximumBufferDistance(*(long*)base.getWrappedClass().op_PointerDereference(), mode, units);
+				float num = global::Module1.LocationOperations_getMaximumBufferDistance(*(long*)base.getWrappedClass().op_PointerDereference(), mode, units);
 				result = num;
 			}
 			catch (Exception)
@@ -112,7 +112,7 @@ namespace LanviNia
 			{
 				try
 				{
-					bool flag = global::NativeMethods.LocationOperations_canDoSearch(*(long*)base.getWrappedClass().op_PointerDereference());
+					bool flag = global::Module1.LocationOperations_canDoSearch(*(long*)base.getWrappedClass().op_PointerDereference());
 					result = flag;
 				}
 				catch (Exception)
@@ -130,7 +130,7 @@ namespace LanviNia
 			{
 				// The native clear always receives true here; this wrapper gives callers no way to
 				// pass false.
-				global::NativeMethods.LocationOperations_clearSearch(*(long*)base.getWrappedClass().op_PointerDereference(), true);
+				global::Module1.LocationOperations_clearSearch(*(long*)base.getWrappedClass().op_PointerDereference(), true);
 			}
 			catch (Exception)
 			{
@@ -147,7 +147,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.LocationOperations_cancelSearch(*(long*)base.getWrappedClass().op_PointerDereference());
+				global::Module1.LocationOperations_cancelSearch(*(long*)base.getWrappedClass().op_PointerDereference());
 			}
 			catch (Exception)
 			{
@@ -164,7 +164,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.LocationOperations_cancelReverseGeocode(*(long*)base.getWrappedClass().op_PointerDereference());
+				global::Module1.LocationOperations_cancelReverseGeocode(*(long*)base.getWrappedClass().op_PointerDereference());
 			}
 			catch (Exception)
 			{

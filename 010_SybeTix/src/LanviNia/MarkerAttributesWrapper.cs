@@ -20,7 +20,7 @@ namespace LanviNia
 					try
 					{
 						// Reads the color at offset 160 and reinterprets it as unsigned.
-						uint num = (uint)(*(int*)global::NativeMethods.ColorPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 160));
+						uint num = (uint)(*(int*)global::Module1.ColorPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 160));
 						result = num;
 					}
 					catch (Exception)
@@ -44,7 +44,7 @@ namespace LanviNia
 					{
 						// Reads the symbol at offset 360 as a 32-bit int. It is cast directly to
 						// MarkerSymbol.
-						int num = *(int*)global::NativeMethods.MarkerSymbolPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 360);
+						int num = *(int*)global::Module1.MarkerSymbolPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 360);
 						GC.KeepAlive(this);
 						result = (MarkerSymbol)num;
 					}
@@ -68,7 +68,7 @@ namespace LanviNia
 					try
 					{
 						// Reads the float property at offset 784.
-						float num = *global::NativeMethods.FloatPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 784);
+						float num = *global::Module1.FloatPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 784);
 						result = num;
 					}
 					catch (Exception)

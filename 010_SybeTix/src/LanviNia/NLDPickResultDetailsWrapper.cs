@@ -14,7 +14,7 @@ namespace LanviNia
 			global::LanviNia.NLDPickResultDetailsType result;
 			try
 			{
-				global::drabevo.NLDPickResultDetailsType.type type = global::NativeMethods.NLDPickResultDetails_getDetailType(*(long*)base.getWrappedClass().op_PointerDereference());
+				global::drabevo.NLDPickResultDetailsType.type type = global::Module1.NLDPickResultDetails_getDetailType(*(long*)base.getWrappedClass().op_PointerDereference());
 				GC.KeepAlive(this);
 				// Casts directly between the enums, so the native and managed numbering must
 				// match.
@@ -35,7 +35,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.NLDPickResultDetails_setDetailType(*(long*)base.getWrappedClass().op_PointerDereference(), (global::drabevo.NLDPickResultDetailsType.type)detailType);
+				global::Module1.NLDPickResultDetails_setDetailType(*(long*)base.getWrappedClass().op_PointerDereference(), (global::drabevo.NLDPickResultDetailsType.type)detailType);
 			}
 			catch (Exception)
 			{

@@ -16,7 +16,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.OverplottingPolicy_set(*(long*)base.getWrappedClass().op_PointerDereference(), reduceMarkerSize, reduceLineThickness);
+				global::Module1.OverplottingPolicy_set(*(long*)base.getWrappedClass().op_PointerDereference(), reduceMarkerSize, reduceLineThickness);
 			}
 			catch (Exception)
 			{

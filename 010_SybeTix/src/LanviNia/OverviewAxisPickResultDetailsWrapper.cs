@@ -13,7 +13,7 @@ namespace LanviNia
 			global::LanviNia.OverviewAxisPickPosition result;
 			try
 			{
-				global::drabevo.OverviewAxisPickPosition.type type = global::NativeMethods.OverviewAxisPickResultDetails_getPosition(*(long*)base.getWrappedClass().op_PointerDereference());
+				global::drabevo.OverviewAxisPickPosition.type type = global::Module1.OverviewAxisPickResultDetails_getPosition(*(long*)base.getWrappedClass().op_PointerDereference());
 				// The native position is cast directly to the managed enum, so the numbering must
 				// match.
 				GC.KeepAlive(this);
@@ -34,7 +34,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.OverviewAxisPickResultDetails_setPosition(*(long*)base.getWrappedClass().op_PointerDereference(), (global::drabevo.OverviewAxisPickPosition.type)position);
+				global::Module1.OverviewAxisPickResultDetails_setPosition(*(long*)base.getWrappedClass().op_PointerDereference(), (global::drabevo.OverviewAxisPickPosition.type)position);
 			}
 			catch (Exception)
 			{

@@ -13,7 +13,7 @@ namespace LanviNia
 			global::LanviNia.ParallelAxisPickPosition result;
 			try
 			{
-				global::drabevo.ParallelAxisPickPosition.type type = global::NativeMethods.ParallelAxisPickResultDetails_getPosition(*(long*)base.getWrappedClass().op_PointerDereference());
+				global::drabevo.ParallelAxisPickPosition.type type = global::Module1.ParallelAxisPickResultDetails_getPosition(*(long*)base.getWrappedClass().op_PointerDereference());
 				// The native position is cast directly to the managed enum.
 				GC.KeepAlive(this);
 				result = (ParallelAxisPickPosition)type;
@@ -33,7 +33,7 @@ namespace LanviNia
 		{
 			try
 			{
-				global::NativeMethods.ParallelAxisPickResultDetails_setPosition(*(long*)base.getWrappedClass().op_PointerDereference(), (global::drabevo.ParallelAxisPickPosition.type)position);
+				global::Module1.ParallelAxisPickResultDetails_setPosition(*(long*)base.getWrappedClass().op_PointerDereference(), (global::drabevo.ParallelAxisPickPosition.type)position);
 			}
 			catch (Exception)
 			{

@@ -18,7 +18,7 @@ namespace LanviNia
 				try
 				{
 					// Returns whether any label content is set, as the native object reports it.
-					bool flag = global::NativeMethods.PieChartDataLabelContent_any(*(long*)base.getWrappedClass().op_PointerDereference());
+					bool flag = global::Module1.PieChartDataLabelContent_any(*(long*)base.getWrappedClass().op_PointerDereference());
 					result = flag;
 				}
 				catch (Exception)

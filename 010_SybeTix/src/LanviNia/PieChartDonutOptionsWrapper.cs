@@ -18,7 +18,7 @@ namespace LanviNia
 					try
 					{
 						// Reads the ring size as a float at offset 160.
-						float num = *global::NativeMethods.FloatPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 160);
+						float num = *global::Module1.FloatPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 160);
 						result = num;
 					}
 					catch (Exception)
@@ -41,7 +41,7 @@ namespace LanviNia
 					try
 					{
 						// Reads the minimum hole size as a float at offset 360.
-						float num = *global::NativeMethods.FloatPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 360);
+						float num = *global::Module1.FloatPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 360);
 						result = num;
 					}
 					catch (Exception)

@@ -16,7 +16,7 @@ namespace LanviNia
 			{
 				// The native pin type is cast directly to MapPinType, so both enums must keep the
 				// same numbering.
-				mapPinType = global::NativeMethods.Pin_getType(*(long*)base.getWrappedClass().op_PointerDereference());
+				mapPinType = global::Module1.Pin_getType(*(long*)base.getWrappedClass().op_PointerDereference());
 				result = (global::LanviNia.MapPinType)mapPinType;
 			}
 			catch (Exception)

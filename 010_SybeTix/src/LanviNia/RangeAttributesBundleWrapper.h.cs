@@ -20,7 +20,7 @@ namespace LanviNia {
 			[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
 			get {
 				try {
-					System.UInt32 retallocated=unchecked( (System.UInt32) ( *(System.Int32*)_Singleton_.bcek( *(System.Int64*)getWrappedClass().op_PointerDereference() + 0x1d8 ) ) );
+					System.UInt32 retallocated=unchecked( (System.UInt32) ( *(System.Int32*)Module1.bcek( *(System.Int64*)getWrappedClass().op_PointerDereference() + 0x1d8 ) ) );
 					return retallocated;
 				}
 				catch ( Exception verr) {
@@ -41,7 +41,7 @@ namespace LanviNia {
 			[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
 			get {
 				try {
-					System.UInt32 retallocated=unchecked( (System.UInt32) ( *(System.Int32*)_Singleton_.bcek( *(System.Int64*)getWrappedClass().op_PointerDereference() + 0x278 ) ) );
+					System.UInt32 retallocated=unchecked( (System.UInt32) ( *(System.Int32*)Module1.bcek( *(System.Int64*)getWrappedClass().op_PointerDereference() + 0x278 ) ) );
 					return retallocated;
 				}
 				catch ( Exception verr) {

@@ -19,7 +19,7 @@ namespace LanviNia
 					try
 					{
 						// Reads the range color at offset 424 and reinterprets it as unsigned.
-						uint num = (uint)(*(int*)global::NativeMethods.ColorPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 424));
+						uint num = (uint)(*(int*)global::Module1.ColorPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 424));
 						result = num;
 					}
 					catch (Exception)
@@ -42,7 +42,7 @@ namespace LanviNia
 					try
 					{
 						// Reads the alternate range color at offset 624.
-						uint num = (uint)(*(int*)global::NativeMethods.ColorPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 624));
+						uint num = (uint)(*(int*)global::Module1.ColorPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 624));
 						result = num;
 					}
 					catch (Exception)
@@ -65,7 +65,7 @@ namespace LanviNia
 					try
 					{
 						// Reads the KPI color at offset 824.
-						uint num = (uint)(*(int*)global::NativeMethods.ColorPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 824));
+						uint num = (uint)(*(int*)global::Module1.ColorPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 824));
 						result = num;
 					}
 					catch (Exception)
@@ -88,7 +88,7 @@ namespace LanviNia
 					try
 					{
 						// Reads the active KPI color at offset 1024.
-						uint num = (uint)(*(int*)global::NativeMethods.ColorPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 1024));
+						uint num = (uint)(*(int*)global::Module1.ColorPropertyValue(*(long*)base.getWrappedClass().op_PointerDereference() + 1024));
 						result = num;
 					}
 					catch (Exception)

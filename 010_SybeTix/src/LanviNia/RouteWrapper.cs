@@ -23,7 +23,7 @@ namespace LanviNia
 			try
 			{
 				
-				result = (NativeMethods.Route_getArrowEnabled(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
+				result = (Module1.Route_getArrowEnabled(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
 			}
 			catch(Exception ex)
 			{
@@ -40,7 +40,7 @@ namespace LanviNia
 				
 				// The single-byte flag marshaling has to match the U1 return on getArrowEnabled so
 				// both directions agree.
-				NativeMethods.Route_setArrowEnabled(*(long*)getWrappedClass().op_PointerDereference(), arrowEnabled);
+				Module1.Route_setArrowEnabled(*(long*)getWrappedClass().op_PointerDereference(), arrowEnabled);
 			}
 			catch(Exception ex)
 			{
@@ -55,7 +55,7 @@ namespace LanviNia
 			try
 			{
 				
-				NativeMethods.Route_reset(*(long*)getWrappedClass().op_PointerDereference());
+				Module1.Route_reset(*(long*)getWrappedClass().op_PointerDereference());
 			}
 			catch(Exception ex)
 			{

@@ -27,7 +27,7 @@ namespace LanviNia
 					
 					// 608 is the byte offset of the weight field; these offsets must match the
 					// native object's layout, or the read returns the wrong data.
-					int num = *(int*)NativeMethods.GetFontWeightField(*(long*)getWrappedClass().op_PointerDereference() + 608L);
+					int num = *(int*)Module1.GetFontWeightField(*(long*)getWrappedClass().op_PointerDereference() + 608L);
 					GC.KeepAlive(this);
 					result = (SybeTix.FontWeight)num;
 				}
@@ -48,7 +48,7 @@ namespace LanviNia
 				try
 				{
 					
-					int num = *(int*)NativeMethods.GetFontStyleField(*(long*)getWrappedClass().op_PointerDereference() + 808L);
+					int num = *(int*)Module1.GetFontStyleField(*(long*)getWrappedClass().op_PointerDereference() + 808L);
 					GC.KeepAlive(this);
 					result = (SybeTix.FontStyle)num;
 				}
@@ -72,7 +72,7 @@ namespace LanviNia
 					// The signed int read from native memory is reinterpreted as uint without
 					// changing its bits, so a color with the top bit set still comes through as a
 					// large unsigned value.
-					result = (uint)(*(int*)NativeMethods.GetColorField(*(long*)getWrappedClass().op_PointerDereference() + 1008L));
+					result = (uint)(*(int*)Module1.GetColorField(*(long*)getWrappedClass().op_PointerDereference() + 1008L));
 				}
 				catch(Exception ex)
 				{
@@ -91,7 +91,7 @@ namespace LanviNia
 				try
 				{
 					
-					result = (uint)(*(int*)NativeMethods.GetColorField(*(long*)getWrappedClass().op_PointerDereference() + 1208L));
+					result = (uint)(*(int*)Module1.GetColorField(*(long*)getWrappedClass().op_PointerDereference() + 1208L));
 				}
 				catch(Exception ex)
 				{
@@ -111,7 +111,7 @@ namespace LanviNia
 				{
 					
 					// The pointer returned for offset 1408 is dereferenced as a 4-byte float.
-					float num = *NativeMethods.GetFloatField(*(long*)getWrappedClass().op_PointerDereference() + 1408L);
+					float num = *Module1.GetFloatField(*(long*)getWrappedClass().op_PointerDereference() + 1408L);
 					result = num;
 				}
 				catch(Exception ex)

@@ -23,7 +23,7 @@ namespace LanviNia
 			try
 			{
 				
-				type = NativeMethods.TimePickResultDetails_getTipPosition(*(long*)getWrappedClass().op_PointerDereference());
+				type = Module1.TimePickResultDetails_getTipPosition(*(long*)getWrappedClass().op_PointerDereference());
 				// Keeps the wrapper alive until the native read has finished.
 				GC.KeepAlive(this);
 				result = (TimeDataTipPosition)type;
@@ -41,7 +41,7 @@ namespace LanviNia
 			try
 			{
 				
-				NativeMethods.TimePickResultDetails_setTipPosition(*(long*)getWrappedClass().op_PointerDereference(), (drabevo.TimeDataTipPosition.type)tipPosition);
+				Module1.TimePickResultDetails_setTipPosition(*(long*)getWrappedClass().op_PointerDereference(), (drabevo.TimeDataTipPosition.type)tipPosition);
 			}
 			catch(Exception ex)
 			{

@@ -23,7 +23,7 @@ namespace LanviNia
 				try
 				{
 					
-					result = (uint)(*(int*)NativeMethods.GetColorField(*(long*)getWrappedClass().op_PointerDereference() + 136L));
+					result = (uint)(*(int*)Module1.GetColorField(*(long*)getWrappedClass().op_PointerDereference() + 136L));
 				}
 				catch(Exception ex)
 				{

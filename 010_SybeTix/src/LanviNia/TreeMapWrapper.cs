@@ -22,7 +22,7 @@ namespace LanviNia
 			try
 			{
 				
-				type = NativeMethods.TreeMap_getColorStatistic(*(long*)getWrappedClass().op_PointerDereference());
+				type = Module1.TreeMap_getColorStatistic(*(long*)getWrappedClass().op_PointerDereference());
 				// A direct cast, so StatisticType must match the native enum values.
 				result = (StatisticType)type;
 			}
@@ -41,7 +41,7 @@ namespace LanviNia
 			try
 			{
 				
-				type = NativeMethods.TreeMap_getSizeStatistic(*(long*)getWrappedClass().op_PointerDereference());
+				type = Module1.TreeMap_getSizeStatistic(*(long*)getWrappedClass().op_PointerDereference());
 				result = (StatisticType)type;
 			}
 			catch(Exception ex)

@@ -24,7 +24,7 @@ namespace LanviNia
 			{
 				
 				// Tells whether the gesture behind the request has finished.
-				result = (NativeMethods.ViewportChangeRequestedEvent_isGestureComplete(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
+				result = (Module1.ViewportChangeRequestedEvent_isGestureComplete(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
 			}
 			catch(Exception ex)
 			{
@@ -39,7 +39,7 @@ namespace LanviNia
 			try
 			{
 				
-				NativeMethods.ViewportChangeRequestedEvent_accept(*(long*)getWrappedClass().op_PointerDereference());
+				Module1.ViewportChangeRequestedEvent_accept(*(long*)getWrappedClass().op_PointerDereference());
 			}
 			catch(Exception ex)
 			{
@@ -54,7 +54,7 @@ namespace LanviNia
 			try
 			{
 				
-				NativeMethods.ViewportChangeRequestedEvent_ignore(*(long*)getWrappedClass().op_PointerDereference());
+				Module1.ViewportChangeRequestedEvent_ignore(*(long*)getWrappedClass().op_PointerDereference());
 			}
 			catch(Exception ex)
 			{

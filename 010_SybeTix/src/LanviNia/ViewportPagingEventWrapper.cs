@@ -24,7 +24,7 @@ namespace LanviNia
 				
 				// X, Y, width and height are returned exactly as the native side reports them, in
 				// whatever units it uses.
-				double num = NativeMethods.ViewportPagingEvent_getX(*(long*)getWrappedClass().op_PointerDereference());
+				double num = Module1.ViewportPagingEvent_getX(*(long*)getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch(Exception ex)
@@ -41,7 +41,7 @@ namespace LanviNia
 			try
 			{
 				
-				double num = NativeMethods.ViewportPagingEvent_getY(*(long*)getWrappedClass().op_PointerDereference());
+				double num = Module1.ViewportPagingEvent_getY(*(long*)getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch(Exception ex)
@@ -58,7 +58,7 @@ namespace LanviNia
 			try
 			{
 				
-				double num = NativeMethods.ViewportPagingEvent_getWidth(*(long*)getWrappedClass().op_PointerDereference());
+				double num = Module1.ViewportPagingEvent_getWidth(*(long*)getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch(Exception ex)
@@ -75,7 +75,7 @@ namespace LanviNia
 			try
 			{
 				
-				double num = NativeMethods.ViewportPagingEvent_getHeight(*(long*)getWrappedClass().op_PointerDereference());
+				double num = Module1.ViewportPagingEvent_getHeight(*(long*)getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch(Exception ex)
@@ -93,7 +93,7 @@ namespace LanviNia
 			try
 			{
 				
-				result = (NativeMethods.ViewportPagingEvent_getUseUnboundedData(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
+				result = (Module1.ViewportPagingEvent_getUseUnboundedData(*(long*)getWrappedClass().op_PointerDereference()) ? true : false);
 			}
 			catch(Exception ex)
 			{

@@ -22,7 +22,7 @@ namespace LanviNia
 			try
 			{
 				
-				type = NativeMethods.WaterfallChart_getStatistic(*(long*)getWrappedClass().op_PointerDereference());
+				type = Module1.WaterfallChart_getStatistic(*(long*)getWrappedClass().op_PointerDereference());
 				// A direct cast, so StatisticType must keep the same values as the native enum.
 				result = (StatisticType)type;
 			}

@@ -22,7 +22,7 @@ namespace LanviNia
 			{
 				
 				// The value comes back as a 4-byte float, not a double.
-				float num = NativeMethods.WebMapConstraints_getMaxScale(*(long*)getWrappedClass().op_PointerDereference());
+				float num = Module1.WebMapConstraints_getMaxScale(*(long*)getWrappedClass().op_PointerDereference());
 				result = num;
 			}
 			catch(Exception ex)

@@ -23,7 +23,7 @@ namespace NativeLayouts
         [SpecialName]
         public static unsafe void FreeBlock(NativeBlock* block)
         {
-            NativeModule.DestroyBlock((NativeBlockHeader*)block);
+            Module1.DestroyBlock((NativeBlockHeader*)block);
         }
     }
 }

@@ -62,7 +62,7 @@ namespace NorveTor
                 if ((PortableObject_intermediate2 != null) && ((*(long*)PortableObject_intermediate2) != 0))
                     m_PortableObject = new BIRD.BIRDModelContext(PortableObject_intermediate);
                 else
-                    throw new DRABEVO.DrabevoWrappedConstructorFailedException();
+                    throw new DRABEVO.GtlWrappedConstructorFailedException();
             }
             catch (Exception ex) { throw ex; }
         }

@@ -26,7 +26,7 @@ namespace NorveTor
 
             if (l_PortableObjectLocal != null)
             {
-                NativeInterop.delete_ConditionsUtils__SWIG_0(l_PortableObjectLocal.op_PointerDereference());
+                Module1.delete_ConditionsUtils__SWIG_0(l_PortableObjectLocal.op_PointerDereference());
                 // Cleared only after the delete, so any later call skips the native release.
                 m_PortableObject = null;
             }

@@ -21,7 +21,7 @@ namespace NorveTor
                 // The first 64 bits behind the handle's pointer are passed to native code by
                 // value. If getWrappedClass returns null, this throws before any native call is
                 // made.
-                NativeInterop.ContainerController_hideTooltip(*(long*)getWrappedClass().op_PointerDereference());
+                Module1.ContainerController_hideTooltip(*(long*)getWrappedClass().op_PointerDereference());
             }
             catch (Exception e)
             {
@@ -37,7 +37,7 @@ namespace NorveTor
 
             try
             {
-                returnValue = NativeInterop.ContainerController_isCompositeContainer(*(long*)getWrappedClass().op_PointerDereference());
+                returnValue = Module1.ContainerController_isCompositeContainer(*(long*)getWrappedClass().op_PointerDereference());
             }
             catch (Exception e)
             {
@@ -55,7 +55,7 @@ namespace NorveTor
 
             try
             {
-                returnValue = NativeInterop.ContainerController_getHorizontalTitlePadding(*(long*)getWrappedClass().op_PointerDereference());
+                returnValue = Module1.ContainerController_getHorizontalTitlePadding(*(long*)getWrappedClass().op_PointerDereference());
             }
             catch (Exception e)
             {
@@ -72,7 +72,7 @@ namespace NorveTor
 
             try
             {
-                returnValue = NativeInterop.ContainerController_getContainerType(*(long*)getWrappedClass().op_PointerDereference());
+                returnValue = Module1.ContainerController_getContainerType(*(long*)getWrappedClass().op_PointerDereference());
                 // The native kind is converted implicitly to the ContainerType wrapper handed back
                 // to callers.
                 returnValueWrapper = returnValue;

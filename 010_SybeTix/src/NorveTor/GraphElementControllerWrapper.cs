@@ -20,7 +20,7 @@ public class GraphElementControllerWrapper : DataVisualElementControllerWrapper,
         try
         {
             unsafe
-            { retVal =  GTLNativeLinkerForManagedRelease.GraphElementController_getDragMode(*(long*)this.getWrappedClass().op_PointerDereference()); }
+            { retVal =  Module1.GraphElementController_getDragMode(*(long*)this.getWrappedClass().op_PointerDereference()); }
             // KeepAlive keeps the wrapper reachable until the native read has returned, before the
             // result is converted.
             System.GC.KeepAlive(this);
@@ -43,7 +43,7 @@ public class GraphElementControllerWrapper : DataVisualElementControllerWrapper,
             // Unlike the attribute calls, dragMode is handed over as the managed enum itself, so
             // its layout must match what the native entry point expects.
             unsafe
-            { GTLNativeLinkerForManagedRelease.GraphElementController_setDragMode(*(long*)this.getWrappedClass().op_PointerDereference(), dragMode); }
+            { Module1.GraphElementController_setDragMode(*(long*)this.getWrappedClass().op_PointerDereference(), dragMode); }
             System.GC.KeepAlive(this);
         }
         catch(Exception ex)
@@ -59,7 +59,7 @@ public class GraphElementControllerWrapper : DataVisualElementControllerWrapper,
         try
         {
             unsafe
-            { retVal =  GTLNativeLinkerForManagedRelease.GraphElementController_getCategoryLabelDrillEnabled(*(long*)this.getWrappedClass().op_PointerDereference()); }
+            { retVal =  Module1.GraphElementController_getCategoryLabelDrillEnabled(*(long*)this.getWrappedClass().op_PointerDereference()); }
             
         }
         catch(Exception ex)
@@ -75,7 +75,7 @@ public class GraphElementControllerWrapper : DataVisualElementControllerWrapper,
         try
         {
             unsafe
-            { GTLNativeLinkerForManagedRelease.GraphElementController_setCategoryLabelDrillEnabled(*(long*)this.getWrappedClass().op_PointerDereference(), categoryLabelDrillEnabled); }
+            { Module1.GraphElementController_setCategoryLabelDrillEnabled(*(long*)this.getWrappedClass().op_PointerDereference(), categoryLabelDrillEnabled); }
             System.GC.KeepAlive(this);
         }
         catch(Exception ex)
@@ -91,7 +91,7 @@ public class GraphElementControllerWrapper : DataVisualElementControllerWrapper,
         try
         {
             unsafe
-            { retVal =  GTLNativeLinkerForManagedRelease.GraphElementController_isAnimated(*(long*)this.getWrappedClass().op_PointerDereference()); }
+            { retVal =  Module1.GraphElementController_isAnimated(*(long*)this.getWrappedClass().op_PointerDereference()); }
             
         }
         catch(Exception ex)
@@ -109,7 +109,7 @@ public class GraphElementControllerWrapper : DataVisualElementControllerWrapper,
             // Play and pause only forward to the native controller. isAnimated reports the native
             // state and is not tracked on the managed side.
             unsafe
-            { GTLNativeLinkerForManagedRelease.GraphElementController_playAnimation(*(long*)this.getWrappedClass().op_PointerDereference()); }
+            { Module1.GraphElementController_playAnimation(*(long*)this.getWrappedClass().op_PointerDereference()); }
             System.GC.KeepAlive(this);
         }
         catch(Exception ex)
@@ -124,7 +124,7 @@ public class GraphElementControllerWrapper : DataVisualElementControllerWrapper,
         try
         {
             unsafe
-            { GTLNativeLinkerForManagedRelease.GraphElementController_pauseAnimation(*(long*)this.getWrappedClass().op_PointerDereference()); }
+            { Module1.GraphElementController_pauseAnimation(*(long*)this.getWrappedClass().op_PointerDereference()); }
             System.GC.KeepAlive(this);
         }
         catch(Exception ex)
@@ -143,7 +143,7 @@ public class GraphElementControllerWrapper : DataVisualElementControllerWrapper,
         try
         {
             unsafe
-            { GTLNativeLinkerForManagedRelease.GraphElementController_selectShortestPath(*(long*)this.getWrappedClass().op_PointerDereference()); }
+            { Module1.GraphElementController_selectShortestPath(*(long*)this.getWrappedClass().op_PointerDereference()); }
             System.GC.KeepAlive(this);
         }
         catch(Exception ex)
@@ -159,7 +159,7 @@ public class GraphElementControllerWrapper : DataVisualElementControllerWrapper,
         try
         {
             unsafe
-            { retVal =  GTLNativeLinkerForManagedRelease.GraphElementController_supportsSelectShortestPath(*(long*)this.getWrappedClass().op_PointerDereference()); }
+            { retVal =  Module1.GraphElementController_supportsSelectShortestPath(*(long*)this.getWrappedClass().op_PointerDereference()); }
             
         }
         catch(Exception ex)
@@ -177,7 +177,7 @@ public class GraphElementControllerWrapper : DataVisualElementControllerWrapper,
             // This flips the current state rather than setting one. Calling it twice restores the
             // original state, and isOverviewAxisOn reads the result.
             unsafe
-            { GTLNativeLinkerForManagedRelease.GraphElementController_toggleOverviewAxis(*(long*)this.getWrappedClass().op_PointerDereference()); }
+            { Module1.GraphElementController_toggleOverviewAxis(*(long*)this.getWrappedClass().op_PointerDereference()); }
             System.GC.KeepAlive(this);
         }
         catch(Exception ex)
@@ -193,7 +193,7 @@ public class GraphElementControllerWrapper : DataVisualElementControllerWrapper,
         try
         {
             unsafe
-            { retVal =  GTLNativeLinkerForManagedRelease.GraphElementController_isOverviewAxisOn(*(long*)this.getWrappedClass().op_PointerDereference()); }
+            { retVal =  Module1.GraphElementController_isOverviewAxisOn(*(long*)this.getWrappedClass().op_PointerDereference()); }
             
         }
         catch(Exception ex)

@@ -20,7 +20,7 @@ namespace NorveTor
             {
                 // The wrapped pointer refers to a 64-bit value that is passed by value as the
                 // native handle.
-                return NativeExports.HudController_isFiltered(*(long*)getWrappedClass().op_PointerDereference());
+                return Module1.HudController_isFiltered(*(long*)getWrappedClass().op_PointerDereference());
             }
             catch (Exception ex)
             {
@@ -36,7 +36,7 @@ namespace NorveTor
             try
             {
                 // U1 return marshalling turns the native one-byte result into a bool.
-                return NativeExports.HudController_isOnlyFiltered(*(long*)getWrappedClass().op_PointerDereference());
+                return Module1.HudController_isOnlyFiltered(*(long*)getWrappedClass().op_PointerDereference());
             }
             catch (Exception ex)
             {

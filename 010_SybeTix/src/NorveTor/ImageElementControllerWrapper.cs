@@ -15,7 +15,7 @@ namespace NorveTor
             try
             {
                 // The 64-bit value at the wrapped pointer is the handle the native export expects.
-                NativeExports.ImageElementController_downloadImage(*(long*)getWrappedClass().op_PointerDereference());
+                Module1.ImageElementController_downloadImage(*(long*)getWrappedClass().op_PointerDereference());
             }
             catch (Exception ex)
             {
@@ -33,7 +33,7 @@ namespace NorveTor
             try
             {
                 // Same handle read as in downloadImage; the export takes no other argument.
-                NativeExports.ImageElementController_willAttemptDownload(*(long*)getWrappedClass().op_PointerDereference());
+                Module1.ImageElementController_willAttemptDownload(*(long*)getWrappedClass().op_PointerDereference());
             }
             catch (Exception ex)
             {
@@ -49,7 +49,7 @@ namespace NorveTor
             try
             {
                 // succeeded is marshalled as a single byte to match the U1 parameter attribute.
-                NativeExports.ImageElementController_didAttemptDownload(*(long*)getWrappedClass().op_PointerDereference(), succeeded);
+                Module1.ImageElementController_didAttemptDownload(*(long*)getWrappedClass().op_PointerDereference(), succeeded);
             }
             catch (Exception ex)
             {

@@ -15,7 +15,7 @@ namespace NorveTor
             {
                 // The int comes straight from the native export; this method applies no range
                 // check to it.
-                return NativeExports.InteractionEvent_getSourceSectionIndex(*(long*)getWrappedClass().op_PointerDereference());
+                return Module1.InteractionEvent_getSourceSectionIndex(*(long*)getWrappedClass().op_PointerDereference());
             }
             catch (Exception ex)
             {

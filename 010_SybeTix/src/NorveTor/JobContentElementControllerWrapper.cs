@@ -13,7 +13,7 @@ namespace NorveTor
         {
             try
             {
-                NativeExports.JobContentElementController_showTooltip(*(long*)getWrappedClass().op_PointerDereference());
+                Module1.JobContentElementController_showTooltip(*(long*)getWrappedClass().op_PointerDereference());
             }
             catch (Exception ex)
             {

@@ -15,7 +15,7 @@ namespace NorveTor
             try
             {
                 // The row index is unsigned, so a negative value can never be returned.
-                return NativeExports.KPICellController_getRowIndex(*(long*)getWrappedClass().op_PointerDereference());
+                return Module1.KPICellController_getRowIndex(*(long*)getWrappedClass().op_PointerDereference());
             }
             catch (Exception ex)
             {
@@ -30,7 +30,7 @@ namespace NorveTor
             try
             {
                 // rowIndex is passed through without a bounds check.
-                NativeExports.KPICellController_setRowIndex(*(long*)getWrappedClass().op_PointerDereference(), rowIndex);
+                Module1.KPICellController_setRowIndex(*(long*)getWrappedClass().op_PointerDereference(), rowIndex);
             }
             catch (Exception ex)
             {

@@ -17,7 +17,7 @@ namespace NorveTor
             {
                 // Returns the native maximum unchanged; no comparison with getNumberOfKPIs is made
                 // here.
-                return NativeExports.KPIElementController_getMaximumNumberOfKPIs(*(long*)getWrappedClass().op_PointerDereference());
+                return Module1.KPIElementController_getMaximumNumberOfKPIs(*(long*)getWrappedClass().op_PointerDereference());
             }
             catch (Exception ex)
             {
@@ -32,7 +32,7 @@ namespace NorveTor
             try
             {
                 // The count is unsigned and comes straight from the native side.
-                return NativeExports.KPIElementController_getNumberOfKPIs(*(long*)getWrappedClass().op_PointerDereference());
+                return Module1.KPIElementController_getNumberOfKPIs(*(long*)getWrappedClass().op_PointerDereference());
             }
             catch (Exception ex)
             {
@@ -48,7 +48,7 @@ namespace NorveTor
             {
                 // Returns the native limit on visuals without caching, so each call reaches the
                 // native side again.
-                return NativeExports.KPIElementController_getMaxNumberOfVisuals(*(long*)getWrappedClass().op_PointerDereference());
+                return Module1.KPIElementController_getMaxNumberOfVisuals(*(long*)getWrappedClass().op_PointerDereference());
             }
             catch (Exception ex)
             {
@@ -63,7 +63,7 @@ namespace NorveTor
             try
             {
                 // The flag is marshalled as one byte to match the U1 attribute.
-                NativeExports.KPIElementController_setShowAllVisuals(*(long*)getWrappedClass().op_PointerDereference(), showAllVisuals);
+                Module1.KPIElementController_setShowAllVisuals(*(long*)getWrappedClass().op_PointerDereference(), showAllVisuals);
             }
             catch (Exception ex)
             {
@@ -81,7 +81,7 @@ namespace NorveTor
             {
                 // x and y are passed as signed ints without validation, so negative coordinates
                 // also reach the native side.
-                NativeExports.KPIElementController_showTooltip(*(long*)getWrappedClass().op_PointerDereference(), x, y);
+                Module1.KPIElementController_showTooltip(*(long*)getWrappedClass().op_PointerDereference(), x, y);
             }
             catch (Exception ex)
             {

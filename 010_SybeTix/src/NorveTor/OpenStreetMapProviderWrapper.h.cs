@@ -25,7 +25,7 @@ namespace NorveTor {
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
 				try {
-					bool __retallocated2__ = 0 != *(byte*)_Singleton_.bbmu( *(System.Int64*)getWrappedClass().op_PointerDereference() + 0xe0 );
+					bool __retallocated2__ = 0 != *(byte*)Module1.bbmu( *(System.Int64*)getWrappedClass().op_PointerDereference() + 0xe0 );
 					byte retallocated=(byte) (__retallocated2__?1:0);
 					return retallocated != 0;
 				}
@@ -46,7 +46,7 @@ namespace NorveTor {
 			[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
 			get {
 				try {
-					System.Int32 retallocated=_Singleton_.bbnb( *(System.Int64*)getWrappedClass().op_PointerDereference() + 0x180 )[0];
+					System.Int32 retallocated=Module1.bbnb( *(System.Int64*)getWrappedClass().op_PointerDereference() + 0x180 )[0];
 					return retallocated;
 				}
 				catch ( Exception verr) {
@@ -68,7 +68,7 @@ namespace NorveTor {
 			get {
 				double retallocated;
 				try {
-					double vr = _Singleton_.bbty( *(System.Int64*)getWrappedClass().op_PointerDereference() + 0x220 )[0];
+					double vr = Module1.bbty( *(System.Int64*)getWrappedClass().op_PointerDereference() + 0x220 )[0];
 					retallocated=vr;
 				}
 				catch ( Exception verr) {

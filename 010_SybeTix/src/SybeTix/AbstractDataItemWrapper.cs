@@ -23,7 +23,7 @@ public class AbstractDataItemWrapper : IAbstractDataItem
 		AbstractDataItemHandle handle = m_PortableObject;
 		if (handle != null)
 		{
-			NativeMethods.DestroyAbstractDataItem(handle.op_PointerDereference());
+			Module1.DestroyAbstractDataItem(handle.op_PointerDereference());
 			m_PortableObject = null;
 		}
 		GC.KeepAlive(this);

@@ -22,7 +22,7 @@ public class AbstractEventCallbackWrapper : IAbstractEventCallback
 		EventCallbackHandle handle = m_PortableObject;
 		if (handle != null)
 		{
-			NativeMethods.DestroyEventCallback(handle.op_PointerDereference());
+			Module1.DestroyEventCallback(handle.op_PointerDereference());
 			m_PortableObject = null;
 		}
 		GC.KeepAlive(this);

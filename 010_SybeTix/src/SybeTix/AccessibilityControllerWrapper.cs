@@ -25,7 +25,7 @@ public class AccessibilityControllerWrapper : IAccessibilityController
 		AccessibilityControllerHandle handle = m_PortableObject;
 		if (handle != null)
 		{
-			NativeMethods.DestroyAccessibilityController(handle.op_PointerDereference());
+			Module1.DestroyAccessibilityController(handle.op_PointerDereference());
 			m_PortableObject = null;
 		}
 		GC.KeepAlive(this);
@@ -41,7 +41,7 @@ public class AccessibilityControllerWrapper : IAccessibilityController
 		try
 		{
 			// KeepAlive below keeps this wrapper reachable until the native call returns.
-			NativeMethods.AccessibilityControllerSetLoopOn(*(long*)m_PortableObject.op_PointerDereference(), loopOn);
+			Module1.AccessibilityControllerSetLoopOn(*(long*)m_PortableObject.op_PointerDereference(), loopOn);
 		}
 		catch (Exception ex)
 		{
@@ -56,7 +56,7 @@ public class AccessibilityControllerWrapper : IAccessibilityController
 	{
 		try
 		{
-			return NativeMethods.AccessibilityControllerGetLoopOn(*(long*)m_PortableObject.op_PointerDereference()) ? true : false;
+			return Module1.AccessibilityControllerGetLoopOn(*(long*)m_PortableObject.op_PointerDereference()) ? true : false;
 		}
 		catch (Exception ex)
 		{

@@ -22,7 +22,7 @@ public class AccessibilityElementWrapper : IAccessibilityElement
 		AccessibilityElementHandle handle = m_PortableObject;
 		if (handle != null)
 		{
-			NativeMethods.DestroyAccessibilityElement(handle.op_PointerDereference());
+			Module1.DestroyAccessibilityElement(handle.op_PointerDereference());
 			m_PortableObject = null;
 		}
 		GC.KeepAlive(this);

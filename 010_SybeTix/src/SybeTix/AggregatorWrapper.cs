@@ -25,7 +25,7 @@ public class AggregatorWrapper : IAggregator
 		AggregatorHandle handle = m_PortableObject;
 		if (handle != null)
 		{
-			NativeMethods.DestroyAggregator(handle.op_PointerDereference());
+			Module1.DestroyAggregator(handle.op_PointerDereference());
 			m_PortableObject = null;
 		}
 		GC.KeepAlive(this);
@@ -46,13 +46,13 @@ public class AggregatorWrapper : IAggregator
 			NativeLayouts.NativeAggregatorStruct* ptr = null;
 			// Allocation may return null; that case leaves ptr null and is rejected by the check
 			// below.
-			NativeLayouts.NativeAggregatorStruct* ptr2 = (NativeLayouts.NativeAggregatorStruct*)NativeMethods.@new(16uL);
+			NativeLayouts.NativeAggregatorStruct* ptr2 = (NativeLayouts.NativeAggregatorStruct*)Module1.@new(16uL);
 			bool flag = false;
 			try
 			{
 				if (ptr2 != null)
 				{
-					ptr = NativeMethods.ConstructAggregator(ptr2, shouldCollectDataForCountDistinct);
+					ptr = Module1.ConstructAggregator(ptr2, shouldCollectDataForCountDistinct);
 				}
 				else
 				{
@@ -66,7 +66,7 @@ public class AggregatorWrapper : IAggregator
 			{
 				if (!flag)
 				{
-					NativeMethods.delete(ptr2, 16uL);
+					Module1.delete(ptr2, 16uL);
 				}
 			}
 			// Success needs both a non-null result and a non-zero first word, the reference every
@@ -92,7 +92,7 @@ public class AggregatorWrapper : IAggregator
 	{
 		try
 		{
-			NativeMethods.AggregatorAggregate(*(long*)m_PortableObject.op_PointerDereference(), value, count, missingCount);
+			Module1.AggregatorAggregate(*(long*)m_PortableObject.op_PointerDereference(), value, count, missingCount);
 		}
 		catch (Exception ex)
 		{
@@ -109,7 +109,7 @@ public class AggregatorWrapper : IAggregator
 	{
 		try
 		{
-			double result = NativeMethods.AggregatorGetCount(*(long*)m_PortableObject.op_PointerDereference());
+			double result = Module1.AggregatorGetCount(*(long*)m_PortableObject.op_PointerDereference());
 			return result;
 		}
 		catch (Exception ex)
@@ -123,7 +123,7 @@ public class AggregatorWrapper : IAggregator
 	{
 		try
 		{
-			double result = NativeMethods.AggregatorGetMissingCount(*(long*)m_PortableObject.op_PointerDereference());
+			double result = Module1.AggregatorGetMissingCount(*(long*)m_PortableObject.op_PointerDereference());
 			return result;
 		}
 		catch (Exception ex)
@@ -137,7 +137,7 @@ public class AggregatorWrapper : IAggregator
 	{
 		try
 		{
-			double result = NativeMethods.AggregatorGetSum(*(long*)m_PortableObject.op_PointerDereference());
+			double result = Module1.AggregatorGetSum(*(long*)m_PortableObject.op_PointerDereference());
 			return result;
 		}
 		catch (Exception ex)
@@ -151,7 +151,7 @@ public class AggregatorWrapper : IAggregator
 	{
 		try
 		{
-			double result = NativeMethods.AggregatorGetMin(*(long*)m_PortableObject.op_PointerDereference());
+			double result = Module1.AggregatorGetMin(*(long*)m_PortableObject.op_PointerDereference());
 			return result;
 		}
 		catch (Exception ex)
@@ -165,7 +165,7 @@ public class AggregatorWrapper : IAggregator
 	{
 		try
 		{
-			double result = NativeMethods.AggregatorGetMax(*(long*)m_PortableObject.op_PointerDereference());
+			double result = Module1.AggregatorGetMax(*(long*)m_PortableObject.op_PointerDereference());
 			return result;
 		}
 		catch (Exception ex)
@@ -179,7 +179,7 @@ public class AggregatorWrapper : IAggregator
 	{
 		try
 		{
-			double result = NativeMethods.AggregatorGetNumericValue(*(long*)m_PortableObject.op_PointerDereference(), statistic, referenceValueForPercentageCalculation);
+			double result = Module1.AggregatorGetNumericValue(*(long*)m_PortableObject.op_PointerDereference(), statistic, referenceValueForPercentageCalculation);
 			return result;
 		}
 		catch (Exception ex)

@@ -18,7 +18,7 @@ public class AttributeBundleActionWrapper : RuleActionWrapper, IAttributeBundleA
 	{
 		try
 		{
-			return NativeMethods.AttributeBundleActionGetClearAttributeBundle(*(long*)getWrappedClass().op_PointerDereference()) ? true : false;
+			return Module1.AttributeBundleActionGetClearAttributeBundle(*(long*)getWrappedClass().op_PointerDereference()) ? true : false;
 		}
 		catch (Exception ex)
 		{
@@ -31,7 +31,7 @@ public class AttributeBundleActionWrapper : RuleActionWrapper, IAttributeBundleA
 	{
 		try
 		{
-			NativeMethods.AttributeBundleActionSetClearAttributeBundle(*(long*)getWrappedClass().op_PointerDereference(), clearAttributeBundle);
+			Module1.AttributeBundleActionSetClearAttributeBundle(*(long*)getWrappedClass().op_PointerDereference(), clearAttributeBundle);
 		}
 		catch (Exception ex)
 		{

@@ -15,7 +15,7 @@ public class AttributeBundleTargetWrapper : RuleTargetWrapper, IAttributeBundleT
 	{
 		try
 		{
-			return NativeMethods.AttributeBundleTargetHasDefinitions(*(long*)getWrappedClass().op_PointerDereference()) ? true : false;
+			return Module1.AttributeBundleTargetHasDefinitions(*(long*)getWrappedClass().op_PointerDereference()) ? true : false;
 		}
 		catch (Exception ex)
 		{
@@ -28,7 +28,7 @@ public class AttributeBundleTargetWrapper : RuleTargetWrapper, IAttributeBundleT
 	{
 		try
 		{
-			NativeMethods.AttributeBundleTargetRemoveAllDefinitions(*(long*)getWrappedClass().op_PointerDereference());
+			Module1.AttributeBundleTargetRemoveAllDefinitions(*(long*)getWrappedClass().op_PointerDereference());
 		}
 		catch (Exception ex)
 		{

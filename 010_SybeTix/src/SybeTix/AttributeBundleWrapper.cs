@@ -21,7 +21,7 @@ public class AttributeBundleWrapper : EventDispatcherWrapper, IAttributeBundle
             // The handle's storage starts with the native object's address, which is read as a
             // 64-bit value and passed to the native entry point.
             unsafe
-            { retVal =  GTLNativeLinkerForManagedRelease.AttributeBundle_getId(*(long*)this.getWrappedClass().op_PointerDereference()); }
+            { retVal =  Module1.AttributeBundle_getId(*(long*)this.getWrappedClass().op_PointerDereference()); }
         }
         catch(Exception ex)
         {
@@ -34,14 +34,14 @@ public class AttributeBundleWrapper : EventDispatcherWrapper, IAttributeBundle
     /// Static lookup by attribute name only, so no bundle instance or native handle is involved.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    public static AttributeType getAttributeTypeForStyleAttribute(StyleAttribute name)
+    public static AttributeType getAttributeTypeForStyleAttribute(AttributeNames name)
     {
         commons.AttributeType.AttributeTypeValue retVal;
         AttributeType retValManaged;
         try
         {
-            // StyleAttribute crosses the native boundary as its underlying unsigned number.
-            retVal =  GTLNativeLinkerForManagedRelease.AttributeBundle_getAttributeTypeForStyleAttribute((uint)name);
+            // AttributeNames crosses the native boundary as its underlying unsigned number.
+            retVal =  Module1.AttributeBundle_getAttributeTypeForStyleAttribute((uint)name);
             // The cast keeps the number unchanged, so the managed AttributeType values must match
             // the native enum value for value.
             retValManaged = (AttributeType)retVal;
@@ -55,13 +55,13 @@ public class AttributeBundleWrapper : EventDispatcherWrapper, IAttributeBundle
     }
 
     [HandleProcessCorruptedStateExceptions]
-    public static AttributeType getAttributeParseTypeForStyleAttribute(StyleAttribute name)
+    public static AttributeType getAttributeParseTypeForStyleAttribute(AttributeNames name)
     {
         commons.AttributeType.AttributeTypeValue retVal;
         AttributeType retValManaged;
         try
         {
-            retVal =  GTLNativeLinkerForManagedRelease.AttributeBundle_getAttributeParseTypeForStyleAttribute((uint)name);
+            retVal =  Module1.AttributeBundle_getAttributeParseTypeForStyleAttribute((uint)name);
             retValManaged = (AttributeType)retVal;
             
         }
@@ -77,12 +77,12 @@ public class AttributeBundleWrapper : EventDispatcherWrapper, IAttributeBundle
     /// bundle.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    public static bool isStyleAttributeAColorType(StyleAttribute name)
+    public static bool isStyleAttributeAColorType(AttributeNames name)
     {
         bool retVal;
         try
         {
-            retVal =  GTLNativeLinkerForManagedRelease.AttributeBundle_isStyleAttributeAColorType((uint)name);
+            retVal =  Module1.AttributeBundle_isStyleAttributeAColorType((uint)name);
             
         }
         catch(Exception ex)
@@ -98,7 +98,7 @@ public class AttributeBundleWrapper : EventDispatcherWrapper, IAttributeBundle
         try
         {
             unsafe
-            { GTLNativeLinkerForManagedRelease.AttributeBundle_clear(*(long*)this.getWrappedClass().op_PointerDereference()); }
+            { Module1.AttributeBundle_clear(*(long*)this.getWrappedClass().op_PointerDereference()); }
             // KeepAlive keeps this wrapper reachable until the native call returns, so the wrapper
             // cannot be collected while the call is still using its handle.
             System.GC.KeepAlive(this);
@@ -116,7 +116,7 @@ public class AttributeBundleWrapper : EventDispatcherWrapper, IAttributeBundle
         try
         {
             unsafe
-            { retVal =  GTLNativeLinkerForManagedRelease.AttributeBundle_getNumberOfOverrides(*(long*)this.getWrappedClass().op_PointerDereference()); }
+            { retVal =  Module1.AttributeBundle_getNumberOfOverrides(*(long*)this.getWrappedClass().op_PointerDereference()); }
         }
         catch(Exception ex)
         {
@@ -126,13 +126,13 @@ public class AttributeBundleWrapper : EventDispatcherWrapper, IAttributeBundle
     }
 
     [HandleProcessCorruptedStateExceptions]
-    public virtual bool hasOverrideForStyleAttribute(StyleAttribute name)
+    public virtual bool hasOverrideForStyleAttribute(AttributeNames name)
     {
         bool retVal;
         try
         {
             unsafe
-            { retVal =  GTLNativeLinkerForManagedRelease.AttributeBundle_hasOverrideForStyleAttribute(*(long*)this.getWrappedClass().op_PointerDereference(), (uint)name); }
+            { retVal =  Module1.AttributeBundle_hasOverrideForStyleAttribute(*(long*)this.getWrappedClass().op_PointerDereference(), (uint)name); }
             
         }
         catch(Exception ex)
@@ -143,13 +143,13 @@ public class AttributeBundleWrapper : EventDispatcherWrapper, IAttributeBundle
     }
 
     [HandleProcessCorruptedStateExceptions]
-    public virtual bool hasStyleAttributeValue(StyleAttribute name)
+    public virtual bool hasStyleAttributeValue(AttributeNames name)
     {
         bool retVal;
         try
         {
             unsafe
-            { retVal =  GTLNativeLinkerForManagedRelease.AttributeBundle_hasStyleAttributeValue(*(long*)this.getWrappedClass().op_PointerDereference(), (uint)name); }
+            { retVal =  Module1.AttributeBundle_hasStyleAttributeValue(*(long*)this.getWrappedClass().op_PointerDereference(), (uint)name); }
             
         }
         catch(Exception ex)
@@ -163,13 +163,13 @@ public class AttributeBundleWrapper : EventDispatcherWrapper, IAttributeBundle
     /// defaultValue is passed through unchanged to the native side along with the attribute number.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    public virtual uint getStyleAttributeUnsignedValue(StyleAttribute attribute, uint defaultValue)
+    public virtual uint getStyleAttributeUnsignedValue(AttributeNames attribute, uint defaultValue)
     {
         uint retVal;
         try
         {
             unsafe
-            { retVal =  GTLNativeLinkerForManagedRelease.AttributeBundle_getStyleAttributeUnsignedValue(*(long*)this.getWrappedClass().op_PointerDereference(), (uint)attribute, defaultValue); }
+            { retVal =  Module1.AttributeBundle_getStyleAttributeUnsignedValue(*(long*)this.getWrappedClass().op_PointerDereference(), (uint)attribute, defaultValue); }
         }
         catch(Exception ex)
         {
@@ -179,14 +179,14 @@ public class AttributeBundleWrapper : EventDispatcherWrapper, IAttributeBundle
     }
 
     [HandleProcessCorruptedStateExceptions]
-    public virtual void setStyleAttributeUnsignedValue(StyleAttribute attribute, int value)
+    public virtual void setStyleAttributeUnsignedValue(AttributeNames attribute, int value)
     {
         try
         {
             // The int value is reinterpreted as unsigned, so negative input wraps. For example, -1
             // arrives as 4294967295.
             unsafe
-            { GTLNativeLinkerForManagedRelease.AttributeBundle_setStyleAttributeUnsignedValue(*(long*)this.getWrappedClass().op_PointerDereference(), (uint)attribute, (uint)value); }
+            { Module1.AttributeBundle_setStyleAttributeUnsignedValue(*(long*)this.getWrappedClass().op_PointerDereference(), (uint)attribute, (uint)value); }
             System.GC.KeepAlive(this);
         }
         catch(Exception ex)
@@ -196,13 +196,13 @@ public class AttributeBundleWrapper : EventDispatcherWrapper, IAttributeBundle
     }
 
     [HandleProcessCorruptedStateExceptions]
-    public virtual bool getStyleAttributeBoolValue(StyleAttribute attribute, bool defaultValue)
+    public virtual bool getStyleAttributeBoolValue(AttributeNames attribute, bool defaultValue)
     {
         bool retVal;
         try
         {
             unsafe
-            { retVal =  GTLNativeLinkerForManagedRelease.AttributeBundle_getStyleAttributeBoolValue(*(long*)this.getWrappedClass().op_PointerDereference(), (uint)attribute, defaultValue); }
+            { retVal =  Module1.AttributeBundle_getStyleAttributeBoolValue(*(long*)this.getWrappedClass().op_PointerDereference(), (uint)attribute, defaultValue); }
             
         }
         catch(Exception ex)
@@ -213,12 +213,12 @@ public class AttributeBundleWrapper : EventDispatcherWrapper, IAttributeBundle
     }
 
     [HandleProcessCorruptedStateExceptions]
-    public virtual void setStyleAttributeBoolValue(StyleAttribute attribute, bool value)
+    public virtual void setStyleAttributeBoolValue(AttributeNames attribute, bool value)
     {
         try
         {
             unsafe
-            { GTLNativeLinkerForManagedRelease.AttributeBundle_setStyleAttributeBoolValue(*(long*)this.getWrappedClass().op_PointerDereference(), (uint)attribute, value); }
+            { Module1.AttributeBundle_setStyleAttributeBoolValue(*(long*)this.getWrappedClass().op_PointerDereference(), (uint)attribute, value); }
             System.GC.KeepAlive(this);
         }
         catch(Exception ex)
@@ -228,13 +228,13 @@ public class AttributeBundleWrapper : EventDispatcherWrapper, IAttributeBundle
     }
 
     [HandleProcessCorruptedStateExceptions]
-    public virtual float getStyleAttributeFloatValue(StyleAttribute attribute, float defaultValue)
+    public virtual float getStyleAttributeFloatValue(AttributeNames attribute, float defaultValue)
     {
         float retVal;
         try
         {
             unsafe
-            { retVal =  GTLNativeLinkerForManagedRelease.AttributeBundle_getStyleAttributeFloatValue(*(long*)this.getWrappedClass().op_PointerDereference(), (uint)attribute, defaultValue); }
+            { retVal =  Module1.AttributeBundle_getStyleAttributeFloatValue(*(long*)this.getWrappedClass().op_PointerDereference(), (uint)attribute, defaultValue); }
         }
         catch(Exception ex)
         {
@@ -244,13 +244,13 @@ public class AttributeBundleWrapper : EventDispatcherWrapper, IAttributeBundle
     }
 
     [HandleProcessCorruptedStateExceptions]
-    public virtual void setStyleAttributeFloatValue(StyleAttribute attribute, float value)
+    public virtual void setStyleAttributeFloatValue(AttributeNames attribute, float value)
     {
         try
         {
             // The float is passed as is; no range check is made on the managed side.
             unsafe
-            { GTLNativeLinkerForManagedRelease.AttributeBundle_setStyleAttributeFloatValue(*(long*)this.getWrappedClass().op_PointerDereference(), (uint)attribute, value); }
+            { Module1.AttributeBundle_setStyleAttributeFloatValue(*(long*)this.getWrappedClass().op_PointerDereference(), (uint)attribute, value); }
             System.GC.KeepAlive(this);
         }
         catch(Exception ex)

@@ -107,7 +107,7 @@ namespace SybeTix
 				// address it holds is zero.
 				if (ptr == null || *(long*)ptr == 0L)
 				{
-					throw new DRABEVO.DrabevoWrappedConstructorFailedException();
+					throw new DRABEVO.GtlWrappedConstructorFailedException();
 				}
 				// The handle takes ownership only after the checks pass. If they fail, no handle
 				// is created.

@@ -20,7 +20,7 @@ namespace SybeTix {
       try {
         // The wrapped pointer is read as a 64-bit value and passed to native code; the native
         // shape value is cast to int.
-        return (int)NativeMethods.CursorChangeEventGetCursorShape(*(long*)getWrappedClass().op_PointerDereference());
+        return (int)Module1.CursorChangeEventGetCursorShape(*(long*)getWrappedClass().op_PointerDereference());
         }
       catch(Exception e) {
         // Rethrowing with "throw e" resets the stack trace to this frame.

@@ -18,7 +18,7 @@ namespace SybeTix {
       try {
         // Native enum value, cast straight to the managed CursorShape, so both enums must keep
         // matching numeric values.
-        commons.CursorShape.type retval = NativeMethods.CursorManagerGetCursorShape();
+        commons.CursorShape.type retval = Module1.CursorManagerGetCursorShape();
         return (CursorShape)retval;
         }
       catch(Exception e) {

@@ -19,7 +19,7 @@ namespace SybeTix {
       {
       try {
         // Row index exactly as native code reports it; no range check is done here.
-        return NativeMethods.CellContentEventGetRowIndex(*(long*)getWrappedClass().op_PointerDereference());
+        return Module1.CellContentEventGetRowIndex(*(long*)getWrappedClass().op_PointerDereference());
         }
       catch(Exception e) {
         throw e;
@@ -34,7 +34,7 @@ namespace SybeTix {
       {
       try {
         // Column index passed through unchanged from native code.
-        return NativeMethods.CellContentEventGetColumnIndex(*(long*)getWrappedClass().op_PointerDereference());
+        return Module1.CellContentEventGetColumnIndex(*(long*)getWrappedClass().op_PointerDereference());
         }
       catch(Exception e) {
         // "throw e" resets the stack trace.

@@ -20,7 +20,7 @@ namespace SybeTix {
       try {
         // pickId picks a row when isRow is true and a column otherwise; isRow is marshalled as a
         // single byte.
-        NativeMethods.DataGridRendererCopyRowColumn2Clipboard(*(long*)getWrappedClass().op_PointerDereference(),pickId,isRow);
+        Module1.DataGridRendererCopyRowColumn2Clipboard(*(long*)getWrappedClass().op_PointerDereference(),pickId,isRow);
         }
       catch(Exception e) {
         throw e;

@@ -21,7 +21,7 @@ namespace SybeTix {
       try {
         // The native sort value is cast to the managed SortDirection, so both enums must share
         // numeric values; columnIndex is not checked here.
-        commons.SortDirection.SortDirectionValue retval = NativeMethods.DataGridGetSortDirection(*(long*)getWrappedClass().op_PointerDereference(),columnIndex);
+        commons.SortDirection.SortDirectionValue retval = Module1.DataGridGetSortDirection(*(long*)getWrappedClass().op_PointerDereference(),columnIndex);
         return (SortDirection)retval;
         }
       catch(Exception e) {
@@ -37,7 +37,7 @@ namespace SybeTix {
       {
       try {
         // Clears user column resizing in the native grid; no other state changes here.
-        NativeMethods.DataGridResetResizedColumns(*(long*)getWrappedClass().op_PointerDereference());
+        Module1.DataGridResetResizedColumns(*(long*)getWrappedClass().op_PointerDereference());
         }
       catch(Exception e) {
         throw e;
@@ -54,7 +54,7 @@ namespace SybeTix {
       {
       try {
         // Restores the native column order; this call is separate from resetting resized columns.
-        NativeMethods.DataGridResetReorderedColumns(*(long*)getWrappedClass().op_PointerDereference());
+        Module1.DataGridResetReorderedColumns(*(long*)getWrappedClass().op_PointerDereference());
         }
       catch(Exception e) {
         throw e;

@@ -20,7 +20,7 @@ namespace SybeTix {
       try {
         // Native value cast to the managed DataTypeExt; both enums must keep matching numeric
         // values.
-        commons.DataTypeExt.DataTypeExtValue retval = NativeMethods.DataItemExpressionGetImposedDataType(*(long*)getWrappedClass().op_PointerDereference());
+        commons.DataTypeExt.DataTypeExtValue retval = Module1.DataItemExpressionGetImposedDataType(*(long*)getWrappedClass().op_PointerDereference());
         return (DataTypeExt)retval;
         }
       catch(Exception e) {
@@ -37,7 +37,7 @@ namespace SybeTix {
       try {
         // The managed enum is passed straight to native code, so its values must match the native
         // side.
-        NativeMethods.DataItemExpressionImposeDataType(*(long*)getWrappedClass().op_PointerDereference(),dataType);
+        Module1.DataItemExpressionImposeDataType(*(long*)getWrappedClass().op_PointerDereference(),dataType);
         }
       catch(Exception e) {
         throw e;

@@ -20,7 +20,7 @@ namespace SybeTix {
       {
       try {
         // The native bool is marshalled as one byte, matching the U1 return attribute.
-        return NativeMethods.DataRuleContextIsGrandTotalScope(*(long*)getWrappedClass().op_PointerDereference());
+        return Module1.DataRuleContextIsGrandTotalScope(*(long*)getWrappedClass().op_PointerDereference());
         }
       catch(Exception e) {
         throw e;
@@ -35,7 +35,7 @@ namespace SybeTix {
       {
       try {
         // The flag is passed as one byte; this only changes native state and returns nothing.
-        NativeMethods.DataRuleContextSetIsGrandTotalScope(*(long*)getWrappedClass().op_PointerDereference(),isGrandTotalScope);
+        Module1.DataRuleContextSetIsGrandTotalScope(*(long*)getWrappedClass().op_PointerDereference(),isGrandTotalScope);
         }
       catch(Exception e) {
         throw e;
@@ -52,7 +52,7 @@ namespace SybeTix {
       {
       try {
         // Turns native debug logging on or off for this context only.
-        NativeMethods.DataRuleContextSetIsDebugLoggingEnabled(*(long*)getWrappedClass().op_PointerDereference(),isDebugLoggingEnabled);
+        Module1.DataRuleContextSetIsDebugLoggingEnabled(*(long*)getWrappedClass().op_PointerDereference(),isDebugLoggingEnabled);
         }
       catch(Exception e) {
         throw e;

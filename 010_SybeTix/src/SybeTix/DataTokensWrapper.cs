@@ -26,7 +26,7 @@ namespace SybeTix {
         {
         // Read before clearing, so the native destroy receives the live pointer.
         NativeLayouts.NativeTokensData* pWrapped = pObject.op_PointerDereference();
-        NativeMethods.DataTokensDestroy(pWrapped);
+        Module1.DataTokensDestroy(pWrapped);
         // Nulling the field makes repeated cleanup() calls do nothing.
         m_PortableObject = null;
         }
@@ -48,7 +48,7 @@ namespace SybeTix {
       {
       try {
         // Static lookup by token id; no instance or handle is involved.
-        double retval = NativeMethods.DataTokensGetNumericConstant(token);
+        double retval = Module1.DataTokensGetNumericConstant(token);
         return retval;
         }
       catch(Exception e) {

@@ -36,7 +36,7 @@ namespace SybeTix {
 		public virtual unsafe void cleanup() {
 			global::ero rval = m_PortableObject;
 			if (rval != null) { 
-				_Singleton_.arsx( rval.op_PointerDereference() );
+				Module1.arsx( rval.op_PointerDereference() );
 				m_PortableObject = null;
 			}
 		}
@@ -50,13 +50,13 @@ namespace SybeTix {
 		public unsafe FileInfoWrapper() {
 			try {
 				std.erp* tpret;
-				std.erp* ptrval = (std.erp*) _Singleton_.@new( (System.UInt64) 16 );
+				std.erp* ptrval = (std.erp*) Module1.@new( (System.UInt64) 16 );
 				// Stays true unless initialization returns normally, so the finally block frees
 				// the raw memory only on failure.
 				bool _cpp_exception_ = true;
 				try {
 					if (ptrval != null) { 
-						tpret = _Singleton_.bcwq( ptrval );
+						tpret = Module1.bcwq( ptrval );
 					} else {
 						tpret = null;
 					}
@@ -64,7 +64,7 @@ namespace SybeTix {
 				}
 				finally {
 					if ( _cpp_exception_)
-					_Singleton_.delete( (void*) ptrval );
+					Module1.delete( (void*) ptrval );
 				}
 				std.erp* rpret = tpret;
 				// A null result or a zero first word means construction failed, so no wrapper is
@@ -73,7 +73,7 @@ namespace SybeTix {
 					m_PortableObject = new global::ero ( rpret);
 				}
 				else {
-					throw new DRABEVO.DrabevoWrappedConstructorFailedException ();
+					throw new DRABEVO.GtlWrappedConstructorFailedException ();
 				}
 			}
 			catch ( Exception verr) {
@@ -88,7 +88,7 @@ namespace SybeTix {
 		public virtual unsafe System.UInt32 getSize() {
 			try {
 				// Native call on the wrapped object; using it after cleanup dereferences null.
-				System.UInt32 retallocated=_Singleton_.bcwl( *(System.Int64*)m_PortableObject.op_PointerDereference() );
+				System.UInt32 retallocated=Module1.bcwl( *(System.Int64*)m_PortableObject.op_PointerDereference() );
 				return retallocated;
 			}
 			catch ( Exception verr) {
@@ -100,7 +100,7 @@ namespace SybeTix {
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
 		public virtual unsafe void setSize(System.UInt32 size) {
 			try {
-				_Singleton_.bcwk( *(System.Int64*)m_PortableObject.op_PointerDereference() , size );
+				Module1.bcwk( *(System.Int64*)m_PortableObject.op_PointerDereference() , size );
 			}
 			catch ( Exception verr) {
 				throw verr;
@@ -115,7 +115,7 @@ namespace SybeTix {
 		[return: MarshalAs(UnmanagedType.U1)]
 		public virtual unsafe bool exists() {
 			try {
-				bool __retallocated2__ = _Singleton_.bcwj( *(System.Int64*)m_PortableObject.op_PointerDereference() );
+				bool __retallocated2__ = Module1.bcwj( *(System.Int64*)m_PortableObject.op_PointerDereference() );
 				byte retallocated=(byte) (__retallocated2__?1:0);
 				return retallocated != 0;
 			}
@@ -129,7 +129,7 @@ namespace SybeTix {
 		[return: MarshalAs(UnmanagedType.U1)]
 		public virtual unsafe bool isDirectory() {
 			try {
-				bool __retallocated2__ = _Singleton_.bcwi( *(System.Int64*)m_PortableObject.op_PointerDereference() );
+				bool __retallocated2__ = Module1.bcwi( *(System.Int64*)m_PortableObject.op_PointerDereference() );
 				byte retallocated=(byte) (__retallocated2__?1:0);
 				return retallocated != 0;
 			}
@@ -145,7 +145,7 @@ namespace SybeTix {
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
 		public virtual unsafe void setFlags(int flags) {
 			try {
-				_Singleton_.bcwh( *(System.Int64*)m_PortableObject.op_PointerDereference() , flags );
+				Module1.bcwh( *(System.Int64*)m_PortableObject.op_PointerDereference() , flags );
 			}
 			catch ( Exception verr) {
 				throw verr;

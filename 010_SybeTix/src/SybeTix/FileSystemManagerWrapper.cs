@@ -2,8 +2,8 @@ namespace SybeTix {
   using System;
   using System.Runtime.ExceptionServices;
   public class FileSystemManagerWrapper: IFileSystemManager {
-    protected global::FileSystemManagerHandle m_PortableObject = null;
-    public global::FileSystemManagerHandle getWrappedClass() {
+    protected global::UnmanagedPointerHandle m_PortableObject = null;
+    public global::UnmanagedPointerHandle getWrappedClass() {
       return (m_PortableObject);
     }
     /// <summary>
@@ -11,7 +11,7 @@ namespace SybeTix {
     /// </summary>
     public virtual void cleanup() {
       unsafe {
-        global::FileSystemManagerHandle wc = m_PortableObject;
+        global::UnmanagedPointerHandle wc = m_PortableObject;
         if (wc !=null) {
           global::Module1.DestroyFileSystemManager(wc.op_PointerDereference());
           m_PortableObject = null;

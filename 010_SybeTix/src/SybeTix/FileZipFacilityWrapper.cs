@@ -2,13 +2,13 @@ namespace SybeTix {
   using System;
   using System.Runtime.ExceptionServices;
   public class FileZipFacilityWrapper: IFileZipFacility {
-    protected global::FileZipFacilityHandle m_PortableObject = null;
-    public global::FileZipFacilityHandle getWrappedClass() {
+    protected global::UnmanagedPointerOwner m_PortableObject = null;
+    public global::UnmanagedPointerOwner getWrappedClass() {
       return (m_PortableObject);
     }
     public virtual void cleanup() {
       unsafe {
-        global::FileZipFacilityHandle wc = m_PortableObject;
+        global::UnmanagedPointerOwner wc = m_PortableObject;
         if (wc !=null) {
           global::Module1.DestroyFileZipFacility(wc.op_PointerDereference());
           m_PortableObject = null;
@@ -38,7 +38,7 @@ namespace SybeTix {
         if (constructed == null || *((long*)constructed) == 0L) {
           throw new DRABEVO.GtlWrappedConstructorFailedException();
         }
-        m_PortableObject = new global::FileZipFacilityHandle(constructed);
+        m_PortableObject = new global::UnmanagedPointerOwner(constructed);
       } catch (Exception e) {
         throw e;
       }

@@ -23,7 +23,7 @@ public class FocusableWrapper : IFocusable
 		NativeReference handle = m_PortableObject;
 		if (handle != null)
 		{
-			NativeMethods.DestroyFocusable(handle.op_PointerDereference());
+			Module1.DestroyFocusable(handle.op_PointerDereference());
 			m_PortableObject = null;
 		}
 		GC.KeepAlive(this);
@@ -38,7 +38,7 @@ public class FocusableWrapper : IFocusable
 	{
 		try
 		{
-			NativeMethods.ResignKeyboardFocus();
+			Module1.ResignKeyboardFocus();
 		}
 		catch (Exception ex)
 		{
@@ -51,7 +51,7 @@ public class FocusableWrapper : IFocusable
 	{
 		try
 		{
-			NativeMethods.ResignMouseFocus();
+			Module1.ResignMouseFocus();
 		}
 		catch (Exception ex)
 		{

@@ -935,7 +935,7 @@ namespace SybeTix
                 // GtlWrappedConstructorFailedException escapes, so m_PortableObject stays null and
                 // later getters would dereference null.
                 if (serializer == null || *(long*)serializer == 0L) {
-                    throw new GtlWrappedConstructorFailedException();
+                    throw new DRABEVO.GtlWrappedConstructorFailedException();
                 }
                 m_PortableObject = new NativeHandleFifteen2(serializer);
             } catch (Exception ex) {
@@ -1133,7 +1133,7 @@ namespace SybeTix
                 // Same rule as the serializer: a null block or a zero first 8-byte word means the
                 // native provider is unusable, so the constructor throws instead of wrapping it.
                 if (provider == null || *(long*)provider == 0L) {
-                    throw new GtlWrappedConstructorFailedException();
+                    throw new DRABEVO.GtlWrappedConstructorFailedException();
                 }
                 m_PortableObject = new NativeHandleSeventeen2(provider);
             } catch (Exception ex) {

@@ -62,7 +62,7 @@ namespace SybeTix {
                     this.m_PortableObject = new global::NativeHandleFoz(_return);
                 }
                 else {
-                    throw new DRABEVO.DrabevoWrappedConstructorFailedException();
+                    throw new DRABEVO.GtlWrappedConstructorFailedException();
                 }
             }
             catch (System.Exception ex) {

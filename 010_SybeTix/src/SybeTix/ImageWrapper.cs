@@ -23,7 +23,7 @@ public class ImageWrapper : IImage
         if (null != pWrappedClass)
         {
             unsafe
-            { GTLNativeLinkerForManagedRelease.Image_delete(pWrappedClass.op_PointerDereference()); }
+            { Module1.Image_delete(pWrappedClass.op_PointerDereference()); }
             // Clearing the field after the delete keeps a later cleanup from deleting the same
             // native image twice.
             this.m_PortableObject = null;
@@ -49,7 +49,7 @@ public class ImageWrapper : IImage
             // These getters read the field directly. After cleanup it is null, and the call ends
             // in a NullReferenceException.
             unsafe
-            { retVal =  GTLNativeLinkerForManagedRelease.Image_getOrigin(*(long*)this.m_PortableObject.op_PointerDereference()); }
+            { retVal =  Module1.Image_getOrigin(*(long*)this.m_PortableObject.op_PointerDereference()); }
             retValManaged = (ImageOrigin)retVal;
             
         }
@@ -68,7 +68,7 @@ public class ImageWrapper : IImage
         try
         {
             unsafe
-            { retVal =  GTLNativeLinkerForManagedRelease.Image_getOriginFormat(*(long*)this.m_PortableObject.op_PointerDereference()); }
+            { retVal =  Module1.Image_getOriginFormat(*(long*)this.m_PortableObject.op_PointerDereference()); }
             retValManaged = (ImageFormat)retVal;
             
         }
@@ -86,7 +86,7 @@ public class ImageWrapper : IImage
         try
         {
             unsafe
-            { retVal =  GTLNativeLinkerForManagedRelease.Image_getTextureID(*(long*)this.m_PortableObject.op_PointerDereference()); }
+            { retVal =  Module1.Image_getTextureID(*(long*)this.m_PortableObject.op_PointerDereference()); }
         }
         catch(Exception ex)
         {

@@ -33,7 +33,7 @@ namespace SybeTix {
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         public static unsafe void pressKey(KeyCode virtualKeyCode) {
             try {
-                Module1.bqdo(((KeyCodeValue)(virtualKeyCode)));
+                Module1.bqdo(((commons.KeyCode.KeyCodeValue)(virtualKeyCode)));
             }
             catch (System.Exception ex) {
                 throw ex;
@@ -43,7 +43,7 @@ namespace SybeTix {
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         public static unsafe void releaseKey(KeyCode virtualKeyCode) {
             try {
-                Module1.bqdn(((KeyCodeValue)(virtualKeyCode)));
+                Module1.bqdn(((commons.KeyCode.KeyCodeValue)(virtualKeyCode)));
             }
             catch (System.Exception ex) {
                 throw ex;
@@ -67,7 +67,7 @@ namespace SybeTix {
             // reads as true.
             byte executionResult;
             try {
-                bool _return_value = Module1.bqdl(((KeyCodeValue)(virtualKeyCode)));
+                bool _return_value = Module1.bqdl(((commons.KeyCode.KeyCodeValue)(virtualKeyCode)));
                 executionResult = ((byte)((_return_value ? 1 : 0)));
             }
             catch (System.Exception ex) {

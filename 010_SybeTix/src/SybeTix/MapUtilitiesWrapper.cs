@@ -11,7 +11,7 @@ public class MapUtilitiesWrapper : EventDispatcherWrapper, IMapUtilities
 		try
 		{
 			// The wrapped pointer is read as a 64-bit native address before it is passed across.
-			float result = NativeMethods.CalculateGeocodeCredits(*(long*)getWrappedClass().op_PointerDereference(), numObs);
+			float result = Module1.CalculateGeocodeCredits(*(long*)getWrappedClass().op_PointerDereference(), numObs);
 			return result;
 		}
 		catch (Exception ex)
@@ -27,7 +27,7 @@ public class MapUtilitiesWrapper : EventDispatcherWrapper, IMapUtilities
 		{
 			// Credits come from the native engine; numObs and numVariables are passed through with
 			// no check here.
-			float result = NativeMethods.CalculateGeoEnrichmentCredits(*(long*)getWrappedClass().op_PointerDereference(), numObs, numVariables);
+			float result = Module1.CalculateGeoEnrichmentCredits(*(long*)getWrappedClass().op_PointerDereference(), numObs, numVariables);
 			return result;
 		}
 		catch (Exception ex)

@@ -17,7 +17,7 @@ public class MultiverseWrapper : IMultiverse
 		MultiverseHandle obj = m_PortableObject;
 		if (obj != null)
 		{
-			NativeMethods.ReleaseMultiverse(obj.op_PointerDereference());
+			Module1.ReleaseMultiverse(obj.op_PointerDereference());
 			m_PortableObject = null;
 		}
 		// Keeps this wrapper reachable until the native release has returned.

@@ -15,7 +15,7 @@ public class MutableColumnWrapper : VariableWrapper, IMutableColumn
 		try
 		{
 			// The row count comes from the native column each time it is called and is not cached.
-			int result = NativeMethods.GetNumberOfRows(*(long*)getWrappedClass().op_PointerDereference());
+			int result = Module1.GetNumberOfRows(*(long*)getWrappedClass().op_PointerDereference());
 			return result;
 		}
 		catch (Exception ex)

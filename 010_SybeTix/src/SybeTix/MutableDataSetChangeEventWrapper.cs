@@ -11,7 +11,7 @@ public class MutableDataSetChangeEventWrapper : PortableEventWrapper, IMutableDa
 		try
 		{
 			// Reads the row index stored on the native event; no range check happens on this side.
-			int result = NativeMethods.GetChangedRowIndex(*(long*)getWrappedClass().op_PointerDereference());
+			int result = Module1.GetChangedRowIndex(*(long*)getWrappedClass().op_PointerDereference());
 			return result;
 		}
 		catch (Exception ex)
@@ -25,7 +25,7 @@ public class MutableDataSetChangeEventWrapper : PortableEventWrapper, IMutableDa
 	{
 		try
 		{
-			NativeMethods.SetChangedRowIndex(*(long*)getWrappedClass().op_PointerDereference(), changedRowIndex);
+			Module1.SetChangedRowIndex(*(long*)getWrappedClass().op_PointerDereference(), changedRowIndex);
 		}
 		catch (Exception ex)
 		{
@@ -42,7 +42,7 @@ public class MutableDataSetChangeEventWrapper : PortableEventWrapper, IMutableDa
 		try
 		{
 			// Reads the column index stored on the native event, with no range check here.
-			int result = NativeMethods.GetChangedColumnIndex(*(long*)getWrappedClass().op_PointerDereference());
+			int result = Module1.GetChangedColumnIndex(*(long*)getWrappedClass().op_PointerDereference());
 			return result;
 		}
 		catch (Exception ex)
@@ -56,7 +56,7 @@ public class MutableDataSetChangeEventWrapper : PortableEventWrapper, IMutableDa
 	{
 		try
 		{
-			NativeMethods.SetChangedColumnIndex(*(long*)getWrappedClass().op_PointerDereference(), changedColumnIndex);
+			Module1.SetChangedColumnIndex(*(long*)getWrappedClass().op_PointerDereference(), changedColumnIndex);
 		}
 		catch (Exception ex)
 		{

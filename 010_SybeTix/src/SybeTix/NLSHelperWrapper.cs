@@ -18,7 +18,7 @@ public class NLSHelperWrapper : INLSHelper
 		{
 			// Frees the native helper; setting the field to null afterwards stops a second
 			// release.
-			NativeMethods.ReleaseNlsHelper(obj.op_PointerDereference());
+			Module1.ReleaseNlsHelper(obj.op_PointerDereference());
 			m_PortableObject = null;
 		}
 		GC.KeepAlive(this);

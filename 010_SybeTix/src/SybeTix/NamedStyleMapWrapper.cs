@@ -53,7 +53,7 @@ namespace SybeTix
 				// throws before any wrapper takes the block.
 				if (block == null || *(long*)block == 0L)
 				{
-					throw new GtlWrappedConstructorFailedException();
+					throw new DRABEVO.GtlWrappedConstructorFailedException();
 				}
 				m_PortableObject = new NativeTileWrapper(block);
 			}

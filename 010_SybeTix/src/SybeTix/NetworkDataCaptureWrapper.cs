@@ -21,7 +21,7 @@ public class NetworkDataCaptureWrapper : INetworkDataCapture
 		NetworkDataCaptureHandle obj = m_PortableObject;
 		if (obj != null)
 		{
-			NativeMethods.ReleaseNetworkDataCapture(obj.op_PointerDereference());
+			Module1.ReleaseNetworkDataCapture(obj.op_PointerDereference());
 			m_PortableObject = null;
 		}
 		GC.KeepAlive(this);
@@ -36,7 +36,7 @@ public class NetworkDataCaptureWrapper : INetworkDataCapture
 	{
 		try
 		{
-			NativeMethods.SetNetworkDataCaptureMode(mode);
+			Module1.SetNetworkDataCaptureMode(mode);
 		}
 		catch (Exception ex)
 		{
@@ -49,7 +49,7 @@ public class NetworkDataCaptureWrapper : INetworkDataCapture
 	{
 		try
 		{
-			commons.NetworkDataCaptureMode.type val = NativeMethods.GetNetworkDataCaptureMode();
+			commons.NetworkDataCaptureMode.type val = Module1.GetNetworkDataCaptureMode();
 			// Casts the native enum to the managed one by numeric value, so the two must keep
 			// matching values.
 			NetworkDataCaptureMode result = (NetworkDataCaptureMode)val;
@@ -66,7 +66,7 @@ public class NetworkDataCaptureWrapper : INetworkDataCapture
 	{
 		try
 		{
-			NativeMethods.SetUseNetworkImageMock(useImageMock);
+			Module1.SetUseNetworkImageMock(useImageMock);
 		}
 		catch (Exception ex)
 		{
@@ -81,7 +81,7 @@ public class NetworkDataCaptureWrapper : INetworkDataCapture
 		{
 			// Switches timestamps to the capture time; useCurrentDateTime switches them back to
 			// the current time.
-			NativeMethods.UseCaptureDateTime();
+			Module1.UseCaptureDateTime();
 		}
 		catch (Exception ex)
 		{
@@ -94,7 +94,7 @@ public class NetworkDataCaptureWrapper : INetworkDataCapture
 	{
 		try
 		{
-			NativeMethods.UseCurrentDateTime();
+			Module1.UseCurrentDateTime();
 		}
 		catch (Exception ex)
 		{

@@ -15,7 +15,7 @@ public class NetworkImageEventWrapper : NetworkDataEventWrapper, INetworkImageEv
 		try
 		{
 			// The texture ID is an unsigned value held by the native event.
-			uint result = NativeMethods.GetTextureID(*(long*)getWrappedClass().op_PointerDereference());
+			uint result = Module1.GetTextureID(*(long*)getWrappedClass().op_PointerDereference());
 			return result;
 		}
 		catch (Exception ex)
@@ -29,7 +29,7 @@ public class NetworkImageEventWrapper : NetworkDataEventWrapper, INetworkImageEv
 	{
 		try
 		{
-			NativeMethods.SetTextureID(*(long*)getWrappedClass().op_PointerDereference(), textureID);
+			Module1.SetTextureID(*(long*)getWrappedClass().op_PointerDereference(), textureID);
 		}
 		catch (Exception ex)
 		{

@@ -11,7 +11,7 @@ public class NetworkManagerWrapper : EventDispatcherWrapper, INetworkManager
 	{
 		try
 		{
-			NativeMethods.SetNetworkAvailable(available);
+			Module1.SetNetworkAvailable(available);
 		}
 		catch (Exception ex)
 		{
@@ -26,7 +26,7 @@ public class NetworkManagerWrapper : EventDispatcherWrapper, INetworkManager
 		try
 		{
 			// Reads the same global flag that setNetworkAvailable writes.
-			bool val = NativeMethods.IsNetworkAvailable();
+			bool val = Module1.IsNetworkAvailable();
 			return val;
 		}
 		catch (Exception ex)

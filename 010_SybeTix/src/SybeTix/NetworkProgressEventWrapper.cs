@@ -11,7 +11,7 @@ public class NetworkProgressEventWrapper : PortableEventWrapper, INetworkProgres
 		try
 		{
 			// Total size of the transfer as the native event reports it.
-			uint result = NativeMethods.GetTransferTotal(*(long*)getWrappedClass().op_PointerDereference());
+			uint result = Module1.GetTransferTotal(*(long*)getWrappedClass().op_PointerDereference());
 			return result;
 		}
 		catch (Exception ex)
@@ -26,7 +26,7 @@ public class NetworkProgressEventWrapper : PortableEventWrapper, INetworkProgres
 		try
 		{
 			// Amount moved so far, in the same unit as getTransferTotal.
-			uint result = NativeMethods.GetTransferredAmount(*(long*)getWrappedClass().op_PointerDereference());
+			uint result = Module1.GetTransferredAmount(*(long*)getWrappedClass().op_PointerDereference());
 			return result;
 		}
 		catch (Exception ex)
@@ -42,7 +42,7 @@ public class NetworkProgressEventWrapper : PortableEventWrapper, INetworkProgres
 		{
 			// The percentage is computed on the native side and is not rebuilt from the two
 			// amounts here.
-			uint result = NativeMethods.GetTransferredPercentage(*(long*)getWrappedClass().op_PointerDereference());
+			uint result = Module1.GetTransferredPercentage(*(long*)getWrappedClass().op_PointerDereference());
 			return result;
 		}
 		catch (Exception ex)

@@ -17,7 +17,7 @@ public class NetworkTimingsWrapper : INetworkTimings
 		NetworkTimingsHandle obj = m_PortableObject;
 		if (obj != null)
 		{
-			NativeMethods.ReleaseNetworkTimings(obj.op_PointerDereference());
+			Module1.ReleaseNetworkTimings(obj.op_PointerDereference());
 			m_PortableObject = null;
 		}
 		GC.KeepAlive(this);
@@ -35,7 +35,7 @@ public class NetworkTimingsWrapper : INetworkTimings
 		{
 			// Static query on timing data held by the native layer; clearTimings empties that
 			// data.
-			bool val = NativeMethods.HasTimings();
+			bool val = Module1.HasTimings();
 			return val;
 		}
 		catch (Exception ex)
@@ -50,7 +50,7 @@ public class NetworkTimingsWrapper : INetworkTimings
 		try
 		{
 			// Clears the timings for the whole process, not only for this wrapper.
-			NativeMethods.ClearTimings();
+			Module1.ClearTimings();
 		}
 		catch (Exception ex)
 		{

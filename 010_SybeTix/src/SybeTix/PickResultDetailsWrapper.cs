@@ -18,7 +18,7 @@ public class PickResultDetailsWrapper : IPickResultDetails
 		PickResultDetailsHandle obj = m_PortableObject;
 		if (obj != null)
 		{
-			NativeMethods.ReleasePickResultDetails(obj.op_PointerDereference());
+			Module1.ReleasePickResultDetails(obj.op_PointerDereference());
 			m_PortableObject = null;
 		}
 		GC.KeepAlive(this);
@@ -30,11 +30,11 @@ public class PickResultDetailsWrapper : IPickResultDetails
 		{
 			NativeBlock0808* ptr;
 			// Allocates 16 bytes of native memory, which must be the size of NativeBlock0808.
-			NativeBlock0808* memory = (NativeBlock0808*)NativeMethods.@new(16uL);
+			NativeBlock0808* memory = (NativeBlock0808*)Module1.@new(16uL);
 			bool constructed = false;
 			try
 			{
-				ptr = (memory != null) ? NativeMethods.ConstructPickResultDetails(memory) : null;
+				ptr = (memory != null) ? Module1.ConstructPickResultDetails(memory) : null;
 				// Set only once construction has returned, so the finally block frees the memory
 				// just when construction threw.
 				constructed = true;
@@ -43,13 +43,13 @@ public class PickResultDetailsWrapper : IPickResultDetails
 			{
 				if (!constructed)
 				{
-					NativeMethods.delete((void*)memory, 16uL);
+					Module1.delete((void*)memory, 16uL);
 				}
 			}
 			// A null result, or a zero first word in the block, counts as a failed construction.
 			if (ptr == null || *(long*)ptr == 0L)
 			{
-				throw new GtlWrappedConstructorFailedException();
+				throw new DRABEVO.GtlWrappedConstructorFailedException();
 			}
 			// From here on the handle owns the block and will release it.
 			m_PortableObject = new PickResultDetailsHandle(ptr);

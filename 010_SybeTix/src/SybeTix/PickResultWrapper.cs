@@ -47,7 +47,7 @@ namespace SybeTix
 				}
 				else
 				{
-					throw new GtlWrappedConstructorFailedException();
+					throw new DRABEVO.GtlWrappedConstructorFailedException();
 				}
 			}
 			catch (Exception baseException)

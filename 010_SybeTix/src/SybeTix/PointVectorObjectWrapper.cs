@@ -22,7 +22,7 @@ public class PointVectorObjectWrapper : IPointVectorObject
 		PointVectorObjectHandle handle = m_PortableObject;
 		if (handle != null)
 		{
-			NativeMethods.DestroyPointVectorObject(handle.op_PointerDereference());
+			Module1.DestroyPointVectorObject(handle.op_PointerDereference());
 			m_PortableObject = null;
 		}
 		GC.KeepAlive(this);

@@ -20,7 +20,7 @@ namespace SybeTix {
       {
       try {
         // Total row count, which bounds the indices passed to the setters below.
-        return NativeMethods.RowStatesGetNumberOfRows(*(long*)getWrappedClass().op_PointerDereference());
+        return Module1.RowStatesGetNumberOfRows(*(long*)getWrappedClass().op_PointerDereference());
         }
       catch(Exception e) {
         throw e;
@@ -36,7 +36,7 @@ namespace SybeTix {
       try {
         // Count of selected rows; areAnySelected answers the same question without needing a
         // count.
-        return NativeMethods.RowStatesGetNumberOfSelectedIndices(*(long*)getWrappedClass().op_PointerDereference());
+        return Module1.RowStatesGetNumberOfSelectedIndices(*(long*)getWrappedClass().op_PointerDereference());
         }
       catch(Exception e) {
         throw e;
@@ -52,7 +52,7 @@ namespace SybeTix {
       {
       try {
         // Single byte marshalled as bool; true when at least one row is selected.
-        return NativeMethods.RowStatesAreAnySelected(*(long*)getWrappedClass().op_PointerDereference());
+        return Module1.RowStatesAreAnySelected(*(long*)getWrappedClass().op_PointerDereference());
         }
       catch(Exception e) {
         throw e;
@@ -67,7 +67,7 @@ namespace SybeTix {
       {
       try {
         // Count of excluded rows as native code currently holds them.
-        return NativeMethods.RowStatesGetNumberOfExcludedIndices(*(long*)getWrappedClass().op_PointerDereference());
+        return Module1.RowStatesGetNumberOfExcludedIndices(*(long*)getWrappedClass().op_PointerDereference());
         }
       catch(Exception e) {
         throw e;
@@ -83,7 +83,7 @@ namespace SybeTix {
       {
       try {
         // True when at least one row is excluded.
-        return NativeMethods.RowStatesAreAnyExcluded(*(long*)getWrappedClass().op_PointerDereference());
+        return Module1.RowStatesAreAnyExcluded(*(long*)getWrappedClass().op_PointerDereference());
         }
       catch(Exception e) {
         throw e;
@@ -99,7 +99,7 @@ namespace SybeTix {
       try {
         // Sets or clears exclusion for one row; the index is not range-checked on the managed
         // side.
-        NativeMethods.RowStatesSetExcludedAtIndex(*(long*)getWrappedClass().op_PointerDereference(),state,index);
+        Module1.RowStatesSetExcludedAtIndex(*(long*)getWrappedClass().op_PointerDereference(),state,index);
         }
       catch(Exception e) {
         throw e;
@@ -117,7 +117,7 @@ namespace SybeTix {
       try {
         // Count of highlighted rows; highlighting is tracked separately from selection and
         // exclusion.
-        return NativeMethods.RowStatesGetNumberOfHighlightedIndices(*(long*)getWrappedClass().op_PointerDereference());
+        return Module1.RowStatesGetNumberOfHighlightedIndices(*(long*)getWrappedClass().op_PointerDereference());
         }
       catch(Exception e) {
         throw e;
@@ -133,7 +133,7 @@ namespace SybeTix {
       {
       try {
         // True when at least one row is highlighted.
-        return NativeMethods.RowStatesAreAnyHighlighted(*(long*)getWrappedClass().op_PointerDereference());
+        return Module1.RowStatesAreAnyHighlighted(*(long*)getWrappedClass().op_PointerDereference());
         }
       catch(Exception e) {
         throw e;
@@ -148,7 +148,7 @@ namespace SybeTix {
       {
       try {
         // Sets or clears the highlight on one row; the index goes to native code unchecked.
-        NativeMethods.RowStatesSetHighlightedAtIndex(*(long*)getWrappedClass().op_PointerDereference(),state,index);
+        Module1.RowStatesSetHighlightedAtIndex(*(long*)getWrappedClass().op_PointerDereference(),state,index);
         }
       catch(Exception e) {
         throw e;

@@ -22,7 +22,7 @@ public class RuleActionWrapper : IRuleAction
 		RuleActionHandle handle = m_PortableObject;
 		if (handle != null)
 		{
-			NativeMethods.DestroyRuleAction(handle.op_PointerDereference());
+			Module1.DestroyRuleAction(handle.op_PointerDereference());
 			m_PortableObject = null;
 		}
 		GC.KeepAlive(this);

@@ -22,7 +22,7 @@ public class RuleContextWrapper : IRuleContext
 		RuleContextHandle handle = m_PortableObject;
 		if (handle != null)
 		{
-			NativeMethods.DestroyRuleContext(handle.op_PointerDereference());
+			Module1.DestroyRuleContext(handle.op_PointerDereference());
 			m_PortableObject = null;
 		}
 		GC.KeepAlive(this);

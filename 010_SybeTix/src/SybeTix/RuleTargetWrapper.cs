@@ -22,7 +22,7 @@ public class RuleTargetWrapper : IRuleTarget
 		RuleTargetHandle handle = m_PortableObject;
 		if (handle != null)
 		{
-			NativeMethods.DestroyRuleTarget(handle.op_PointerDereference());
+			Module1.DestroyRuleTarget(handle.op_PointerDereference());
 			m_PortableObject = null;
 		}
 		GC.KeepAlive(this);

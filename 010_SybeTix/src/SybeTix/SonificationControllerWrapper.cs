@@ -22,7 +22,7 @@ public class SonificationControllerWrapper : ISonificationController
 		SonificationControllerHandle handle = m_PortableObject;
 		if (handle != null)
 		{
-			NativeMethods.DestroySonificationController(handle.op_PointerDereference());
+			Module1.DestroySonificationController(handle.op_PointerDereference());
 			m_PortableObject = null;
 		}
 		GC.KeepAlive(this);

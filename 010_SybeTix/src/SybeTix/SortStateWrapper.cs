@@ -28,7 +28,7 @@ namespace SybeTix {
         // The pointer is read before the field is cleared, so the native destroy gets the live
         // object.
         NativeLayouts.NativeBlock0117* pWrapped = pObject.op_PointerDereference();
-        NativeMethods.SortStateDestroy(pWrapped);
+        Module1.SortStateDestroy(pWrapped);
         // Cleared after destroy, so a second cleanup() finds null and does nothing.
         m_PortableObject = null;
         }
@@ -44,12 +44,12 @@ namespace SybeTix {
         {
         NativeLayouts.NativeBlock0117* pWrappedMemory;
         // Allocates 16 bytes of raw storage, which SortStateConstruct then fills in place.
-        NativeLayouts.NativeBlock0117* pWrapped = (NativeLayouts.NativeBlock0117*)NativeMethods.@new((ulong)16);    
+        NativeLayouts.NativeBlock0117* pWrapped = (NativeLayouts.NativeBlock0117*)Module1.@new((ulong)16);    
         // Stays false if construction throws, so the finally block frees the raw allocation.
         bool bSucceeded = false;
         try {
             if (pWrapped != null) {
-                pWrappedMemory = NativeMethods.SortStateConstruct(pWrapped);
+                pWrappedMemory = Module1.SortStateConstruct(pWrapped);
             } else {
                 // A failed allocation leaves the memory null, which the check below turns into an
                 // exception.
@@ -60,7 +60,7 @@ namespace SybeTix {
         finally {
             if( ! bSucceeded) {
                 // Frees only when construction threw; on success the memory belongs to the handle.
-                NativeMethods.delete(pWrapped, (ulong)16);
+                Module1.delete(pWrapped, (ulong)16);
             }
         }
     
@@ -90,7 +90,7 @@ namespace SybeTix {
       try {
         // Uses m_PortableObject directly, so calling this after cleanup() throws
         // NullReferenceException.
-        return NativeMethods.SortStateHasRelationalSortStatement(*(long*)m_PortableObject.op_PointerDereference());
+        return Module1.SortStateHasRelationalSortStatement(*(long*)m_PortableObject.op_PointerDereference());
         }
       catch(Exception e) {
         throw e;
@@ -106,7 +106,7 @@ namespace SybeTix {
       {
       try {
         // Throws once cleanup() has set m_PortableObject to null.
-        return NativeMethods.SortStateHasDimensionalSortStatement(*(long*)m_PortableObject.op_PointerDereference());
+        return Module1.SortStateHasDimensionalSortStatement(*(long*)m_PortableObject.op_PointerDereference());
         }
       catch(Exception e) {
         throw e;

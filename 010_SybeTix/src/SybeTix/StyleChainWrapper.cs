@@ -24,7 +24,7 @@ namespace SybeTix
 
             if (l_PortableObjectLocal != null)
             {
-                NativeInterop.delete_StyleChain__SWIG_0(l_PortableObjectLocal.op_PointerDereference());
+                Module1.delete_StyleChain__SWIG_0(l_PortableObjectLocal.op_PointerDereference());
                 // Cleared only after the delete, so a repeated cleanup does not release the chain
                 // twice.
                 m_PortableObject = null;
@@ -39,7 +39,7 @@ namespace SybeTix
         //       function captions
         // ---------------------------------------------------------------------
 
-        public unsafe virtual bool hasStyleAttributeValue(StyleAttribute name)
+        public unsafe virtual bool hasStyleAttributeValue(AttributeNames name)
         {
             bool returnValue = false;
 
@@ -48,7 +48,7 @@ namespace SybeTix
                 // These lookups use the field directly rather than getWrappedClass. After cleanup
                 // has nulled the field, every call throws NullReferenceException before it reaches
                 // native code.
-                returnValue = NativeInterop.StyleChain_hasStyleAttributeValue(*(long*)m_PortableObject.op_PointerDereference(), name);
+                returnValue = Module1.StyleChain_hasStyleAttributeValue(*(long*)m_PortableObject.op_PointerDereference(), name);
             }
             catch (Exception e)
             {
@@ -58,13 +58,13 @@ namespace SybeTix
             return returnValue;
         }
 
-        public unsafe virtual bool hasStyleAttributeValueAboveBase(StyleAttribute name)
+        public unsafe virtual bool hasStyleAttributeValueAboveBase(AttributeNames name)
         {
             bool returnValue = false;
 
             try
             {
-                returnValue = NativeInterop.StyleChain_hasStyleAttributeValueAboveBase(*(long*)m_PortableObject.op_PointerDereference(), name);
+                returnValue = Module1.StyleChain_hasStyleAttributeValueAboveBase(*(long*)m_PortableObject.op_PointerDereference(), name);
             }
             catch (Exception e)
             {
@@ -74,7 +74,7 @@ namespace SybeTix
             return returnValue;
         }
 
-        public unsafe virtual uint getStyleAttributeUnsignedValue(StyleAttribute attribute, uint defaultValue)
+        public unsafe virtual uint getStyleAttributeUnsignedValue(AttributeNames attribute, uint defaultValue)
         {
             uint returnValue = 0;
 
@@ -82,7 +82,7 @@ namespace SybeTix
             {
                 // defaultValue goes to native code unchanged. The wrapper never substitutes it on
                 // its own, so native code decides when the default is used.
-                returnValue = NativeInterop.StyleChain_getStyleAttributeUnsignedValue(*(long*)m_PortableObject.op_PointerDereference(), attribute, defaultValue);
+                returnValue = Module1.StyleChain_getStyleAttributeUnsignedValue(*(long*)m_PortableObject.op_PointerDereference(), attribute, defaultValue);
             }
             catch (Exception e)
             {
@@ -92,7 +92,7 @@ namespace SybeTix
             return returnValue;
         }
 
-        public unsafe virtual bool getStyleAttributeBoolValue(StyleAttribute attribute, bool defaultValue)
+        public unsafe virtual bool getStyleAttributeBoolValue(AttributeNames attribute, bool defaultValue)
         {
             bool returnValue = false;
 
@@ -100,7 +100,7 @@ namespace SybeTix
             {
                 // The default is passed through in the same way as for unsigned values. The false
                 // assigned above is never returned on a normal path.
-                returnValue = NativeInterop.StyleChain_getStyleAttributeBoolValue(*(long*)m_PortableObject.op_PointerDereference(), attribute, defaultValue);
+                returnValue = Module1.StyleChain_getStyleAttributeBoolValue(*(long*)m_PortableObject.op_PointerDereference(), attribute, defaultValue);
             }
             catch (Exception e)
             {
@@ -110,7 +110,7 @@ namespace SybeTix
             return returnValue;
         }
 
-        public unsafe virtual float getStyleAttributeFloatValue(StyleAttribute attribute, float defaultValue)
+        public unsafe virtual float getStyleAttributeFloatValue(AttributeNames attribute, float defaultValue)
         {
             float returnValue = 0;
 
@@ -118,7 +118,7 @@ namespace SybeTix
             {
                 // The default is passed through unchanged. The initial zero matters only if the
                 // native call throws, and then it is not returned.
-                returnValue = NativeInterop.StyleChain_getStyleAttributeFloatValue(*(long*)m_PortableObject.op_PointerDereference(), attribute, defaultValue);
+                returnValue = Module1.StyleChain_getStyleAttributeFloatValue(*(long*)m_PortableObject.op_PointerDereference(), attribute, defaultValue);
             }
             catch (Exception e)
             {

@@ -92,7 +92,7 @@ namespace SybeTix
         }
         
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        public virtual void setStyleAttribute(StyleAttribute styleAttribute)
+        public virtual void setStyleAttribute(AttributeNames styleAttribute)
         {
             unsafe
             {
@@ -111,16 +111,16 @@ namespace SybeTix
         }
         
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        public virtual StyleAttribute getStyleAttribute()
+        public virtual AttributeNames getStyleAttribute()
         {
-            StyleAttribute _ret_val;
+            AttributeNames _ret_val;
             unsafe
             {
                 try
                 {
-                    // The native integer is cast straight to StyleAttribute. A value with no
+                    // The native integer is cast straight to AttributeNames. A value with no
                     // matching member still produces an enum value; no exception is thrown.
-                    _ret_val = (StyleAttribute)commons.StylePropertyHandle.getStyleAttribute(*(long*)getWrappedClass().op_PointerDereference());
+                    _ret_val = (AttributeNames)commons.StylePropertyHandle.getStyleAttribute(*(long*)getWrappedClass().op_PointerDereference());
                     return _ret_val;
                 }
                 catch (System.Exception _e)

@@ -54,7 +54,7 @@ namespace SybeTix
                 // A null result, or one whose first eight bytes are zero, counts as a failed
                 // construction. In that case no handle is created.
                 if (created == null || *(long*)created == 0L)
-                { throw new GtlWrappedConstructorFailedException(); }
+                { throw new DRABEVO.GtlWrappedConstructorFailedException(); }
                 m_PortableObject = new global::NativePointerHandle2(created);
             } // End of try
             catch (Exception e)

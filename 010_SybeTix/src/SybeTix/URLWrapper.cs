@@ -62,7 +62,7 @@ public unsafe URLWrapper() {
         }
         // The constructor fails unless the result is non-null and its first eight bytes are
         // nonzero. An allocation that returns null also ends here.
-        if (__resultVar != null && unchecked(*(long*)__resultVar != (long)((long)0))) { m_PortableObject = new global::PortableObjectHandle(__resultVar); } else { throw new DRABEVO.DrabevoWrappedConstructorFailedException(); }
+        if (__resultVar != null && unchecked(*(long*)__resultVar != (long)((long)0))) { m_PortableObject = new global::PortableObjectHandle(__resultVar); } else { throw new DRABEVO.GtlWrappedConstructorFailedException(); }
 } catch (Exception e) {
             throw e;
 }

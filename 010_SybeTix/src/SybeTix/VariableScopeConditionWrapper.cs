@@ -21,7 +21,7 @@ namespace SybeTix
 			try
 			{
 				
-				type = NativeMethods.VariableScopeCondition_getScopeType(*(long*)getWrappedClass().op_PointerDereference());
+				type = Module1.VariableScopeCondition_getScopeType(*(long*)getWrappedClass().op_PointerDereference());
 				GC.KeepAlive(this);
 				result = (VariableScopeType)type;
 			}
@@ -38,7 +38,7 @@ namespace SybeTix
 			try
 			{
 				
-				NativeMethods.VariableScopeCondition_setScopeType(*(long*)getWrappedClass().op_PointerDereference(), (commons.VariableScopeType.type)scopeType);
+				Module1.VariableScopeCondition_setScopeType(*(long*)getWrappedClass().op_PointerDereference(), (commons.VariableScopeType.type)scopeType);
 			}
 			catch(Exception ex)
 			{

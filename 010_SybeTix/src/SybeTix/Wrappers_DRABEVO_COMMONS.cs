@@ -58,7 +58,7 @@ namespace SybeTix {
                 // there means construction failed even though the block exists.
                 if (created == null || *((long*)created) == 0L) {
                     throw new global::DRABEVO.
-                        DrabevoWrappedConstructorFailedException();
+                        GtlWrappedConstructorFailedException();
                 }
 
                 m_PortableObject =
@@ -125,7 +125,7 @@ namespace SybeTix {
                 // refuses to exist rather than hold a dead pointer.
                 if (created == null || *((long*)created) == 0L) {
                     throw new global::DRABEVO.
-                        DrabevoWrappedConstructorFailedException();
+                        GtlWrappedConstructorFailedException();
                 }
 
                 m_PortableObject =

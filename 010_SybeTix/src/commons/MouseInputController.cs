@@ -37,13 +37,13 @@ namespace commons
         /// <summary>
         /// Null until the forms constructor creates it, and always null for a WPF host.
         /// </summary>
-        private DRABEVOMouseEventSource _userMouseEvents = null;
+        private GTLMouseEventSource _userMouseEvents = null;
 
         private double _previousTime = 0.0;
         private double _currentTime = 0.0;
         private double _deltaTime = 0.0;
 
-        public MouseInputController(DRABEVOViewUserControl vuc) : base(vuc) {
+        public MouseInputController(GTLViewUserControl vuc) : base(vuc) {
             try {
                 // Initialize must run before the event source is created below, because Initialize
                 // sets _userMouseEvents back to null.
@@ -64,7 +64,7 @@ namespace commons
                 // Only the forms constructor creates the event source. After the WPF constructor,
                 // getUserMouseEventSource returns null, and handlers that use the source must
                 // allow for that.
-                _userMouseEvents = new DRABEVOMouseEventSource();
+                _userMouseEvents = new GTLMouseEventSource();
             } catch (Exception) {
                 // If setup throws, the base is disposed before the exception is rethrown with its
                 // stack intact, so a half-built controller does not keep the base class's
@@ -91,7 +91,7 @@ namespace commons
         /// <summary>
         /// Returns null when the controller was built around a WPF element.
         /// </summary>
-        public DRABEVOMouseEventSource getUserMouseEventSource()
+        public GTLMouseEventSource getUserMouseEventSource()
         {
             return _userMouseEvents;
         }
