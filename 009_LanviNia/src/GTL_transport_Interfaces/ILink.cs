@@ -1,6 +1,6 @@
-using SybeTix;
+using GTL_transport_Interfaces;
 using GTLR_Types;
-namespace GTL_transport_Interfaces {
+namespace SybeTix {
   /// <summary>
   /// A server link giving the target, HTTP verb, relationship and media and response types.
   /// </summary>

@@ -1,5 +1,6 @@
 using System;
 using DRABEVO_Managed_Windows_Interfaces;
+using GTL_Managed_Windows_Interfaces;
 
 namespace LanviNia
 {

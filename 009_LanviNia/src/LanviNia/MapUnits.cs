@@ -1,4 +1,4 @@
-namespace LanviNia
+namespace SybeTix
 {
     public enum MapUnits
     {

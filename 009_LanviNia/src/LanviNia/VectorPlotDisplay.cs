@@ -30,14 +30,14 @@ namespace LanviNia
 		{
 			// These calls reach static methods on the wrapper by name, so the method name string
 			// must match the wrapper exactly or the lookup happens only at runtime.
-			return ManagedObjectFactory.CallStaticMethod("LanviNia.VectorPlotDisplayWrapper", "createSTANDARD",  new System.Type[0], null) as IVectorPlotDisplay;
+			return ManagedObjectFactory.CallStaticMethod("LanviNia.VectorPlotDisplayWrapper", "static_createSTANDARD",  new System.Type[0], null) as IVectorPlotDisplay;
 			
 
 		}
 
 		public static IVectorPlotDisplay createALL( )
 		{
-			return ManagedObjectFactory.CallStaticMethod("LanviNia.VectorPlotDisplayWrapper", "createALL",  new System.Type[0], null) as IVectorPlotDisplay;
+			return ManagedObjectFactory.CallStaticMethod("LanviNia.VectorPlotDisplayWrapper", "static_createALL",  new System.Type[0], null) as IVectorPlotDisplay;
 			
 
 		}
@@ -49,7 +49,7 @@ namespace LanviNia
 		/// </summary>
 		public static IVectorPlotDisplay getValueFromString( string value, IVectorPlotDisplay defaultValue )
 		{
-			return ManagedObjectFactory.CallStaticMethod("LanviNia.VectorPlotDisplayWrapper", "getValueFromString",  new[] { typeof(string), typeof(IVectorPlotDisplay) } , value, defaultValue) as IVectorPlotDisplay;
+			return ManagedObjectFactory.CallStaticMethod("LanviNia.VectorPlotDisplayWrapper", "static_getValueFromString",  new[] { typeof(string), typeof(IVectorPlotDisplay) } , value, defaultValue) as IVectorPlotDisplay;
 			
 
 		}

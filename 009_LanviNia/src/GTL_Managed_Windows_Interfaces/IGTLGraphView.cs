@@ -1,0 +1,6 @@
+namespace GTL_Managed_Windows_Interfaces
+{
+	public interface IGTLGraphView
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace GTL_transport_Interfaces
+{
+	public interface IMediaType : ITransportModel
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace LanviNia
+{
+	public interface ILineAttributes
+	{
+	}
+}

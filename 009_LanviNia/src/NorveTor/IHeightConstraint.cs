@@ -1,0 +1,6 @@
+namespace NorveTor
+{
+	public interface IHeightConstraint
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace SybeTix
+{
+	public interface IBaseModel : IPropertyOwner, IEventDispatcher
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace SybeTix
+{
+	public interface IDimension
+	{
+	}
+}

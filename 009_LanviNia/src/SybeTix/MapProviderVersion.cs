@@ -1,0 +1,6 @@
+namespace SybeTix
+{
+	public enum MapProviderVersion
+	{
+	}
+}
