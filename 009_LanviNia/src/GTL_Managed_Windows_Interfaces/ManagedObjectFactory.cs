@@ -16,7 +16,7 @@ namespace GTL_Managed_Windows_Interfaces
         /// <summary>
         /// The assembly that holds the wrappers; it is loaded by this name when no loaded assembly has the type.
         /// </summary>
-        public const string ImplementingAssemblyName = "SybeTix";
+        private const string ImplementingAssemblyName = "SybeTix";
 
         public static Type FindType(string typeName)
         {
