@@ -16,8 +16,8 @@ public interface IKeyChain { }
 public enum PortableExceptionSource { }
 }
 namespace GTL_transport_Interfaces {
-public class AbstractTrackerWrapper { }
-public class BaseReportWrapper { }
+public class AbstractTrackerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class BaseReportWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public interface IBasicCatalogSearchViewModel { }
 public interface ICatalogSearchViewModel { }
 public interface ICollection { }
@@ -30,16 +30,16 @@ public interface IReportStatusTracker { }
 public interface ISortDescriptor { }
 public interface ISubscribedFoldersManager { }
 public enum LogonStatus { }
-public class MediaTypeWrapper { }
+public class MediaTypeWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum ReportStatus { }
-public class SubserviceManagerWrapper { }
-public class TransportModelWrapper { }
-public class VoucherWrapper { }
+public class SubserviceManagerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class TransportModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class VoucherWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum WebLogonAvailability { }
 }
 namespace GTL_vav_Interfaces {
-public class AbstractDescriptionWrapper { }
-public class AbstractPageDescriptionWrapper { }
+public class AbstractDescriptionWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class AbstractPageDescriptionWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public interface IIntegerContiguousRange { }
 public interface INavigationManager { }
 public interface IPageNumberDescription { }
@@ -51,27 +51,27 @@ public interface ISidePanelController { }
 public interface IVisualizationRecipe { }
 public interface IVisualizationSection { }
 public enum PromptOperation { }
-public class ReportViewerNLUInterpretationChooseFromIntegerContiguousRangeChoiceWrapper { }
+public class ReportViewerNLUInterpretationChooseFromIntegerContiguousRangeChoiceWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum SidePanelControllerLevel { }
-public class VAViewerModelWrapper { }
+public class VAViewerModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum VisualizationKind { }
 }
 namespace LanviNia {
-public class AbstractBarChartWrapper { }
-public class AbstractPieChartOtherSliceOptionsWrapper { }
-public class AttributesModelWrapper { }
+public class AbstractBarChartWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class AbstractPieChartOtherSliceOptionsWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class AttributesModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum BlendMode { }
 public enum ContourType { }
-public class ControllerOperationsWrapper { }
-public class DRABEVOModelWrapper { }
+public class ControllerOperationsWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class DRABEVOModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum DataAnimationPickPosition { }
 public enum DataSkin { }
-public class DataStyleGroupWrapper { }
+public class DataStyleGroupWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum DragMode { }
-public class DynamicReferenceContainerWrapper { }
+public class DynamicReferenceContainerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum FillPattern { }
-public class GTLModelWrapper { }
-public class GateValuesWrapper { }
+public class GTLModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class GateValuesWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum HorizontalAlignment { }
 public interface IAbstractPieChart { }
 public interface IAnimationPosition { }
@@ -151,21 +151,21 @@ public interface IWebMapConstraints { }
 public enum ImageFillType { }
 public enum ImageFitStyle { }
 public enum KPISkin { }
-public class LayoutOperationsWrapper { }
-public class LayoutWrapper { }
+public class LayoutOperationsWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class LayoutWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum LineInterpolation { }
 public enum MapPinType { }
 public enum MarkerSymbol { }
 public enum NLDPickResultDetailsType { }
-public class OverlayWrapper { }
+public class OverlayWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum OverviewAxisPickPosition { }
 public enum ParallelAxisPickPosition { }
-public class RegionWrapper { }
+public class RegionWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 }
 namespace NorveTor {
-public class BIRDModelWrapper { }
+public class BIRDModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum ConditionScope { }
-public class DataDefinitionControllerWrapper { }
+public class DataDefinitionControllerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum DisplayRuleType { }
 public enum ExportFileFormat { }
 public enum ExportNumberFormat { }
@@ -230,21 +230,21 @@ public interface IVisualPromptContainerElementController { }
 public interface IWebContentElementController { }
 public enum IndicatorDisplayType { }
 public enum InteractionReason { }
-public class PositionedModelWrapper { }
-public class RankBaseWrapper { }
-public class RendererManagerControllerWrapper { }
+public class PositionedModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class RankBaseWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class RendererManagerControllerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum ResponsiveLayoutScrollDirection { }
 public enum RoleName { }
 public enum TotalAxisType { }
 public enum TotalScopeType { }
-public class VisualContainerElementControllerWrapper { }
+public class VisualContainerElementControllerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum WindowSize { }
 }
 namespace SybeTix {
 public enum AttributePriority { }
 public enum AttributeType { }
-public class BaseModelWrapper { }
-public class BaseUIModelWrapper { }
+public class BaseModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class BaseUIModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum BinaryRelationalOperator { }
 public enum BuiltInStyles { }
 public enum CLogSectionTypes { }
@@ -252,16 +252,16 @@ public enum CellVisualType { }
 public enum CompoundBooleanOperator { }
 public enum CrosstabPickButtonType { }
 public enum CursorShape { }
-public class DataSetSelectionControllerWrapper { }
-public class DataTreeNodeWrapper { }
+public class DataSetSelectionControllerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class DataTreeNodeWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum DataType { }
 public enum DataTypeExt { }
 public enum DataUsage { }
 public enum DateType { }
 public enum DimensionUnit { }
 public enum DriveTimeTrafficType { }
-public class EventDispatcherWrapper { }
-public class ExpressionDataContextWrapper { }
+public class EventDispatcherWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class ExpressionDataContextWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum ExpressionDescriptionType { }
 public enum ExpressionKeywords { }
 public enum FontStyle { }
@@ -417,13 +417,13 @@ public interface IVariableScopeCondition { }
 public interface IWarning { }
 public enum ImageFormat { }
 public enum ImageOrigin { }
-public enum KeyCode { }
+public enum KeyCode { KEYCODE_SHIFT, KEYCODE_CONTROL, KEYCODE_ALT, KEYCODE_NOT_SET, KEYCODE_KEYBOARD_SPACEBAR, KEYCODE_KEYBOARD_PAGE_UP, KEYCODE_KEYBOARD_PAGE_DOWN, KEYCODE_KEYBOARD_END, KEYCODE_KEYBOARD_HOME, KEYCODE_KEYBOARD_LEFT_ARROW, KEYCODE_KEYBOARD_RIGHT_ARROW, KEYCODE_KEYBOARD_UP_ARROW, KEYCODE_KEYBOARD_DOWN_ARROW, KEYCODE_KEYBOARD_0, KEYCODE_KEYBOARD_1, KEYCODE_KEYBOARD_2, KEYCODE_KEYBOARD_3, KEYCODE_KEYBOARD_4, KEYCODE_KEYBOARD_5, KEYCODE_KEYBOARD_6, KEYCODE_KEYBOARD_7, KEYCODE_KEYBOARD_8, KEYCODE_KEYBOARD_9, KEYCODE_KEYBOARD_A, KEYCODE_KEYBOARD_B, KEYCODE_KEYBOARD_C, KEYCODE_KEYBOARD_D, KEYCODE_KEYBOARD_E, KEYCODE_KEYBOARD_F, KEYCODE_KEYBOARD_G, KEYCODE_KEYBOARD_H, KEYCODE_KEYBOARD_I, KEYCODE_KEYBOARD_J, KEYCODE_KEYBOARD_K, KEYCODE_KEYBOARD_L, KEYCODE_KEYBOARD_M, KEYCODE_KEYBOARD_N, KEYCODE_KEYBOARD_O, KEYCODE_KEYBOARD_P, KEYCODE_KEYBOARD_Q, KEYCODE_KEYBOARD_R, KEYCODE_KEYBOARD_S, KEYCODE_KEYBOARD_T, KEYCODE_KEYBOARD_U, KEYCODE_KEYBOARD_V, KEYCODE_KEYBOARD_W, KEYCODE_KEYBOARD_X, KEYCODE_KEYBOARD_Y, KEYCODE_KEYBOARD_Z }
 public enum MapUnits { }
 public enum NetworkDataCaptureMode { }
 public enum NetworkDataResponseCode { }
 public enum NodeType { }
 public enum PickEntryType { }
-public class PickResultEntryWrapper { }
+public class PickResultEntryWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 public enum PromptSelectionMode { }
 public enum RoutingMode { }
 public enum RuleDisplayIndicatorType { }
@@ -433,10 +433,10 @@ public enum SonificationStyle { }
 public enum SortDirection { }
 public enum SortPreprocessing { }
 public enum StatisticType { }
-public class VariableWrapper { }
+public class VariableWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
 }
 namespace commons {
-public class AbstractInputController { }
+public class AbstractInputController { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public void Dispose(bool p0) {  } }
 public delegate void EventCallbackDelegate(SybeTix.IPortableEvent e);
 public delegate void GTLFocusEventHandler();
 public delegate void GTLMouseEventHandler(int x, int y);

@@ -18,12 +18,12 @@ public unsafe partial struct InteractionReason { public enum type { } }
 public unsafe partial struct NestedElementPosition { public enum type { } }
 public unsafe partial struct ResponsiveLayoutScrollDirection { public enum type { } }
 public unsafe partial struct RoleName { public enum type { } }
-public unsafe partial struct RolesInspector { }
-public unsafe partial struct SortController { }
+public unsafe partial struct RolesInspector { public static BIRD.RoleName.type getName(long p0) { return NativeState.Get<BIRD.RoleName.type>((long)p0, "RolesInspector.Name"); } public static bool isAllowMulti(long p0) { return NativeState.Get<bool>((long)p0, "RolesInspector.AllowMulti"); } public static bool isRequired(long p0) { return NativeState.Get<bool>((long)p0, "RolesInspector.Required"); } }
+public unsafe partial struct SortController { public static bool hasDimensionalSortStatement(long p0) { return NativeState.Get<bool>((long)p0, "SortController.DimensionalSortStatement"); } public static bool hasRelationalSortStatement(long p0) { return NativeState.Get<bool>((long)p0, "SortController.RelationalSortStatement"); } public static void resetToDefault(long p0) {  } }
 public unsafe partial struct WindowSize { public enum type { } }
-public unsafe partial struct __RichTextUtils { }
-public unsafe partial struct __RolesInspector { }
-public unsafe partial struct __SortController { }
+public unsafe partial struct __RichTextUtils { public static void cleanup(NativeLayouts.RichTextUtilsNative* p0) { NativeState.Free(p0); } }
+public unsafe partial struct __RolesInspector { public static void cleanup(NativeLayouts.RolesInspectorNative* p0) { NativeState.Free(p0); } }
+public unsafe partial struct __SortController { public static void cleanup(NativeLayouts.SortControllerNative* p0) { NativeState.Free(p0); } }
 }
 namespace DRABEVO {
 public struct NativeToManagedDelegation { }
@@ -1098,45 +1098,45 @@ public unsafe partial struct BinaryRelationalOperator { public enum type { } }
 public unsafe partial struct CLogSectionTypes { public enum type { } }
 public unsafe partial struct CellVisualType { public enum type { } }
 public unsafe partial struct CompoundBooleanOperator { public enum CompoundBooleanOperatorKind { } }
-public unsafe partial struct CoreEventType { }
+public unsafe partial struct CoreEventType { public const int CURSOR_CHANGE_EVENT = 1259; }
 public unsafe partial struct CrosstabPickButtonType { public enum type { } }
 public unsafe partial struct CursorShape { public enum type { } }
-public unsafe partial struct CursorType { }
+public unsafe partial struct CursorType { public const int NO_CURSOR = 0; public const int ARROW_CURSOR = 1; public const int DEFAULT_CURSOR = 2; public const int CROSS_CURSOR = 3; public const int POINTING_HAND_CURSOR = 4; public const int WHATS_THIS_CURSOR = 5; public const int TEXT_CURSOR = 6; public const int PEN_CURSOR = 7; public const int SCROLL_ALL = 8; public const int SCROLL_E = 9; public const int SCROLL_N = 10; public const int SCROLL_NE = 11; public const int SCROLL_NS = 12; public const int SCROLL_NW = 13; public const int SCROLL_S = 14; public const int SCROLL_SE = 15; public const int SCROLL_SW = 16; public const int SCROLL_W = 17; public const int SCROLL_WE = 18; public const int SIZE_ALL = 19; public const int SIZE_NESW = 20; public const int SIZE_NS = 21; public const int SIZE_NWSE = 22; public const int SIZE_WE = 23; public const int UP_ARROW_CURSOR = 24; public const int WAIT_CURSOR = 25; }
 public unsafe partial struct DataType { public enum DataTypeKind { } }
 public unsafe partial struct DataTypeExt { public enum DataTypeExtValue { } }
 public enum DataTypeExtValue { }
 public unsafe partial struct DateType { }
 public unsafe partial struct ExpressionKeywords { public enum type { } }
 public unsafe partial struct FunctionExpressionType { public enum type { } }
-public unsafe partial struct HierarchyDataSet { }
+public unsafe partial struct HierarchyDataSet { public static bool requiresAdditionalData(long p0) { return default(bool); } }
 public unsafe partial struct ImageFormat { public enum ImageFormatValue { } }
 public unsafe partial struct ImageOrigin { public enum ImageOriginValue { } }
-public unsafe partial struct KeyCode { public enum KeyCodeValue { } }
-public unsafe partial struct MapConnectionInfo { }
+public unsafe partial struct KeyCode { public enum KeyCodeValue { ShiftKey, ControlKey, AltKey } }
+public unsafe partial struct MapConnectionInfo { public static bool getEsriPortalRequiresAuthentication(long p0) { return NativeState.Get<bool>((long)p0, "MapConnectionInfo.EsriPortalRequiresAuthentication"); } public static commons.MapProviderVersion.type getVersion(long p0) { return NativeState.Get<commons.MapProviderVersion.type>((long)p0, "MapConnectionInfo.Version"); } public static void setEsriPortalRequiresAuthentication(long p0, bool p1) { NativeState.Set((long)p0, "MapConnectionInfo.EsriPortalRequiresAuthentication", p1); } public static void setVersion(long p0, int p1) { NativeState.Set((long)p0, "MapConnectionInfo.Version", p1); } }
 public unsafe partial struct MapProviderVersion { public enum type { } }
 public unsafe partial struct NetworkDataCaptureMode { public enum type { } }
 public unsafe partial struct NodeType { public enum type { } }
 public unsafe partial struct PickEntryType { public enum type { } }
 public unsafe partial struct RenderingType { public enum type { } }
-public unsafe partial struct SelectionControl { }
+public unsafe partial struct SelectionControl { public static void clear(long p0) {  } }
 public enum SerializationStyleValue { }
-public unsafe partial struct ShiftHelper { }
-public unsafe partial struct SonificationToneMapper { }
+public unsafe partial struct ShiftHelper { public static bool IsEnumElement(commons.KeyCode.KeyCodeValue p0) { return default(bool); } }
+public unsafe partial struct SonificationToneMapper { public static NativeLayouts.NativeBlock0098* ctor_object(SybeTix.SonificationScale p0, SybeTix.SonificationStyle p1, double p2, double p3) { return (NativeLayouts.NativeBlock0098*)NativeState.Create(); } public static void delete_object(NativeLayouts.NativeBlock0098* p0) { NativeState.Free(p0); } }
 public unsafe partial struct SortDirection { public enum SortDirectionValue { } }
 public unsafe partial struct SortPreprocessing { public enum type { } }
 public unsafe partial struct StatisticType { public enum type { } }
-public unsafe partial struct Style { }
-public unsafe partial struct StylePropertyHandle { }
-public unsafe partial struct TableCondition { }
-public unsafe partial struct TextAttributesInterface { }
-public unsafe partial struct TiledImageLoader { }
-public unsafe partial struct TimeUtilities { }
-public struct TimeZoneInfo { }
-public unsafe partial struct TimeZoneSelectorData { }
+public unsafe partial struct Style { public static void clear(long p0) {  } public static commons.AttributePriority.type getAttributePriority(long p0) { return NativeState.Get<commons.AttributePriority.type>((long)p0, "Style.AttributePriority"); } public static int getNumberOfGraphDataNodeStyleElements(long p0) { return NativeState.Get<int>((long)p0, "Style.NumberOfGraphDataNodeStyleElements"); } public static int getNumberOfGraphDataStyleElements(long p0) { return NativeState.Get<int>((long)p0, "Style.NumberOfGraphDataStyleElements"); } public static int getNumberOfKPIRangeStyleElements(long p0) { return NativeState.Get<int>((long)p0, "Style.NumberOfKPIRangeStyleElements"); } public static void initAttributeDefaults(long p0) {  } public static void setAttributePriority(long p0, int p1) { NativeState.Set((long)p0, "Style.AttributePriority", p1); } public static void setDefaultGlobalStyleType(int p0) {  } public static void updateGraphDataNodeStyleElements(long p0) {  } public static void updateGraphDataStyleElements(long p0) {  } public static void updateKPIRangeStyleElements(long p0) {  } }
+public unsafe partial struct StylePropertyHandle { public static void clearStyleOverride(long p0) {  } public static SybeTix.AttributeNames getStyleAttribute(long p0) { return NativeState.Get<SybeTix.AttributeNames>((long)p0, "StylePropertyHandle.StyleAttribute"); } public static SybeTix.StyleElement getStyleElement(long p0) { return NativeState.Get<SybeTix.StyleElement>((long)p0, "StylePropertyHandle.StyleElement"); } public static bool hasStyleOverride(long p0) { return NativeState.Get<bool>((long)p0, "StylePropertyHandle.StyleOverride"); } public static void setStyleAttribute(long p0, SybeTix.AttributeNames p1) { NativeState.Set((long)p0, "StylePropertyHandle.StyleAttribute", p1); } public static void setStyleElement(long p0, SybeTix.StyleElement p1) { NativeState.Set((long)p0, "StylePropertyHandle.StyleElement", p1); } }
+public unsafe partial struct TableCondition { public static void setEvaluatesNumeric(long p0, bool p1) { NativeState.Set((long)p0, "TableCondition.EvaluatesNumeric", p1); } public static void setHasCurrent(long p0, bool p1) { NativeState.Set((long)p0, "TableCondition.HasCurrent", p1); } public static void setHasWildcard(long p0, bool p1) { NativeState.Set((long)p0, "TableCondition.HasWildcard", p1); } public static void setIsNumericCategorical(long p0, bool p1) { NativeState.Set((long)p0, "TableCondition.IsNumericCategorical", p1); } }
+public unsafe partial struct TextAttributesInterface { public static void delete_object(NativeLayouts.NativeBlock0197* p0) { NativeState.Free(p0); } }
+public unsafe partial struct TiledImageLoader { public static uint getContextHandle(long p0) { return NativeState.Get<uint>((long)p0, "TiledImageLoader.ContextHandle"); } public static void setContextHandle(long p0, uint p1) { NativeState.Set((long)p0, "TiledImageLoader.ContextHandle", p1); } }
+public unsafe partial struct TimeUtilities { public static double datepart(double p0) { return default(double); } public static void delete_object(NativeLayouts.NativeBlock0275* p0) { NativeState.Free(p0); } public static double dhms(double p0, int p1, int p2, int p3) { return default(double); } public static int dom(double p0) { return default(int); } public static int dow(double p0) { return default(int); } public static int doy(double p0) { return default(int); } public static double getGARRETRADateFromUnixTime(double p0) { return NativeState.Get<double>(0, "TimeUtilities.GARRETRADateFromUnixTime"); } public static double getGARRETRADatetimeFromUnixTime(double p0) { return NativeState.Get<double>(0, "TimeUtilities.GARRETRADatetimeFromUnixTime"); } public static double getUnixTimeFromGARRETRADate(double p0) { return NativeState.Get<double>(0, "TimeUtilities.UnixTimeFromGARRETRADate"); } public static double getUnixTimeFromGARRETRADatetime(double p0) { return NativeState.Get<double>(0, "TimeUtilities.UnixTimeFromGARRETRADatetime"); } public static double hms(int p0, int p1, int p2) { return default(double); } public static int hour(double p0) { return default(int); } public static bool isLeapYear(int p0) { return NativeState.Get<bool>((long)p0, "TimeUtilities.LeapYear"); } public static bool isToday(double p0) { return NativeState.Get<bool>(0, "TimeUtilities.Today"); } public static double mdy(int p0, int p1, int p2) { return default(double); } public static int minute(double p0) { return default(int); } public static int month(double p0) { return default(int); } public static double now() { return default(double); } public static int qtr(double p0) { return default(int); } public static int second(double p0) { return default(int); } public static double timepart(double p0) { return default(double); } public static double tmdy(double p0, int p1, int p2, int p3) { return default(double); } public static int week(double p0) { return default(int); } public static int year(double p0) { return default(int); } public static double yyq(int p0, int p1) { return default(double); } }
+public struct TimeZoneInfo { public static void delete_object(commons.TimeZoneInfo* p0) { NativeState.Free(p0); } public static double getDaylightSavings(long p0) { return NativeState.Get<double>((long)p0, "TimeZoneInfo.DaylightSavings"); } public static double getOffset(long p0) { return NativeState.Get<double>((long)p0, "TimeZoneInfo.Offset"); } public static double getRawOffset(long p0) { return NativeState.Get<double>((long)p0, "TimeZoneInfo.RawOffset"); } public static bool inDaylightTime(long p0) { return default(bool); } }
+public unsafe partial struct TimeZoneSelectorData { public static void delete_object(NativeLayouts.NativeBlock0306* p0) { NativeState.Free(p0); } public static int getOffset(long p0) { return NativeState.Get<int>((long)p0, "TimeZoneSelectorData.Offset"); } }
 public unsafe partial struct VariableScopeType { public enum type { } }
 public unsafe partial struct WarningLevel { public enum type { } }
-public unsafe partial struct __HierarchyDataSet { }
-public unsafe partial struct __ImageCache { }
+public unsafe partial struct __HierarchyDataSet { public static void cleanup(NativeLayouts.NativeRecord025* p0) { NativeState.Free(p0); } }
+public unsafe partial struct __ImageCache { public static void cleanup(NativeLayouts.NativeRecord0282* p0) { NativeState.Free(p0); } }
 }
 namespace drabevo {
 public unsafe partial struct AxisType { public enum type { } }
@@ -1154,22 +1154,22 @@ public struct SankeyDiagramNodeOptions { }
 public unsafe partial struct TabPickResultDetailType { public enum type { } }
 public unsafe partial struct TimeDataTipPosition { public enum type { } }
 public unsafe partial struct VerticalAlignment { public enum type { } }
-public unsafe partial struct _DataAnimationPickResultDetails { }
-public unsafe partial struct _DynamicRole { }
-public unsafe partial struct _FillAttributes { }
-public unsafe partial struct _FillOutlineDisplay { }
-public unsafe partial struct _FillPatternAttributes { }
-public unsafe partial struct _GTLSortState { }
-public unsafe partial struct _Gauge { }
-public unsafe partial struct _GraphCondition { }
-public unsafe partial struct _GraphOperations { }
-public unsafe partial struct _GraphRuleAction { }
-public unsafe partial struct _GraphRuleContext { }
-public unsafe partial struct _GraphSkinModel { }
-public unsafe partial struct _HoverAffordanceEvent { }
-public unsafe partial struct _InsetPieChartOtherSliceOptions { }
-public unsafe partial struct _InsetSizeAttributes { }
-public unsafe partial struct _ItemEvent { }
+public unsafe partial struct _DataAnimationPickResultDetails { public static drabevo.PickPositionValue getPosition(nint p0) { return NativeState.Get<drabevo.PickPositionValue>((long)p0, "DataAnimationPickResultDetails.Position"); } public static void setPosition(nint p0, LanviNia.DataAnimationPickPosition p1) { NativeState.Set((long)p0, "DataAnimationPickResultDetails.Position", p1); } }
+public unsafe partial struct _DynamicRole { public static bool isDataFieldAddAllowed(nint p0) { return NativeState.Get<bool>((long)p0, "DynamicRole.DataFieldAddAllowed"); } }
+public unsafe partial struct _FillAttributes { public static int* get_fillColor(nint p0) { return (int*)NativeState.Create(); } public static int* get_fillGradientEndColor(nint p0) { return (int*)NativeState.Create(); } public static int* get_fillGradientNeutralColor(nint p0) { return (int*)NativeState.Create(); } public static int* get_fillGradientStartColor(nint p0) { return (int*)NativeState.Create(); } public static int* get_fillGradientTransparency(nint p0) { return (int*)NativeState.Create(); } public static int* get_fillImageFitStyle(nint p0) { return (int*)NativeState.Create(); } public static int* get_fillType(nint p0) { return (int*)NativeState.Create(); } public static int* get_transparency(nint p0) { return (int*)NativeState.Create(); } }
+public unsafe partial struct _FillOutlineDisplay { public static void set(nint p0, bool p1, bool p2) { NativeState.Set((long)p0, "FillOutlineDisplay.set", p1); } public static void setALL(nint p0) {  } }
+public unsafe partial struct _FillPatternAttributes { public static int* get_fillPattern(nint p0) { return (int*)NativeState.Create(); } public static int* get_fillPatternColor(nint p0) { return (int*)NativeState.Create(); } public static int* get_transparency(nint p0) { return (int*)NativeState.Create(); } }
+public unsafe partial struct _GTLSortState { public static bool isEmpty(nint p0) { return NativeState.Get<bool>((long)p0, "GTLSortState.Empty"); } public static void removeAllDiscreteSorts(nint p0) {  } }
+public unsafe partial struct _Gauge { public static int* get_overflowColor(nint p0) { return (int*)NativeState.Create(); } public static int* get_underflowColor(nint p0) { return (int*)NativeState.Create(); } }
+public unsafe partial struct _GraphCondition { public static int getType(nint p0) { return NativeState.Get<int>((long)p0, "GraphCondition.Type"); } public static void setEvaluatesNumeric(nint p0, bool p1) { NativeState.Set((long)p0, "GraphCondition.EvaluatesNumeric", p1); } public static void setEvaluatesOther(nint p0, bool p1) { NativeState.Set((long)p0, "GraphCondition.EvaluatesOther", p1); } public static void setHasWildcard(nint p0, bool p1) { NativeState.Set((long)p0, "GraphCondition.HasWildcard", p1); } public static void setType(nint p0, int p1) { NativeState.Set((long)p0, "GraphCondition.Type", p1); } }
+public unsafe partial struct _GraphOperations { public static drabevo.DragModeValue getDragMode(nint p0) { return NativeState.Get<drabevo.DragModeValue>((long)p0, "GraphOperations.DragMode"); } public static bool removeAffordance(nint p0, int p1) { return default(bool); } public static void setDragMode(nint p0, LanviNia.DragMode p1) { NativeState.Set((long)p0, "GraphOperations.DragMode", p1); } }
+public unsafe partial struct _GraphRuleAction { public static void setShouldClearStyleAttributeValue(nint p0, SybeTix.AttributeNames p1, bool p2) { NativeState.Set((long)p0, "GraphRuleAction.ShouldClearStyleAttributeValue", p1); } }
+public unsafe partial struct _GraphRuleContext { public static bool didEncounterGraphsWithMeaningfulColorAssignments(nint p0) { return default(bool); } public static void setEpsilon(nint p0, double p1) { NativeState.Set((long)p0, "GraphRuleContext.Epsilon", p1); } }
+public unsafe partial struct _GraphSkinModel { public static int* get_blendEndColor(nint p0) { return (int*)NativeState.Create(); } public static int* get_blendEndColorFactor(nint p0) { return (int*)NativeState.Create(); } public static int* get_blendMode(nint p0) { return (int*)NativeState.Create(); } public static int* get_blendStartColor(nint p0) { return (int*)NativeState.Create(); } public static int* get_blendStartColorFactor(nint p0) { return (int*)NativeState.Create(); } public static int* get_dataSkin(nint p0) { return (int*)NativeState.Create(); } public static int* get_glowBlur(nint p0) { return (int*)NativeState.Create(); } public static int* get_glowColor(nint p0) { return (int*)NativeState.Create(); } public static int* get_glowColorFactor(nint p0) { return (int*)NativeState.Create(); } public static int* get_kpiSkin(nint p0) { return (int*)NativeState.Create(); } }
+public unsafe partial struct _HoverAffordanceEvent { public static void showHoverAffordance(nint p0) {  } }
+public unsafe partial struct _InsetPieChartOtherSliceOptions { public static int* get_percent(nint p0) { return (int*)NativeState.Create(); } }
+public unsafe partial struct _InsetSizeAttributes { public static int* get_aspectRatio(nint p0) { return (int*)NativeState.Create(); } }
+public unsafe partial struct _ItemEvent { public static int getObservationIndex(nint p0) { return NativeState.Get<int>((long)p0, "ItemEvent.ObservationIndex"); } public static void setObservationIndex(nint p0, int p1) { NativeState.Set((long)p0, "ItemEvent.ObservationIndex", p1); } }
 }
 namespace jiq {
 public struct BxtyHandle { }
@@ -1193,14 +1193,14 @@ public unsafe partial struct LogonStatus { public enum type { } }
 public unsafe partial struct ReportImageSize { public struct ReportImageSizeItem { } }
 public unsafe partial struct ReportStatus { public enum type { } }
 public unsafe partial struct WebLogonAvailability { public enum type { } }
-public unsafe partial struct _Depot { }
-public unsafe partial struct _FolderItem { }
+public unsafe partial struct _Depot { public static bool areTransportDebugFeaturesEnabled() { return NativeState.Get<bool>(0, "Depot.TransportDebugFeaturesEnabled"); } public static void changeAutoUpdateFrequency(nint p0, int p1) {  } public static void checkForFileUpdatesAndDownload(nint p0) {  } public static int getPasscodeAttempts(nint p0) { return NativeState.Get<int>((long)p0, "Depot.PasscodeAttempts"); } public static float getPasscodeTimeout(nint p0) { return NativeState.Get<float>((long)p0, "Depot.PasscodeTimeout"); } public static transport.DepotStatusValue getStatus(nint p0) { return NativeState.Get<transport.DepotStatusValue>((long)p0, "Depot.Status"); } public static bool isDebugEnabled(nint p0) { return NativeState.Get<bool>((long)p0, "Depot.DebugEnabled"); } public static bool isPasscodeRequired(nint p0) { return NativeState.Get<bool>((long)p0, "Depot.PasscodeRequired"); } public static void releaseDelayedEvents(nint p0) {  } public static bool restore(nint p0) { return default(bool); } public static void restoreAllSharedFromCache(nint p0) {  } public static void setDebug(nint p0, bool p1) { NativeState.Set((long)p0, "Depot.Debug", p1); } public static void setUseHighContrastReportStyle(nint p0, bool p1) { NativeState.Set((long)p0, "Depot.UseHighContrastReportStyle", p1); } public static bool shouldUseCatalogSearchViewModels(nint p0) { return NativeState.Get<bool>((long)p0, "Depot.UseCatalogSearchViewModels"); } public static bool shouldUsePkceForOauth2(nint p0) { return NativeState.Get<bool>((long)p0, "Depot.UsePkceForOauth2"); } public static void simulateReportDownloadsFailed(nint p0) {  } public static void startCollectingLogs(nint p0, int p1, int p2) {  } public static void stopCollectingLogs(nint p0) {  } public static void updateTimers() {  } }
+public unsafe partial struct _FolderItem { public static transport.FolderTypeValue getFolderType(nint p0) { return NativeState.Get<transport.FolderTypeValue>((long)p0, "FolderItem.FolderType"); } }
 }
 namespace vav {
 public unsafe partial struct PromptOperation { public enum type { } }
 public unsafe partial struct SidePanelControllerLevel { public enum type { } }
 public unsafe partial struct VisualizationKind { public enum type { } }
-public unsafe partial struct _IntegerContiguousRange { }
+public unsafe partial struct _IntegerContiguousRange { public static int getMax(nint p0) { return NativeState.Get<int>((long)p0, "IntegerContiguousRange.Max"); } public static int getMin(nint p0) { return NativeState.Get<int>((long)p0, "IntegerContiguousRange.Min"); } public static bool isInRange(nint p0, int p1) { return NativeState.Get<bool>((long)p0, "IntegerContiguousRange.InRange"); } }
 }
 namespace NativeLib { }
 namespace jiq { }
