@@ -1,12 +1,12 @@
 // Managed types of this part that its files use and that no file declared.
 using System;
 using System.Runtime.InteropServices;
-public partial class TimeZoneInfoHandle : IDisposable { private unsafe commons.TimeZoneInfo* _ptr; public unsafe TimeZoneInfoHandle(commons.TimeZoneInfo* ptr) { _ptr = ptr; } public unsafe commons.TimeZoneInfo* op_PointerDereference() { return _ptr; } public void Dispose() { Reset(0L); } }
-public partial class ero : IDisposable { private unsafe std.erp* _ptr; public unsafe ero(std.erp* ptr) { _ptr = ptr; } public unsafe std.erp* op_PointerDereference() { return _ptr; } public void Dispose() { Reset(0L); } }
-public partial class fdf : IDisposable { private unsafe drabevo.AbstractRenderer* _ptr; public unsafe fdf(drabevo.AbstractRenderer* ptr) { _ptr = ptr; } public unsafe drabevo.AbstractRenderer* op_PointerDereference() { return _ptr; } public void Dispose() { Reset(0L); } }
-public partial class ffa : IDisposable { private unsafe drabevo.AxisRendererClassFactory* _ptr; public unsafe ffa(drabevo.AxisRendererClassFactory* ptr) { _ptr = ptr; } public unsafe drabevo.AxisRendererClassFactory* op_PointerDereference() { return _ptr; } public void Dispose() { Reset(0L); } }
+public partial class TimeZoneInfoHandle : IDisposable { private unsafe commons.TimeZoneInfo* _ptr; public unsafe TimeZoneInfoHandle(commons.TimeZoneInfo* ptr) { _ptr = ptr; } public unsafe commons.TimeZoneInfo* op_PointerDereference() { return _ptr; } public unsafe void Reset(long p) { _ptr = null; } public void Dispose() { Reset(0L); } }
+public partial class ero : IDisposable { private unsafe std.erp* _ptr; public unsafe ero(std.erp* ptr) { _ptr = ptr; } public unsafe std.erp* op_PointerDereference() { return _ptr; } public unsafe void Reset(long p) { _ptr = null; } public void Dispose() { Reset(0L); } }
+public partial class fdf : IDisposable { private unsafe drabevo.AbstractRenderer* _ptr; public unsafe fdf(drabevo.AbstractRenderer* ptr) { _ptr = ptr; } public unsafe drabevo.AbstractRenderer* op_PointerDereference() { return _ptr; } public unsafe void Reset(long p) { _ptr = null; } public void Dispose() { Reset(0L); } }
+public partial class ffa : IDisposable { private unsafe drabevo.AxisRendererClassFactory* _ptr; public unsafe ffa(drabevo.AxisRendererClassFactory* ptr) { _ptr = ptr; } public unsafe drabevo.AxisRendererClassFactory* op_PointerDereference() { return _ptr; } public unsafe void Reset(long p) { _ptr = null; } public void Dispose() { Reset(0L); } }
 namespace BIRD {
-public partial class BIRDModelContext : IDisposable { private unsafe std.BIRDModelContextSharedPtr* _ptr; public unsafe BIRDModelContext(std.BIRDModelContextSharedPtr* ptr) { _ptr = ptr; } public unsafe std.BIRDModelContextSharedPtr* op_PointerDereference() { return _ptr; } public void Dispose() { Reset(0L); } }
+public partial class BIRDModelContext : IDisposable { private unsafe std.BIRDModelContextSharedPtr* _ptr; public unsafe BIRDModelContext(std.BIRDModelContextSharedPtr* ptr) { _ptr = ptr; } public unsafe std.BIRDModelContextSharedPtr* op_PointerDereference() { return _ptr; } public unsafe void Reset(long p) { _ptr = null; } public void Dispose() { Reset(0L); } }
 }
 namespace DRABEVO {
 public class GtlWrappedConstructorFailedException : Exception { public GtlWrappedConstructorFailedException() : base("The native constructor returned no object.") { } }
@@ -16,8 +16,8 @@ public interface IKeyChain { }
 public enum PortableExceptionSource { }
 }
 namespace GTL_transport_Interfaces {
-public class AbstractTrackerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
-public class BaseReportWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class AbstractTrackerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
+public class BaseReportWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public interface IBasicCatalogSearchViewModel { }
 public interface ICatalogSearchViewModel { }
 public interface ICollection { }
@@ -30,16 +30,16 @@ public interface IReportStatusTracker { }
 public interface ISortDescriptor { }
 public interface ISubscribedFoldersManager { }
 public enum LogonStatus { }
-public class MediaTypeWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class MediaTypeWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum ReportStatus { }
-public class SubserviceManagerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
-public class TransportModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
-public class VoucherWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class SubserviceManagerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
+public class TransportModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
+public class VoucherWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum WebLogonAvailability { }
 }
 namespace GTL_vav_Interfaces {
-public class AbstractDescriptionWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
-public class AbstractPageDescriptionWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class AbstractDescriptionWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
+public class AbstractPageDescriptionWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public interface IIntegerContiguousRange { }
 public interface INavigationManager { }
 public interface IPageNumberDescription { }
@@ -51,27 +51,27 @@ public interface ISidePanelController { }
 public interface IVisualizationRecipe { }
 public interface IVisualizationSection { }
 public enum PromptOperation { }
-public class ReportViewerNLUInterpretationChooseFromIntegerContiguousRangeChoiceWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class ReportViewerNLUInterpretationChooseFromIntegerContiguousRangeChoiceWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum SidePanelControllerLevel { }
-public class VAViewerModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class VAViewerModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum VisualizationKind { }
 }
 namespace LanviNia {
-public class AbstractBarChartWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
-public class AbstractPieChartOtherSliceOptionsWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
-public class AttributesModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class AbstractBarChartWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
+public class AbstractPieChartOtherSliceOptionsWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
+public class AttributesModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum BlendMode { }
 public enum ContourType { }
-public class ControllerOperationsWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
-public class DRABEVOModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class ControllerOperationsWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
+public class DRABEVOModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum DataAnimationPickPosition { }
 public enum DataSkin { }
-public class DataStyleGroupWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class DataStyleGroupWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum DragMode { }
-public class DynamicReferenceContainerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class DynamicReferenceContainerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum FillPattern { }
-public class GTLModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
-public class GateValuesWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class GTLModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
+public class GateValuesWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum HorizontalAlignment { }
 public interface IAbstractPieChart { }
 public interface IAnimationPosition { }
@@ -151,25 +151,28 @@ public interface IWebMapConstraints { }
 public enum ImageFillType { }
 public enum ImageFitStyle { }
 public enum KPISkin { }
-public class LayoutOperationsWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
-public class LayoutWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class LayoutOperationsWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
+public class LayoutWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum LineInterpolation { }
 public enum MapPinType { }
 public enum MarkerSymbol { }
 public enum NLDPickResultDetailsType { }
-public class OverlayWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class OverlayWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum OverviewAxisPickPosition { }
 public enum ParallelAxisPickPosition { }
-public class RegionWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class RegionWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 }
 namespace NorveTor {
-public class BIRDModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public enum AutoInteractionMode { }
+public class BIRDModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum ConditionScope { }
-public class DataDefinitionControllerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public enum ContainerType { }
+public class DataDefinitionControllerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum DisplayRuleType { }
 public enum ExportFileFormat { }
 public enum ExportNumberFormat { }
 public enum FeatureType { }
+public enum FilterDescriptionSource { }
 public enum GARRETRAReportStateType { }
 public enum HeaderLocation { }
 public interface IAutoInteractionController { }
@@ -230,21 +233,22 @@ public interface IVisualPromptContainerElementController { }
 public interface IWebContentElementController { }
 public enum IndicatorDisplayType { }
 public enum InteractionReason { }
-public class PositionedModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
-public class RankBaseWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
-public class RendererManagerControllerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public enum NestedElementPosition { }
+public class PositionedModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
+public class RankBaseWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
+public class RendererManagerControllerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum ResponsiveLayoutScrollDirection { }
 public enum RoleName { }
 public enum TotalAxisType { }
 public enum TotalScopeType { }
-public class VisualContainerElementControllerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class VisualContainerElementControllerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum WindowSize { }
 }
 namespace SybeTix {
 public enum AttributePriority { }
 public enum AttributeType { }
-public class BaseModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
-public class BaseUIModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class BaseModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
+public class BaseUIModelWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum BinaryRelationalOperator { }
 public enum BuiltInStyles { }
 public enum CLogSectionTypes { }
@@ -252,16 +256,16 @@ public enum CellVisualType { }
 public enum CompoundBooleanOperator { }
 public enum CrosstabPickButtonType { }
 public enum CursorShape { }
-public class DataSetSelectionControllerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
-public class DataTreeNodeWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class DataSetSelectionControllerWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
+public class DataTreeNodeWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum DataType { }
 public enum DataTypeExt { }
 public enum DataUsage { }
 public enum DateType { }
 public enum DimensionUnit { }
 public enum DriveTimeTrafficType { }
-public class EventDispatcherWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
-public class ExpressionDataContextWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class EventDispatcherWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
+public class ExpressionDataContextWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum ExpressionDescriptionType { }
 public enum ExpressionKeywords { }
 public enum FontStyle { }
@@ -296,8 +300,8 @@ public interface ICrosstabModelBuilder { }
 public interface ICrosstabPickResultEntry { }
 public interface ICrosstabRenderer { }
 public interface ICrosstabUtilities { }
-public interface ICursorChangeEvent { }
-public interface ICursorManager { }
+public interface ICursorChangeEvent { int getCursorShape(); }
+public interface ICursorManager { event commons.EventCallbackDelegate All; void cleanup(); }
 public interface IDataGrid { }
 public interface IDataGridCellContentEvent { }
 public interface IDataGridPickResultEntry { }
@@ -418,13 +422,13 @@ public interface IWarning { }
 public enum ImageFormat { }
 public enum ImageOrigin { }
 public enum KeyCode { KEYCODE_SHIFT, KEYCODE_CONTROL, KEYCODE_ALT, KEYCODE_NOT_SET, KEYCODE_KEYBOARD_SPACEBAR, KEYCODE_KEYBOARD_PAGE_UP, KEYCODE_KEYBOARD_PAGE_DOWN, KEYCODE_KEYBOARD_END, KEYCODE_KEYBOARD_HOME, KEYCODE_KEYBOARD_LEFT_ARROW, KEYCODE_KEYBOARD_RIGHT_ARROW, KEYCODE_KEYBOARD_UP_ARROW, KEYCODE_KEYBOARD_DOWN_ARROW, KEYCODE_KEYBOARD_0, KEYCODE_KEYBOARD_1, KEYCODE_KEYBOARD_2, KEYCODE_KEYBOARD_3, KEYCODE_KEYBOARD_4, KEYCODE_KEYBOARD_5, KEYCODE_KEYBOARD_6, KEYCODE_KEYBOARD_7, KEYCODE_KEYBOARD_8, KEYCODE_KEYBOARD_9, KEYCODE_KEYBOARD_A, KEYCODE_KEYBOARD_B, KEYCODE_KEYBOARD_C, KEYCODE_KEYBOARD_D, KEYCODE_KEYBOARD_E, KEYCODE_KEYBOARD_F, KEYCODE_KEYBOARD_G, KEYCODE_KEYBOARD_H, KEYCODE_KEYBOARD_I, KEYCODE_KEYBOARD_J, KEYCODE_KEYBOARD_K, KEYCODE_KEYBOARD_L, KEYCODE_KEYBOARD_M, KEYCODE_KEYBOARD_N, KEYCODE_KEYBOARD_O, KEYCODE_KEYBOARD_P, KEYCODE_KEYBOARD_Q, KEYCODE_KEYBOARD_R, KEYCODE_KEYBOARD_S, KEYCODE_KEYBOARD_T, KEYCODE_KEYBOARD_U, KEYCODE_KEYBOARD_V, KEYCODE_KEYBOARD_W, KEYCODE_KEYBOARD_X, KEYCODE_KEYBOARD_Y, KEYCODE_KEYBOARD_Z }
-public enum MapUnits { }
 public enum NetworkDataCaptureMode { }
 public enum NetworkDataResponseCode { }
 public enum NodeType { }
 public enum PickEntryType { }
-public class PickResultEntryWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class PickResultEntryWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 public enum PromptSelectionMode { }
+public enum RenderingType { }
 public enum RoutingMode { }
 public enum RuleDisplayIndicatorType { }
 public enum SerializationStyle { }
@@ -433,10 +437,9 @@ public enum SonificationStyle { }
 public enum SortDirection { }
 public enum SortPreprocessing { }
 public enum StatisticType { }
-public class VariableWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } }
+public class VariableWrapper { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public virtual void cleanup() { m_PortableObject = null; } }
 }
 namespace commons {
-public class AbstractInputController { protected global::NativeHandleSeventeen4 m_PortableObject; public global::NativeHandleSeventeen4 getWrappedClass() { return m_PortableObject; } public void Dispose(bool p0) {  } }
 public delegate void EventCallbackDelegate(SybeTix.IPortableEvent e);
 public delegate void GTLFocusEventHandler();
 public delegate void GTLMouseEventHandler(int x, int y);

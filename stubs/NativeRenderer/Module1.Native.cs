@@ -16,7 +16,7 @@ internal static BIRD.InteractionReason.type boul(long p0) { return NativeState.G
 internal static BIRD.NestedElementPosition.type TooltipOptionsController_getCellVisualPosition(long p0) { return NativeState.Get<BIRD.NestedElementPosition.type>((long)p0, "TooltipOptionsController.CellVisualPosition"); }
 internal static BIRD.ResponsiveLayoutScrollDirection.type bokj(long p0) { return NativeState.Get<BIRD.ResponsiveLayoutScrollDirection.type>((long)p0, "PositionedModelOwnerController.ResponsiveLayoutScrollDirection"); }
 internal static BIRD.WindowSize.type boqn(long p0) { return NativeState.Get<BIRD.WindowSize.type>((long)p0, "ReportController.WindowSize"); }
-internal static LanviNia.SortOrderRecord brjb(long p0) { return default(LanviNia.SortOrderRecord); }
+internal static LanviNia.SortOrderRecord brjb(long p0) { return NativeState.Get<LanviNia.SortOrderRecord>((long)p0, "DiscreteSort.computeSortOrder"); }
 internal static NativeLayouts.DescriptionContextStruct* bpwv(NativeLayouts.DescriptionContextStruct* p0) { return (NativeLayouts.DescriptionContextStruct*)NativeState.Construct(p0); }
 internal static NativeLayouts.FileZipFacility* ConstructFileZipFacility(NativeLayouts.FileZipFacility* p0) { return (NativeLayouts.FileZipFacility*)NativeState.Construct(p0); }
 internal static NativeLayouts.NativeAggregatorStruct* ConstructAggregator(NativeLayouts.NativeAggregatorStruct* p0, bool p1) { return (NativeLayouts.NativeAggregatorStruct*)NativeState.Construct(p0); }
@@ -80,7 +80,7 @@ internal static bool GetShowTimeTips() { return NativeState.Get<bool>(0, "GTLDef
 internal static bool GraphElementController_getCategoryLabelDrillEnabled(long p0) { return NativeState.Get<bool>((long)p0, "GraphElementController.CategoryLabelDrillEnabled"); }
 internal static bool GraphElementController_isAnimated(long p0) { return NativeState.Get<bool>((long)p0, "GraphElementController.Animated"); }
 internal static bool GraphElementController_isOverviewAxisOn(long p0) { return NativeState.Get<bool>((long)p0, "GraphElementController.OverviewAxisOn"); }
-internal static bool GraphElementController_supportsSelectShortestPath(long p0) { return default(bool); }
+internal static bool GraphElementController_supportsSelectShortestPath(long p0) { return NativeState.Get<bool>((long)p0, "GraphElementController.supportsSelectShortestPath"); }
 internal static bool Graph_isOverviewSupported(long p0) { return NativeState.Get<bool>((long)p0, "Graph.OverviewSupported"); }
 internal static bool Graph_isZoomOverlaySupported(long p0) { return NativeState.Get<bool>((long)p0, "Graph.ZoomOverlaySupported"); }
 internal static bool HasFixedSignature(long p0) { return NativeState.Get<bool>((long)p0, "FunctionExpression.FixedSignature"); }
@@ -92,14 +92,14 @@ internal static bool IsUnaryFunction(long p0) { return NativeState.Get<bool>((lo
 internal static bool ItemMoveEvent_hasEnded(long p0) { return NativeState.Get<bool>((long)p0, "ItemMoveEvent.Ended"); }
 internal static bool ItemOpenCloseEvent_getOpen(long p0) { return NativeState.Get<bool>((long)p0, "ItemOpenCloseEvent.Open"); }
 internal static bool ItemResizedEvent_hasEnded(long p0) { return NativeState.Get<bool>((long)p0, "ItemResizedEvent.Ended"); }
-internal static bool ItemsDraggedEvent_targetItemAccepted(long p0) { return default(bool); }
+internal static bool ItemsDraggedEvent_targetItemAccepted(long p0) { return NativeState.Get<bool>((long)p0, "ItemsDraggedEvent.targetItemAccepted"); }
 internal static bool LocationFeature_isSelected(long p0) { return NativeState.Get<bool>((long)p0, "LocationFeature.Selected"); }
 internal static bool LocationFeature_isVisible(long p0) { return NativeState.Get<bool>((long)p0, "LocationFeature.Visible"); }
 internal static bool LocationOperations_canDoGeographicSelections(long p0) { return NativeState.Get<bool>((long)p0, "LocationOperations.DoGeographicSelections"); }
 internal static bool LocationOperations_canDoSearch(long p0) { return NativeState.Get<bool>((long)p0, "LocationOperations.DoSearch"); }
 internal static bool MetaDataQueryIsSuccess(long p0) { return NativeState.Get<bool>((long)p0, "MetaDataQuery.Success"); }
 internal static bool NavigationManager_areSectionFiltersActive(long p0) { return NativeState.Get<bool>((long)p0, "NavigationManager.SectionFiltersActive"); }
-internal static bool PieChartDataLabelContent_any(long p0) { return default(bool); }
+internal static bool PieChartDataLabelContent_any(long p0) { return NativeState.Get<bool>((long)p0, "PieChartDataLabelContent.any"); }
 internal static bool ReportSession_canResetState(long p0) { return NativeState.Get<bool>((long)p0, "ReportSession.ResetState"); }
 internal static bool ReportSession_canSaveReport(long p0) { return NativeState.Get<bool>((long)p0, "ReportSession.SaveReport"); }
 internal static bool ReportSession_canSaveState(long p0) { return NativeState.Get<bool>((long)p0, "ReportSession.SaveState"); }
@@ -120,20 +120,20 @@ internal static bool StyleChain_hasStyleAttributeValueAboveBase(long p0, SybeTix
 internal static bool SubscribedFoldersManager_shouldAllowFolderSubscription(long p0) { return NativeState.Get<bool>((long)p0, "SubscribedFoldersManager.AllowFolderSubscription"); }
 internal static bool TooltipMapController_canDoDistanceSelections(long p0) { return NativeState.Get<bool>((long)p0, "TooltipMapController.DoDistanceSelections"); }
 internal static bool TooltipMapController_canDoDriveTime(long p0) { return NativeState.Get<bool>((long)p0, "TooltipMapController.DoDriveTime"); }
-internal static bool TooltipOptionsController_columnIsFrozen(long p0) { return default(bool); }
-internal static bool TooltipOptionsController_columnIsUsingCompactFormat(long p0) { return default(bool); }
+internal static bool TooltipOptionsController_columnIsFrozen(long p0) { return NativeState.Get<bool>((long)p0, "TooltipOptionsController.columnIsFrozen"); }
+internal static bool TooltipOptionsController_columnIsUsingCompactFormat(long p0) { return NativeState.Get<bool>((long)p0, "TooltipOptionsController.columnIsUsingCompactFormat"); }
 internal static bool TooltipOptionsController_isTotalVisible(long p0, NorveTor.TotalAxisType p1, NorveTor.TotalScopeType p2) { return NativeState.Get<bool>((long)p0, "TooltipOptionsController.TotalVisible"); }
-internal static bool TooltipOptionsController_supportsCellVisuals(long p0) { return default(bool); }
-internal static bool TooltipOptionsController_supportsCompactFormat(long p0) { return default(bool); }
-internal static bool TooltipOptionsController_supportsFreezingColumns(long p0) { return default(bool); }
-internal static bool TooltipOptionsController_supportsTotal(long p0, NorveTor.TotalAxisType p1, NorveTor.TotalScopeType p2) { return default(bool); }
-internal static bool UnfreezeLocalizationContext(long p0, double p1) { return default(bool); }
+internal static bool TooltipOptionsController_supportsCellVisuals(long p0) { return NativeState.Get<bool>((long)p0, "TooltipOptionsController.supportsCellVisuals"); }
+internal static bool TooltipOptionsController_supportsCompactFormat(long p0) { return NativeState.Get<bool>((long)p0, "TooltipOptionsController.supportsCompactFormat"); }
+internal static bool TooltipOptionsController_supportsFreezingColumns(long p0) { return NativeState.Get<bool>((long)p0, "TooltipOptionsController.supportsFreezingColumns"); }
+internal static bool TooltipOptionsController_supportsTotal(long p0, NorveTor.TotalAxisType p1, NorveTor.TotalScopeType p2) { return NativeState.Get<bool>((long)p0, "TooltipOptionsController.supportsTotal"); }
+internal static bool UnfreezeLocalizationContext(long p0, double p1) { return NativeState.Get<bool>((long)p0, "LocalizationContext.unfreeze"); }
 internal static bool ViewportChangeRequestedEvent_isGestureComplete(long p0) { return NativeState.Get<bool>((long)p0, "ViewportChangeRequestedEvent.GestureComplete"); }
 internal static bool ViewportPagingEvent_getUseUnboundedData(long p0) { return NativeState.Get<bool>((long)p0, "ViewportPagingEvent.UseUnboundedData"); }
 internal static bool VisualizationRecipe_isInReport(long p0) { return NativeState.Get<bool>((long)p0, "VisualizationRecipe.InReport"); }
 internal static bool aamu;
 internal static bool bcwi(long p0) { return NativeState.Get<bool>((long)p0, "FileInfo.Directory"); }
-internal static bool bcwj(long p0) { return default(bool); }
+internal static bool bcwj(long p0) { return NativeState.Get<bool>((long)p0, "FileInfo.exists"); }
 internal static bool bnsd(long p0) { return NativeState.Get<bool>((long)p0, "ChangeController.Redo"); }
 internal static bool bnse(long p0) { return NativeState.Get<bool>((long)p0, "ChangeController.Undo"); }
 internal static bool bnvt(NativeLayouts.NativeBlock0883 p0) { return NativeState.Get<bool>(0, "DataController.IndependentResults"); }
@@ -141,10 +141,10 @@ internal static bool bnwg(NativeLayouts.NativeBlock0883 p0) { return NativeState
 internal static bool bnwj(NativeLayouts.NativeBlock0883 p0) { return NativeState.Get<bool>(0, "DataDefinitionFilterInfo.CASResource"); }
 internal static bool bnwk(NativeLayouts.NativeBlock0883 p0) { return NativeState.Get<bool>(0, "DataDefinitionFilterInfo.ReadOnly"); }
 internal static bool bnxa(long p0) { return NativeState.Get<bool>((long)p0, "DataStateChangeEvent.StructureChanged"); }
-internal static bool bnxp(long p0) { return default(bool); }
+internal static bool bnxp(long p0) { return NativeState.Get<bool>((long)p0, "DataVisualElementController.supportsMultiSelect"); }
 internal static bool bnzh(long p0) { return NativeState.Get<bool>((long)p0, "EsriWebMapElementController.JSONMessage"); }
 internal static bool bnzk(long p0) { return NativeState.Get<bool>((long)p0, "ExportDataController.MultipleResultExport"); }
-internal static bool boag(long p0) { return default(bool); }
+internal static bool boag(long p0) { return NativeState.Get<bool>((long)p0, "ExpressionControlItem.readOnly"); }
 internal static bool bogg(long p0) { return NativeState.Get<bool>((long)p0, "MapElementController.Operations"); }
 internal static bool bohb(long p0) { return NativeState.Get<bool>((long)p0, "MapElementController.ZoomOut"); }
 internal static bool bohc(long p0) { return NativeState.Get<bool>((long)p0, "MapElementController.ZoomIn"); }
@@ -155,7 +155,7 @@ internal static bool boly(long p0) { return NativeState.Get<bool>((long)p0, "Pro
 internal static bool bolz(long p0) { return NativeState.Get<bool>((long)p0, "PromptElementController.Parameter"); }
 internal static bool bonf(long p0) { return NativeState.Get<bool>((long)p0, "RangeSliderController.TemporalData"); }
 internal static bool bong(long p0) { return NativeState.Get<bool>((long)p0, "RangeSliderController.Horizontal"); }
-internal static bool boou(long p0, NorveTor.FeatureType p1) { return default(bool); }
+internal static bool boou(long p0, NorveTor.FeatureType p1) { return NativeState.Get<bool>((long)p0, "ReportController.supportsFeature"); }
 internal static bool boow(long p0) { return NativeState.Get<bool>((long)p0, "ReportController.AlertableState"); }
 internal static bool bopa(long p0) { return NativeState.Get<bool>((long)p0, "ReportController.NarrowScreenLayout"); }
 internal static bool bopr(long p0) { return NativeState.Get<bool>((long)p0, "ReportController.LatestLinkForHeaderValue"); }
@@ -173,26 +173,26 @@ internal static bool boyb(long p0) { return NativeState.Get<bool>((long)p0, "Too
 internal static bool boyc(long p0) { return NativeState.Get<bool>((long)p0, "TooltipDrillController.Expand"); }
 internal static bool boyg(long p0) { return NativeState.Get<bool>((long)p0, "TooltipDrillController.CollapseAll"); }
 internal static bool boyh(long p0) { return NativeState.Get<bool>((long)p0, "TooltipDrillController.ExpandAll"); }
-internal static bool boyj(long p0) { return default(bool); }
+internal static bool boyj(long p0) { return NativeState.Get<bool>((long)p0, "TooltipEvent.supportsExpandCollapse"); }
 internal static bool boyv(long p0) { return NativeState.Get<bool>((long)p0, "TooltipInfoController.TooltipInfoReady"); }
 internal static bool boyw(long p0) { return NativeState.Get<bool>((long)p0, "TooltipInfoController.PickResultsReady"); }
 internal static bool bpal(long p0) { return NativeState.Get<bool>((long)p0, "TooltipSortController.RemoveSortLevel"); }
 internal static bool bpap(long p0) { return NativeState.Get<bool>((long)p0, "TooltipSortController.ShowResetOption"); }
 internal static bool bpas(long p0) { return NativeState.Get<bool>((long)p0, "TooltipSortController.TooltipSortReady"); }
 internal static bool bpat(long p0) { return NativeState.Get<bool>((long)p0, "TooltipSortItem.Primary"); }
-internal static bool bpby(long p0) { return default(bool); }
-internal static bool bpbz(long p0, NorveTor.FeatureType p1) { return default(bool); }
+internal static bool bpby(long p0) { return NativeState.Get<bool>((long)p0, "VisualElementController.supportsInsightReport"); }
+internal static bool bpbz(long p0, NorveTor.FeatureType p1) { return NativeState.Get<bool>((long)p0, "VisualElementController.supportsFeature"); }
 internal static bool bpcq(long p0) { return NativeState.Get<bool>((long)p0, "VisualElementController.Ready"); }
 internal static bool bpcu(long p0) { return NativeState.Get<bool>((long)p0, "VisualPromptContainerElementController.ActionEnabled"); }
-internal static bool bpdw(long p0) { return default(bool); }
-internal static bool bpfw() { return default(bool); }
+internal static bool bpdw(long p0) { return NativeState.Get<bool>((long)p0, "AbstractMapProvider.needsInteractiveCoverage"); }
+internal static bool bpfw() { return NativeState.Get<bool>(0, "BaseView.visualEffectsEnabled"); }
 internal static bool bpfy() { return NativeState.Get<bool>(0, "BaseView.VisualEffectsEnabled"); }
 internal static bool bpgf(long p0) { return NativeState.Get<bool>((long)p0, "BaseView.NeedsLayout"); }
 internal static bool bpgg(long p0) { return NativeState.Get<bool>((long)p0, "BaseView.NeedsUpdateDisplayList"); }
 internal static bool bpgm(long p0) { return NativeState.Get<bool>((long)p0, "BaseView.ShouldRetainBuffers"); }
 internal static bool bpgw(long p0) { return NativeState.Get<bool>((long)p0, "BetweenExpression.InvertedToMatchOutside"); }
-internal static bool bpgy(long p0) { return default(bool); }
-internal static bool bphh(long p0) { return default(bool); }
+internal static bool bpgy(long p0) { return NativeState.Get<bool>((long)p0, "BetweenExpression.includesBoundaries"); }
+internal static bool bphh(long p0) { return NativeState.Get<bool>((long)p0, "BinaryRelationalExpression.ignoreSurroundingWhitespace"); }
 internal static bool bpmi(long p0) { return NativeState.Get<bool>((long)p0, "CrosstabPickResultEntry.AllOther"); }
 internal static bool bpmk(long p0) { return NativeState.Get<bool>((long)p0, "CrosstabPickResultEntry.TotalColumn"); }
 internal static bool bpmm(long p0) { return NativeState.Get<bool>((long)p0, "CrosstabPickResultEntry.SubtotalColumn"); }
@@ -218,34 +218,34 @@ internal static bool bqca(long p0) { return NativeState.Get<bool>((long)p0, "Hie
 internal static bool bqcf(long p0) { return NativeState.Get<bool>((long)p0, "Hierarchy.DrillUp"); }
 internal static bool bqcg(long p0) { return NativeState.Get<bool>((long)p0, "Hierarchy.Drillable"); }
 internal static bool bqda(long p0) { return NativeState.Get<bool>((long)p0, "InExpression.InvertedMeaning"); }
-internal static bool bqdk() { return default(bool); }
+internal static bool bqdk() { return NativeState.Get<bool>(0, "KeyManager.didHandleLastAction"); }
 internal static bool bqdl(commons.KeyCode.KeyCodeValue p0) { return NativeState.Get<bool>(0, "KeyManager.Pressed"); }
 internal static bool bqdr(long p0) { return NativeState.Get<bool>((long)p0, "LanguageTag.Pseudo"); }
 internal static bool bqge(long p0) { return NativeState.Get<bool>((long)p0, "MapSearchHint.IsCollection"); }
 internal static bool bqjo(long p0) { return NativeState.Get<bool>((long)p0, "NetworkDataEvent.FollowRedirects"); }
 internal static bool bqkh(long p0) { return NativeState.Get<bool>((long)p0, "NetworkDataEvent.ResponseCodeSuccess"); }
 internal static bool bqml(long p0) { return NativeState.Get<bool>((long)p0, "PickResult.ShouldUseColor"); }
-internal static bool bqon(long p0, double p1) { return default(bool); }
+internal static bool bqon(long p0, double p1) { return NativeState.Get<bool>((long)p0, "ResourceBundle.unfreeze"); }
 internal static bool bqop(long p0) { return NativeState.Get<bool>((long)p0, "ResourceBundle.Frozen"); }
 internal static bool bqsn(long p0) { return NativeState.Get<bool>((long)p0, "Serializer.XmlDeclaration"); }
-internal static bool bqxz(long p0) { return default(bool); }
-internal static bool bqxz(long p0, double p1, SybeTix.DateType p2) { return default(bool); }
+internal static bool bqxz(long p0) { return NativeState.Get<bool>((long)p0, "TimeZone.inDaylightTime"); }
+internal static bool bqxz(long p0, double p1, SybeTix.DateType p2) { return NativeState.Get<bool>((long)p0, "TimeZone.inDaylightTime"); }
 internal static bool bqyj(long p0) { return NativeState.Get<bool>((long)p0, "UndoRedoDirtyStackEvent.Dirty"); }
 internal static bool bqyk(long p0) { return NativeState.Get<bool>((long)p0, "UndoRedoStateChangedEvent.Redo"); }
 internal static bool bqyl(long p0) { return NativeState.Get<bool>((long)p0, "UndoRedoStateChangedEvent.Undo"); }
 internal static bool bqyp(long p0) { return NativeState.Get<bool>((long)p0, "URL.Valid"); }
-internal static bool brcx(long p0) { return default(bool); }
+internal static bool brcx(long p0) { return NativeState.Get<bool>((long)p0, "AxisDisplay.any"); }
 internal static bool brsb(long p0) { return NativeState.Get<bool>((long)p0, "LabelValuePickResultDetails.IsTruncated"); }
 internal static bool brsd(long p0) { return NativeState.Get<bool>((long)p0, "LabelValuePickResultDetails.IsHyperlink"); }
 internal static bool bseo(long p0) { return NativeState.Get<bool>((long)p0, "Role.ConstantRole"); }
 internal static bool bsqc(long p0) { return NativeState.Get<bool>((long)p0, "Collection.Empty"); }
-internal static bool bsqy(long p0) { return default(bool); }
-internal static bool bsqz(long p0) { return default(bool); }
+internal static bool bsqy(long p0) { return NativeState.Get<bool>((long)p0, "CommentManager.supportsReportLevelComments"); }
+internal static bool bsqz(long p0) { return NativeState.Get<bool>((long)p0, "CommentManager.supportsObjectLevelComments"); }
 internal static bool bsrj(long p0) { return NativeState.Get<bool>((long)p0, "ConnectionManager.UsePkceForOauth2"); }
 internal static bool bssa(long p0) { return NativeState.Get<bool>((long)p0, "ConnectionManager.PersonalizationEnabled"); }
 internal static bool bssd(long p0, GTL_transport_Interfaces.Capability p1) { return NativeState.Get<bool>((long)p0, "ConnectionManager.Capability"); }
-internal static bool gtl_SankeyDiagramNodeOptions__displayContains(NativeLayouts.NativeBlock0883* p0, LanviNia.SankeyDiagramDisplayEnum p1) { return default(bool); }
-internal static byte* bbmu(long p0) { return (byte*)NativeState.Create(); }
+internal static bool gtl_SankeyDiagramNodeOptions__displayContains(NativeLayouts.NativeBlock0883* p0, LanviNia.SankeyDiagramDisplayEnum p1) { return NativeState.Get<bool>((long)p0, "SankeyDiagramNodeOptions.displayContains"); }
+internal static byte* bbmu(long p0) { return (byte*)NativeState.Slot(p0); }
 internal static commons.AttributeType.AttributeTypeValue AttributeBundle_getAttributeParseTypeForStyleAttribute(uint p0) { return NativeState.Get<commons.AttributeType.AttributeTypeValue>(0, "AttributeBundle.AttributeParseTypeForStyleAttribute"); }
 internal static commons.AttributeType.AttributeTypeValue AttributeBundle_getAttributeTypeForStyleAttribute(uint p0) { return NativeState.Get<commons.AttributeType.AttributeTypeValue>(0, "AttributeBundle.AttributeTypeForStyleAttribute"); }
 internal static commons.BinaryRelationalOperator.type bphj(long p0) { return NativeState.Get<commons.BinaryRelationalOperator.type>((long)p0, "BinaryRelationalExpression.Operator"); }
@@ -289,7 +289,7 @@ internal static double AggregatorGetMissingCount(long p0) { return NativeState.G
 internal static double AggregatorGetNumericValue(long p0, SybeTix.StatisticType p1, double p2) { return NativeState.Get<double>((long)p0, "Aggregator.NumericValue"); }
 internal static double AggregatorGetSum(long p0) { return NativeState.Get<double>((long)p0, "Aggregator.Sum"); }
 internal static double DataTokensGetNumericConstant(int p0) { return NativeState.Get<double>((long)p0, "DataTokens.NumericConstant"); }
-internal static double FreezeLocalizationContext(long p0, double p1) { return default(double); }
+internal static double FreezeLocalizationContext(long p0, double p1) { return NativeState.Get<double>((long)p0, "LocalizationContext.freeze"); }
 internal static double GARRETRANumericDataContiguousRange_getMax(long p0) { return NativeState.Get<double>((long)p0, "GARRETRANumericDataContiguousRange.Max"); }
 internal static double GARRETRANumericDataContiguousRange_getMin(long p0) { return NativeState.Get<double>((long)p0, "GARRETRANumericDataContiguousRange.Min"); }
 internal static double GetConstantNumber(long p0) { return NativeState.Get<double>((long)p0, "ConstantNumberExpression.Number"); }
@@ -299,13 +299,13 @@ internal static double ViewportPagingEvent_getWidth(long p0) { return NativeStat
 internal static double ViewportPagingEvent_getX(long p0) { return NativeState.Get<double>((long)p0, "ViewportPagingEvent.X"); }
 internal static double ViewportPagingEvent_getY(long p0) { return NativeState.Get<double>((long)p0, "ViewportPagingEvent.Y"); }
 internal static double VisualizationRecipe_getPriority(long p0) { return NativeState.Get<double>((long)p0, "VisualizationRecipe.Priority"); }
-internal static double bomy(long p0, double p1) { return default(double); }
-internal static double bomy(long p0, double p1, double p2) { return default(double); }
+internal static double bomy(long p0, double p1) { return NativeState.Get<double>((long)p0, "RangeSliderController.snapNumericValue"); }
+internal static double bomy(long p0, double p1, double p2) { return NativeState.Get<double>((long)p0, "RangeSliderController.snapNumericValue"); }
 internal static double bomz(long p0) { return NativeState.Get<double>((long)p0, "RangeSliderController.SnapInterval"); }
 internal static double bona(long p0) { return NativeState.Get<double>((long)p0, "RangeSliderController.CurrentSelectedValue"); }
 internal static double bonb(long p0) { return NativeState.Get<double>((long)p0, "RangeSliderController.CurrentSelectedRangeMagnitude"); }
 internal static double bptq(long p0) { return NativeState.Get<double>((long)p0, "DataValue.NumericValue"); }
-internal static double bqoo(long p0, double p1) { return default(double); }
+internal static double bqoo(long p0, double p1) { return NativeState.Get<double>((long)p0, "ResourceBundle.freeze"); }
 internal static double bqya(long p0) { return NativeState.Get<double>((long)p0, "TimeZone.DaylightSavings"); }
 internal static double bqya(long p0, double p1, SybeTix.DateType p2) { return NativeState.Get<double>((long)p0, "TimeZone.DaylightSavings"); }
 internal static double bqyb(long p0) { return NativeState.Get<double>((long)p0, "TimeZone.RawOffset"); }
@@ -315,6 +315,7 @@ internal static double bqyc(long p0, double p1, SybeTix.DateType p2) { return Na
 internal static double bram(long p0) { return NativeState.Get<double>((long)p0, "Warning.Severity"); }
 internal static double brfx(long p0) { return NativeState.Get<double>((long)p0, "ContinuousDataStyleGroup.MembersDataMax"); }
 internal static double brfy(long p0) { return NativeState.Get<double>((long)p0, "ContinuousDataStyleGroup.MembersDataMin"); }
+internal static double* bbty(long p0) { return (double*)NativeState.Slot(p0); }
 internal static drabevo.AxisType.type brdd(long p0) { return NativeState.Get<drabevo.AxisType.type>((long)p0, "AxisPickResultDetails.AxisType"); }
 internal static drabevo.ContourType.type brge(long p0) { return NativeState.Get<drabevo.ContourType.type>((long)p0, "ContourPlot.ContourType"); }
 internal static drabevo.DragMode.DragModeValue GraphElementController_getDragMode(long p0) { return NativeState.Get<drabevo.DragMode.DragModeValue>((long)p0, "GraphElementController.DragMode"); }
@@ -327,8 +328,8 @@ internal static drabevo.TabPickResultDetailType.type bsgv(long p0) { return Nati
 internal static drabevo.TimeDataTipPosition.type TimePickResultDetails_getTipPosition(long p0) { return NativeState.Get<drabevo.TimeDataTipPosition.type>((long)p0, "TimePickResultDetails.TipPosition"); }
 internal static drabevo.VerticalAlignment.type KeyFrameValueOptions_getVAlign(long p0) { return NativeState.Get<drabevo.VerticalAlignment.type>((long)p0, "KeyFrameValueOptions.VAlign"); }
 internal static float AttributeBundle_getStyleAttributeFloatValue(long p0, uint p1, float p2) { return NativeState.Get<float>((long)p0, "AttributeBundle.StyleAttributeFloatValue"); }
-internal static float CalculateGeoEnrichmentCredits(long p0, int p1, int p2) { return default(float); }
-internal static float CalculateGeocodeCredits(long p0, int p1) { return default(float); }
+internal static float CalculateGeoEnrichmentCredits(long p0, int p1, int p2) { return NativeState.Get<float>((long)p0, "MapUtilities.calculateGeoEnrichmentCredits"); }
+internal static float CalculateGeocodeCredits(long p0, int p1) { return NativeState.Get<float>((long)p0, "MapUtilities.calculateGeocodeCredits"); }
 internal static float ContainerController_getHorizontalTitlePadding(long p0) { return NativeState.Get<float>((long)p0, "ContainerController.HorizontalTitlePadding"); }
 internal static float Graph_getLinearScalingFactor(long p0) { return NativeState.Get<float>((long)p0, "Graph.LinearScalingFactor"); }
 internal static float LocationOperations_getMaximumBufferDistance(long p0, SybeTix.RoutingMode p1, SybeTix.MapUnits p2) { return NativeState.Get<float>((long)p0, "LocationOperations.MaximumBufferDistance"); }
@@ -337,17 +338,17 @@ internal static float WebMapConstraints_getMaxScale(long p0) { return NativeStat
 internal static float bogn(long p0, SybeTix.RoutingMode p1, SybeTix.MapUnits p2) { return NativeState.Get<float>((long)p0, "MapElementController.MaximumBufferDistance"); }
 internal static float boxf(long p0) { return NativeState.Get<float>((long)p0, "TextElementController.MaxFontHeight"); }
 internal static float bpbq(long p0) { return NativeState.Get<float>((long)p0, "VisualController.FooterHeight"); }
-internal static float bpgd(long p0, float p1) { return default(float); }
+internal static float bpgd(long p0, float p1) { return NativeState.Get<float>((long)p0, "BaseView.rtlTransformXValue"); }
 internal static float bpmo(long p0) { return NativeState.Get<float>((long)p0, "CrosstabPickResultEntry.CellWidth"); }
 internal static float bpmq(long p0) { return NativeState.Get<float>((long)p0, "CrosstabPickResultEntry.CellHeight"); }
 internal static float bpms(long p0) { return NativeState.Get<float>((long)p0, "CrosstabPickResultEntry.Y"); }
 internal static float bpmu(long p0) { return NativeState.Get<float>((long)p0, "CrosstabPickResultEntry.X"); }
 internal static float bpty(long p0, SybeTix.DimensionUnit p1, float p2, float p3) { return NativeState.Get<float>((long)p0, "Dimension.ScalarValueForUnit"); }
-internal static float bptz(long p0) { return default(float); }
+internal static float bptz(long p0) { return NativeState.Get<float>((long)p0, "Dimension.asPixels"); }
 internal static float bpyy(long p0) { return NativeState.Get<float>((long)p0, "GeocodeInfo.Y"); }
 internal static float bpza(long p0) { return NativeState.Get<float>((long)p0, "GeocodeInfo.X"); }
-internal static float bqpe(float p0) { return default(float); }
-internal static float bqpf(float p0) { return default(float); }
+internal static float bqpe(float p0) { return NativeState.Get<float>(0, "ResourceManager.convertCellToPointsUnits"); }
+internal static float bqpf(float p0) { return NativeState.Get<float>(0, "ResourceManager.convertPointsToCellUnits"); }
 internal static float bqpg() { return NativeState.Get<float>(0, "ResourceManager.DPIScaleFactor"); }
 internal static float bqpz(long p0) { return NativeState.Get<float>((long)p0, "RouteInfo.Amount"); }
 internal static float bqtb(long p0) { return NativeState.Get<float>((long)p0, "SonificationElement.StereoPanValue"); }
@@ -429,12 +430,12 @@ internal static int bqpr(long p0) { return NativeState.Get<int>((long)p0, "Route
 internal static int bqpt(long p0) { return NativeState.Get<int>((long)p0, "RouteInfo.Day"); }
 internal static int bqyx(long p0) { return NativeState.Get<int>((long)p0, "URL.Port"); }
 internal static int brak(long p0) { return NativeState.Get<int>((long)p0, "Warning.WarningType"); }
-internal static int* ColorPropertyValue(long p0) { return (int*)NativeState.Create(); }
-internal static int* GetColorField(long p0) { return (int*)NativeState.Create(); }
-internal static int* GetFontStyleField(long p0) { return (int*)NativeState.Create(); }
-internal static int* GetFontWeightField(long p0) { return (int*)NativeState.Create(); }
-internal static int* LineInterpolationPropertyValue(long p0) { return (int*)NativeState.Create(); }
-internal static int* MarkerSymbolPropertyValue(long p0) { return (int*)NativeState.Create(); }
+internal static int* ColorPropertyValue(long p0) { return (int*)NativeState.Slot(p0); }
+internal static int* GetColorField(long p0) { return (int*)NativeState.Slot(p0); }
+internal static int* GetFontStyleField(long p0) { return (int*)NativeState.Slot(p0); }
+internal static int* GetFontWeightField(long p0) { return (int*)NativeState.Slot(p0); }
+internal static int* LineInterpolationPropertyValue(long p0) { return (int*)NativeState.Slot(p0); }
+internal static int* MarkerSymbolPropertyValue(long p0) { return (int*)NativeState.Slot(p0); }
 internal static int* afpx = (int*)NativeState.Code(1005);
 internal static int* afpz = (int*)NativeState.Code(1161);
 internal static int* afqa = (int*)NativeState.Code(1160);
@@ -692,13 +693,12 @@ internal static int* afzr = (int*)NativeState.Code(1165);
 internal static int* afzs = (int*)NativeState.Code(1164);
 internal static int* afzt = (int*)NativeState.Code(1163);
 internal static int* afzu = (int*)NativeState.Code(1162);
-internal static int* bbnb(long p0) { return (int*)NativeState.Create(); }
-internal static int* bbty(long p0) { return (int*)NativeState.Create(); }
-internal static int* bcek(long p0) { return (int*)NativeState.Create(); }
-internal static int* bcke(long p0) { return (int*)NativeState.Create(); }
+internal static int* bbnb(long p0) { return (int*)NativeState.Slot(p0); }
+internal static int* bcek(long p0) { return (int*)NativeState.Slot(p0); }
+internal static int* bcke(long p0) { return (int*)NativeState.Slot(p0); }
 internal static long* GetInstancePointer() { return (long*)NativeState.Create(); }
-internal static sbyte* BoolPropertyValue(long p0) { return (sbyte*)NativeState.Create(); }
-internal static sbyte* bbtq(long p0) { return (sbyte*)NativeState.Create(); }
+internal static sbyte* BoolPropertyValue(long p0) { return (sbyte*)NativeState.Slot(p0); }
+internal static sbyte* bbtq(long p0) { return (sbyte*)NativeState.Slot(p0); }
 internal static std.BIRDModelContextSharedPtr* bcth(std.BIRDModelContextSharedPtr* p0) { return (std.BIRDModelContextSharedPtr*)NativeState.Construct(p0); }
 internal static std.erp* bcwq(std.erp* p0) { return (std.erp*)NativeState.Construct(p0); }
 internal static transport.EsriLogonStatus.type bssn(long p0) { return NativeState.Get<transport.EsriLogonStatus.type>((long)p0, "ConnectionManager.EsriLogonStatus"); }
@@ -706,7 +706,7 @@ internal static transport.EsriPortalAuthenticationConfigurationType.type bsrm(lo
 internal static transport.EsriPortalLogonStatus.type bssm(long p0) { return NativeState.Get<transport.EsriPortalLogonStatus.type>((long)p0, "ConnectionManager.EsriPortalLogonStatus"); }
 internal static transport.LogonStatus.type bsso(long p0) { return NativeState.Get<transport.LogonStatus.type>((long)p0, "ConnectionManager.LogonStatus"); }
 internal static transport.ReportStatus.type ReportStatusTracker_getCurrentValue(long p0) { return NativeState.Get<transport.ReportStatus.type>((long)p0, "ReportStatusTracker.CurrentValue"); }
-internal static transport.WebLogonAvailability.type bsrz(long p0) { return default(transport.WebLogonAvailability.type); }
+internal static transport.WebLogonAvailability.type bsrz(long p0) { return NativeState.Get<transport.WebLogonAvailability.type>((long)p0, "ConnectionManager.supportsWebLogonFlow"); }
 internal static uint AttributeBundle_getStyleAttributeUnsignedValue(long p0, uint p1, uint p2) { return NativeState.Get<uint>((long)p0, "AttributeBundle.StyleAttributeUnsignedValue"); }
 internal static uint GetNumberOfCachedFormatters(long p0) { return NativeState.Get<uint>((long)p0, "FormatterFactory.NumberOfCachedFormatters"); }
 internal static uint GetTextureID(long p0) { return NativeState.Get<uint>((long)p0, "NetworkImageEvent.TextureID"); }
@@ -728,12 +728,12 @@ internal static uint bogm(long p0) { return NativeState.Get<uint>((long)p0, "Map
 internal static uint bohl(long p0) { return NativeState.Get<uint>((long)p0, "MapElementController.CurrentSearchMarkerIndex"); }
 internal static uint bojk(long p0) { return NativeState.Get<uint>((long)p0, "PickResultEntryInfo.Color"); }
 internal static uint bpic(uint p0, uint p1) { return NativeState.Get<uint>(0, "ColorUtilities.ContrastingColor"); }
-internal static uint bpid(float p0, uint p1, uint p2) { return default(uint); }
+internal static uint bpid(float p0, uint p1, uint p2) { return NativeState.Get<uint>(0, "ColorUtilities.interpolateColor"); }
 internal static uint bqgl(long p0) { return NativeState.Get<uint>((long)p0, "MapSearchResult.NodeId"); }
 internal static uint bqll(long p0) { return NativeState.Get<uint>((long)p0, "PickResultEntryDisplayRuleIndicator.SwatchColor"); }
 internal static uint bqmn(long p0) { return NativeState.Get<uint>((long)p0, "PickResult.Color"); }
 internal static uint bqoa(long p0) { return NativeState.Get<uint>((long)p0, "RasterImage.TexId"); }
-internal static uint bsqd(long p0) { return default(uint); }
+internal static uint bsqd(long p0) { return NativeState.Get<uint>((long)p0, "Collection.size"); }
 internal static vav.PromptOperation.type PromptDescription_getOperation(long p0) { return NativeState.Get<vav.PromptOperation.type>((long)p0, "PromptDescription.Operation"); }
 internal static vav.SidePanelControllerLevel.type SidePanelController_getLevel(long p0) { return NativeState.Get<vav.SidePanelControllerLevel.type>((long)p0, "SidePanelController.Level"); }
 internal static vav.VisualizationKind.type VisualizationRecipe_getKind(long p0) { return NativeState.Get<vav.VisualizationKind.type>((long)p0, "VisualizationRecipe.Kind"); }
@@ -894,7 +894,7 @@ internal static void TooltipOptionsController_release(NativeLayouts.NativeToolti
 internal static void TooltipOptionsController_setCellVisualColor(long p0, uint p1) { NativeState.Set((long)p0, "TooltipOptionsController.CellVisualColor", p1); }
 internal static void TooltipOptionsController_setCellVisualGradientEndColor(long p0, uint p1) { NativeState.Set((long)p0, "TooltipOptionsController.CellVisualGradientEndColor", p1); }
 internal static void TooltipOptionsController_setCellVisualGradientStartColor(long p0, uint p1) { NativeState.Set((long)p0, "TooltipOptionsController.CellVisualGradientStartColor", p1); }
-internal static void TooltipOptionsController_setCellVisualPosition(long p0, BIRD.NestedElementPosition p1) { NativeState.Set((long)p0, "TooltipOptionsController.CellVisualPosition", p1); }
+internal static void TooltipOptionsController_setCellVisualPosition(long p0, NorveTor.NestedElementPosition p1) { NativeState.Set((long)p0, "TooltipOptionsController.CellVisualPosition", p1); }
 internal static void TooltipOptionsController_setCellVisualType(long p0, SybeTix.CellVisualType p1) { NativeState.Set((long)p0, "TooltipOptionsController.CellVisualType", p1); }
 internal static void TooltipOptionsController_setCompactFormat(long p0, bool p1) { NativeState.Set((long)p0, "TooltipOptionsController.CompactFormat", p1); }
 internal static void TooltipOptionsController_setTotalVisible(long p0, NorveTor.TotalAxisType p1, NorveTor.TotalScopeType p2, bool p3) { NativeState.Set((long)p0, "TooltipOptionsController.TotalVisible", p1); }

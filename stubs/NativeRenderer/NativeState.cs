@@ -47,6 +47,18 @@ internal static unsafe class NativeState
 		return p;
 	}
 
+	private static readonly Dictionary<long, IntPtr> s_slots = new Dictionary<long, IntPtr>();
+
+	/// <summary>The field of a native object at the given address (object reference plus offset), zero until written.</summary>
+	internal static void* Slot(long address)
+	{
+		lock (s_lock)
+		{
+			if (!s_slots.TryGetValue(address, out IntPtr p)) s_slots[address] = p = (IntPtr)Alloc(8);
+			return (void*)p;
+		}
+	}
+
 	private static long NextObject() { lock (s_lock) return s_nextObject += 16; }
 
 	internal static void Set(long owner, string key, object value) { lock (s_lock) s_values[owner + ":" + key] = value; }

@@ -12,7 +12,7 @@ public unsafe partial struct ExportFileFormat { public enum FileFormatKind { } }
 public unsafe partial struct ExportNumberFormat { public enum NumberFormatKind { } }
 public unsafe partial struct FilterDescriptionSource { public enum type { } }
 public unsafe partial struct GARRETRAReportStateType { public enum type { } }
-public struct GARRETRAReportUserState { }
+public unsafe partial struct GARRETRAReportUserState { public int currentSectionIndex; }
 public unsafe partial struct IndicatorDisplayType { public enum type { } }
 public unsafe partial struct InteractionReason { public enum type { } }
 public unsafe partial struct NestedElementPosition { public enum type { } }
@@ -26,1063 +26,1063 @@ public unsafe partial struct __RolesInspector { public static void cleanup(Nativ
 public unsafe partial struct __SortController { public static void cleanup(NativeLayouts.SortControllerNative* p0) { NativeState.Free(p0); } }
 }
 namespace DRABEVO {
-public struct NativeToManagedDelegation { }
-public struct NativeToManagedExceptionHandlerDelegation { }
+public unsafe partial struct NativeToManagedDelegation { }
+public unsafe partial struct NativeToManagedExceptionHandlerDelegation { }
 }
 namespace LanviNia {
 public enum SortOrderRecord { }
 }
 namespace NativeLayouts {
-public struct ActNative { }
-public struct AgvNative { }
-public struct AhjNative { }
-public struct ArrayAllocator { }
-public struct BoundRef { }
-public struct Chunk09 { }
-public struct Chunk11 { }
-public struct Chunk21 { }
-public struct Chunk25 { }
-public struct Chunk27 { }
-public struct Chunk29 { }
-public struct Chunk32 { }
-public struct CnIterator { }
-public struct CoIterator { }
-public struct ContextNative { }
-public struct DeferredToken { }
-public struct DescriptionContextStruct { }
-public struct ExpressionUtil { }
-public struct FileZipFacility { }
-public struct FilterNative { }
-public struct FixedHeader { }
-public struct GARRETRANetworkManagerImplementation { }
-public struct GeometryNative { }
-public struct GfkBlock { }
-public struct GiqBlock { }
-public struct GiuBlock { }
-public struct GivBlock { }
-public struct GixBlock { }
-public struct GjaBlock { }
-public struct GjcBlock { }
-public struct GjwBlock { }
-public struct GjxBlock { }
-public struct GjyBlock { }
-public struct GkaBlock { }
-public struct GkeBlock { }
-public struct GngBlock { }
-public struct GnoBlock { }
-public struct GnqBlock { }
-public struct GrcBlock { }
-public struct GswBlock { }
-public struct GvkBlock { }
-public struct GwzBlock { }
-public struct GxaBlock { }
-public struct HWND__ { }
-public struct HamBlock { }
-public struct HbiBlock { }
-public struct IndexNative { }
-public struct InlineSlot { }
-public struct IteratorAllocator { }
-public struct JipHandle { }
-public struct KcfBlock { }
-public struct KctNode { }
-public struct KcuNodeList { }
-public struct KcvPair { }
-public struct KcwAllocator { }
-public struct KcxAllocator { }
-public struct KepIterator { }
-public struct KeqIterator { }
-public struct KfhIterator { }
-public struct KftIterator { }
-public struct KgoIterator { }
-public struct KhaIterator { }
-public struct KhmIterator { }
-public struct KhyIterator { }
-public struct KikIterator { }
-public struct KiwIterator { }
-public struct KjiIterator { }
-public struct KjuIterator { }
-public struct KkgIterator { }
-public struct KlcIterator { }
-public struct KloIterator { }
-public struct KmgIterator { }
-public struct KmhIterator { }
-public struct KnhIterator { }
-public struct KniIterator { }
-public struct KnjIterator { }
-public struct KowIterator { }
-public struct KoyIterator { }
-public struct KozIterator { }
-public struct KqgIterator { }
-public struct KqrIterator { }
-public struct KqsIterator { }
-public struct KrjIterator { }
-public struct KrkIterator { }
-public struct KsbIterator { }
-public struct KsnIterator { }
-public struct KsyIterator { }
-public struct LayerState2 { }
-public struct LayoutBlock103 { }
-public struct LayoutBlock16_36 { }
-public struct LayoutBlock16_39 { }
-public struct LayoutBlock16_40 { }
-public struct LayoutBlock16_41 { }
-public struct LayoutBlock16_42 { }
-public struct LayoutBlock24A { }
-public struct LayoutBlock24B { }
-public struct LayoutBlock56 { }
-public struct LayoutBlock59 { }
-public struct LayoutBlock60 { }
-public struct LayoutBlock61 { }
-public struct LayoutBlock62 { }
-public struct LayoutBlock68 { }
-public struct LayoutBlock72 { }
-public struct LayoutBlock82 { }
-public struct LayoutBlock85 { }
-public struct LayoutBlock86 { }
-public struct ListAllocator { }
-public struct LocalToken { }
-public struct ManagedImplementationFactory { }
-public struct ManagedNetworkManagerImpl { }
-public struct ManagedThreadManagerImpl { }
-public struct MapNodeAllocator { }
-public struct MapRoot { }
-public struct NativeAggregatorStruct { }
-public struct NativeAllocatorData { }
-public struct NativeAlrLayout { }
-public struct NativeAlsLayout { }
-public struct NativeAltLayout { }
-public struct NativeAlzLayout { }
-public struct NativeAnbLayout { }
-public struct NativeAneLayout { }
-public struct NativeAoxLayout { }
-public struct NativeBinding { }
-public struct NativeBindingData { }
-public struct NativeBinningRange { }
-public struct NativeBlock00112 { }
-public struct NativeBlock00113 { }
-public struct NativeBlock0016 { }
-public struct NativeBlock002 { }
-public struct NativeBlock00213 { }
-public struct NativeBlock0026 { }
-public struct NativeBlock00312 { }
-public struct NativeBlock0032 { }
-public struct NativeBlock0037 { }
-public struct NativeBlock00412 { }
-public struct NativeBlock0042 { }
-public struct NativeBlock0046 { }
-public struct NativeBlock00513 { }
-public struct NativeBlock0052 { }
-public struct NativeBlock0056 { }
-public struct NativeBlock00613 { }
-public struct NativeBlock0062 { }
-public struct NativeBlock0065 { }
-public struct NativeBlock00713 { }
-public struct NativeBlock0072 { }
-public struct NativeBlock0077 { }
-public struct NativeBlock00813 { }
-public struct NativeBlock0082 { }
-public struct NativeBlock0089 { }
-public struct NativeBlock00912 { }
-public struct NativeBlock0098 { }
-public struct NativeBlock0099 { }
-public struct NativeBlock01012 { }
-public struct NativeBlock0102 { }
-public struct NativeBlock0106 { }
-public struct NativeBlock0111 { }
-public struct NativeBlock01112 { }
-public struct NativeBlock01113 { }
-public struct NativeBlock0117 { }
-public struct NativeBlock012 { }
-public struct NativeBlock0123 { }
-public struct NativeBlock0129 { }
-public struct NativeBlock013 { }
-public struct NativeBlock01312 { }
-public struct NativeBlock0137 { }
-public struct NativeBlock01413 { }
-public struct NativeBlock0142 { }
-public struct NativeBlock0145 { }
-public struct NativeBlock015 { }
-public struct NativeBlock01513 { }
-public struct NativeBlock0153 { }
-public struct NativeBlock01610 { }
-public struct NativeBlock01613 { }
-public struct NativeBlock0164 { }
-public struct NativeBlock0178 { }
-public struct NativeBlock0179 { }
-public struct NativeBlock018 { }
-public struct NativeBlock01813 { }
-public struct NativeBlock0189 { }
-public struct NativeBlock019 { }
-public struct NativeBlock01913 { }
-public struct NativeBlock0197 { }
-public struct NativeBlock02013 { }
-public struct NativeBlock0203 { }
-public struct NativeBlock0207 { }
-public struct NativeBlock0211 { }
-public struct NativeBlock02113 { }
-public struct NativeBlock0213 { }
-public struct NativeBlock02213 { }
-public struct NativeBlock0223 { }
-public struct NativeBlock02313 { }
-public struct NativeBlock0233 { }
-public struct NativeBlock0237 { }
-public struct NativeBlock02411 { }
-public struct NativeBlock0242 { }
-public struct NativeBlock0247 { }
-public struct NativeBlock02513 { }
-public struct NativeBlock0252 { }
-public struct NativeBlock0256 { }
-public struct NativeBlock02612 { }
-public struct NativeBlock0262 { }
-public struct NativeBlock0265 { }
-public struct NativeBlock02713 { }
-public struct NativeBlock0272 { }
-public struct NativeBlock0275 { }
-public struct NativeBlock028 { }
-public struct NativeBlock02813 { }
-public struct NativeBlock0286 { }
-public struct NativeBlock02911 { }
-public struct NativeBlock02913 { }
-public struct NativeBlock0295 { }
-public struct NativeBlock03013 { }
-public struct NativeBlock0304 { }
-public struct NativeBlock0306 { }
-public struct NativeBlock0311 { }
-public struct NativeBlock03113 { }
-public struct NativeBlock0313 { }
-public struct NativeBlock0315 { }
-public struct NativeBlock032 { }
-public struct NativeBlock03213 { }
-public struct NativeBlock0325 { }
-public struct NativeBlock033 { }
-public struct NativeBlock03313 { }
-public struct NativeBlock0335 { }
-public struct NativeBlock03413 { }
-public struct NativeBlock0343 { }
-public struct NativeBlock0346 { }
-public struct NativeBlock035 { }
-public struct NativeBlock03513 { }
-public struct NativeBlock0354 { }
-public struct NativeBlock036 { }
-public struct NativeBlock03613 { }
-public struct NativeBlock03713 { }
-public struct NativeBlock0373 { }
-public struct NativeBlock038 { }
-public struct NativeBlock03812 { }
-public struct NativeBlock039 { }
-public struct NativeBlock03913 { }
-public struct NativeBlock04013 { }
-public struct NativeBlock0402 { }
-public struct NativeBlock0410 { }
-public struct NativeBlock0411 { }
-public struct NativeBlock04113 { }
-public struct NativeBlock0414 { }
-public struct NativeBlock04213 { }
-public struct NativeBlock0422 { }
-public struct NativeBlock043 { }
-public struct NativeBlock04313 { }
-public struct NativeBlock04413 { }
-public struct NativeBlock0443 { }
-public struct NativeBlock045 { }
-public struct NativeBlock0455 { }
-public struct NativeBlock04613 { }
-public struct NativeBlock0462 { }
-public struct NativeBlock04713 { }
-public struct NativeBlock0473 { }
-public struct NativeBlock048 { }
-public struct NativeBlock0485 { }
-public struct NativeBlock049 { }
-public struct NativeBlock0494 { }
-public struct NativeBlock050 { }
-public struct NativeBlock0506 { }
-public struct NativeBlock051 { }
-public struct NativeBlock0515 { }
-public struct NativeBlock052 { }
-public struct NativeBlock0523 { }
-public struct NativeBlock053 { }
-public struct NativeBlock0533 { }
-public struct NativeBlock054 { }
-public struct NativeBlock0543 { }
-public struct NativeBlock05512 { }
-public struct NativeBlock0553 { }
-public struct NativeBlock056 { }
-public struct NativeBlock0564 { }
-public struct NativeBlock057 { }
-public struct NativeBlock0572 { }
-public struct NativeBlock058 { }
-public struct NativeBlock0582 { }
-public struct NativeBlock05910 { }
-public struct NativeBlock0592 { }
-public struct NativeBlock0594 { }
-public struct NativeBlock060 { }
-public struct NativeBlock0604 { }
-public struct NativeBlock061 { }
-public struct NativeBlock0613 { }
-public struct NativeBlock0622 { }
-public struct NativeBlock0626 { }
-public struct NativeBlock0632 { }
-public struct NativeBlock0636 { }
-public struct NativeBlock0639 { }
-public struct NativeBlock0642 { }
-public struct NativeBlock0643 { }
-public struct NativeBlock0648 { }
-public struct NativeBlock06513 { }
-public struct NativeBlock0652 { }
-public struct NativeBlock0654 { }
-public struct NativeBlock0657 { }
-public struct NativeBlock0662 { }
-public struct NativeBlock0663 { }
-public struct NativeBlock0667 { }
-public struct NativeBlock0672 { }
-public struct NativeBlock0673 { }
-public struct NativeBlock0677 { }
-public struct NativeBlock0682 { }
-public struct NativeBlock0686 { }
-public struct NativeBlock0688 { }
-public struct NativeBlock0692 { }
-public struct NativeBlock0693 { }
-public struct NativeBlock0697 { }
-public struct NativeBlock07013 { }
-public struct NativeBlock0703 { }
-public struct NativeBlock0706 { }
-public struct NativeBlock0711 { }
-public struct NativeBlock07110 { }
-public struct NativeBlock0715 { }
-public struct NativeBlock0716 { }
-public struct NativeBlock0724 { }
-public struct NativeBlock0726 { }
-public struct NativeBlock07313 { }
-public struct NativeBlock0736 { }
-public struct NativeBlock0744 { }
-public struct NativeBlock0752 { }
-public struct NativeBlock0753 { }
-public struct NativeBlock0758 { }
-public struct NativeBlock0762 { }
-public struct NativeBlock0765 { }
-public struct NativeBlock0766 { }
-public struct NativeBlock0774 { }
-public struct NativeBlock0776 { }
-public struct NativeBlock0782 { }
-public struct NativeBlock0783 { }
-public struct NativeBlock0784 { }
-public struct NativeBlock07910 { }
-public struct NativeBlock0792 { }
-public struct NativeBlock0795 { }
-public struct NativeBlock0796 { }
-public struct NativeBlock0806 { }
-public struct NativeBlock0808 { }
-public struct NativeBlock0811 { }
-public struct NativeBlock0812 { }
-public struct NativeBlock0813 { }
-public struct NativeBlock0815 { }
-public struct NativeBlock0822 { }
-public struct NativeBlock0825 { }
-public struct NativeBlock0828 { }
-public struct NativeBlock0834 { }
-public struct NativeBlock0835 { }
-public struct NativeBlock0838 { }
-public struct NativeBlock08413 { }
-public struct NativeBlock0843 { }
-public struct NativeBlock0845 { }
-public struct NativeBlock08512 { }
-public struct NativeBlock08513 { }
-public struct NativeBlock0853 { }
-public struct NativeBlock0857 { }
-public struct NativeBlock0865 { }
-public struct NativeBlock0867 { }
-public struct NativeBlock0868 { }
-public struct NativeBlock08713 { }
-public struct NativeBlock0872 { }
-public struct NativeBlock0873 { }
-public struct NativeBlock0877 { }
-public struct NativeBlock08813 { }
-public struct NativeBlock0882 { }
-public struct NativeBlock0883 { }
-public struct NativeBlock0885 { }
-public struct NativeBlock08911 { }
-public struct NativeBlock08912 { }
-public struct NativeBlock08913 { }
-public struct NativeBlock0895 { }
-public struct NativeBlock09013 { }
-public struct NativeBlock0903 { }
-public struct NativeBlock0905 { }
-public struct NativeBlock0907 { }
-public struct NativeBlock0911 { }
-public struct NativeBlock09113 { }
-public struct NativeBlock0914 { }
-public struct NativeBlock0916 { }
-public struct NativeBlock0917 { }
-public struct NativeBlock09213 { }
-public struct NativeBlock0923 { }
-public struct NativeBlock0926 { }
-public struct NativeBlock0927 { }
-public struct NativeBlock09313 { }
-public struct NativeBlock0933 { }
-public struct NativeBlock0936 { }
-public struct NativeBlock0937 { }
-public struct NativeBlock09413 { }
-public struct NativeBlock0942 { }
-public struct NativeBlock0946 { }
-public struct NativeBlock0947 { }
-public struct NativeBlock0952 { }
-public struct NativeBlock0956 { }
-public struct NativeBlock0957 { }
-public struct NativeBlock0962 { }
-public struct NativeBlock0965 { }
-public struct NativeBlock0968 { }
-public struct NativeBlock09711 { }
-public struct NativeBlock09712 { }
-public struct NativeBlock09713 { }
-public struct NativeBlock0976 { }
-public struct NativeBlock0977 { }
-public struct NativeBlock098 { }
-public struct NativeBlock09812 { }
-public struct NativeBlock0986 { }
-public struct NativeBlock0987 { }
-public struct NativeBlock09912 { }
-public struct NativeBlock09913 { }
-public struct NativeBlock0992 { }
-public struct NativeBlock0993 { }
-public struct NativeBlock100 { }
-public struct NativeBlock10014 { }
-public struct NativeBlock1003 { }
-public struct NativeBlock1008 { }
-public struct NativeBlock101 { }
-public struct NativeBlock1011 { }
-public struct NativeBlock10114 { }
-public struct NativeBlock1014 { }
-public struct NativeBlock1018 { }
-public struct NativeBlock10213 { }
-public struct NativeBlock1022 { }
-public struct NativeBlock1023 { }
-public struct NativeBlock1024 { }
-public struct NativeBlock10313 { }
-public struct NativeBlock10314 { }
-public struct NativeBlock1032 { }
-public struct NativeBlock1037 { }
-public struct NativeBlock104 { }
-public struct NativeBlock10412 { }
-public struct NativeBlock1042 { }
-public struct NativeBlock1046 { }
-public struct NativeBlock10514 { }
-public struct NativeBlock1052 { }
-public struct NativeBlock1055 { }
-public struct NativeBlock1057 { }
-public struct NativeBlock10614 { }
-public struct NativeBlock1063 { }
-public struct NativeBlock1067 { }
-public struct NativeBlock10712 { }
-public struct NativeBlock10713 { }
-public struct NativeBlock10714 { }
-public struct NativeBlock1073 { }
-public struct NativeBlock1077 { }
-public struct NativeBlock10814 { }
-public struct NativeBlock1082 { }
-public struct NativeBlock1083 { }
-public struct NativeBlock109 { }
-public struct NativeBlock10913 { }
-public struct NativeBlock1093 { }
-public struct NativeBlock1097 { }
-public struct NativeBlock110 { }
-public struct NativeBlock11013 { }
-public struct NativeBlock1102 { }
-public struct NativeBlock1107 { }
-public struct NativeBlock1111 { }
-public struct NativeBlock1112 { }
-public struct NativeBlock1114 { }
-public struct NativeBlock1118 { }
-public struct NativeBlock1122 { }
-public struct NativeBlock1125 { }
-public struct NativeBlock1127 { }
-public struct NativeBlock1132 { }
-public struct NativeBlock1133 { }
-public struct NativeBlock1136 { }
-public struct NativeBlock1142 { }
-public struct NativeBlock1145 { }
-public struct NativeBlock1146 { }
-public struct NativeBlock11513 { }
-public struct NativeBlock1153 { }
-public struct NativeBlock1154 { }
-public struct NativeBlock1156 { }
-public struct NativeBlock1163 { }
-public struct NativeBlock1164 { }
-public struct NativeBlock1166 { }
-public struct NativeBlock1172 { }
-public struct NativeBlock1174 { }
-public struct NativeBlock1177 { }
-public struct NativeBlock1182 { }
-public struct NativeBlock1183 { }
-public struct NativeBlock1186 { }
-public struct NativeBlock119 { }
-public struct NativeBlock11914 { }
-public struct NativeBlock1198 { }
-public struct NativeBlock12012 { }
-public struct NativeBlock12014 { }
-public struct NativeBlock1204 { }
-public struct NativeBlock1206 { }
-public struct NativeBlock1211 { }
-public struct NativeBlock12110 { }
-public struct NativeBlock1212 { }
-public struct NativeBlock1216 { }
-public struct NativeBlock12212 { }
-public struct NativeBlock1223 { }
-public struct NativeBlock1226 { }
-public struct NativeBlock1227 { }
-public struct NativeBlock123 { }
-public struct NativeBlock12312 { }
-public struct NativeBlock12314 { }
-public struct NativeBlock1233 { }
-public struct NativeBlock1238 { }
-public struct NativeBlock12411 { }
-public struct NativeBlock12413 { }
-public struct NativeBlock12414 { }
-public struct NativeBlock1243 { }
-public struct NativeBlock1248 { }
-public struct NativeBlock125 { }
-public struct NativeBlock12512 { }
-public struct NativeBlock12514 { }
-public struct NativeBlock1253 { }
-public struct NativeBlock12611 { }
-public struct NativeBlock12614 { }
-public struct NativeBlock1263 { }
-public struct NativeBlock1267 { }
-public struct NativeBlock12711 { }
-public struct NativeBlock12713 { }
-public struct NativeBlock12714 { }
-public struct NativeBlock1273 { }
-public struct NativeBlock12812 { }
-public struct NativeBlock1282 { }
-public struct NativeBlock1285 { }
-public struct NativeBlock1288 { }
-public struct NativeBlock12913 { }
-public struct NativeBlock1292 { }
-public struct NativeBlock1295 { }
-public struct NativeBlock1298 { }
-public struct NativeBlock13013 { }
-public struct NativeBlock13014 { }
-public struct NativeBlock1304 { }
-public struct NativeBlock1305 { }
-public struct NativeBlock1308 { }
-public struct NativeBlock131 { }
-public struct NativeBlock13113 { }
-public struct NativeBlock13114 { }
-public struct NativeBlock1313 { }
-public struct NativeBlock1316 { }
-public struct NativeBlock13212 { }
-public struct NativeBlock13213 { }
-public struct NativeBlock1322 { }
-public struct NativeBlock1323 { }
-public struct NativeBlock1325 { }
-public struct NativeBlock133 { }
-public struct NativeBlock13312 { }
-public struct NativeBlock1332 { }
-public struct NativeBlock1336 { }
-public struct NativeBlock134 { }
-public struct NativeBlock1342 { }
-public struct NativeBlock137 { }
-public struct NativeBlock143 { }
-public struct NativeBlock153 { }
-public struct NativeBlock163 { }
-public struct NativeBlock172 { }
-public struct NativeBlock173 { }
-public struct NativeBlock182 { }
-public struct NativeBlock183 { }
-public struct NativeBlock192 { }
-public struct NativeBlock193 { }
-public struct NativeBlock202 { }
-public struct NativeBlock203 { }
-public struct NativeBlock212 { }
-public struct NativeBlock213 { }
-public struct NativeBlock223 { }
-public struct NativeBlock233 { }
-public struct NativeBlock243 { }
-public struct NativeBlock24Part01 { }
-public struct NativeBlock24Part03 { }
-public struct NativeBlock24Part04 { }
-public struct NativeBlock24Part05 { }
-public struct NativeBlock24Part07 { }
-public struct NativeBlock24Part08 { }
-public struct NativeBlock24Part09 { }
-public struct NativeBlock24Part10 { }
-public struct NativeBlock24Part23 { }
-public struct NativeBlock24Part24 { }
-public struct NativeBlock24Part30 { }
-public struct NativeBlock24Part31 { }
-public struct NativeBlock24Part32 { }
-public struct NativeBlock24Part34 { }
-public struct NativeBlock24Part35 { }
-public struct NativeBlock24Part38 { }
-public struct NativeBlock24Part40 { }
-public struct NativeBlock24Part78 { }
-public struct NativeBlock24Part80 { }
-public struct NativeBlock253 { }
-public struct NativeBlock263 { }
-public struct NativeBlock302 { }
-public struct NativeBlock303 { }
-public struct NativeBlock313 { }
-public struct NativeBlock323 { }
-public struct NativeBlock333 { }
-public struct NativeBlock362 { }
-public struct NativeBlock8A { }
-public struct NativeBlock8C { }
-public struct NativeBlockData { }
-public struct NativeBlockHeader { }
-public struct NativeBooleanOperator { }
-public struct NativeBuffer2 { }
-public struct NativeBuffer3 { }
-public struct NativeBuffer5 { }
-public struct NativeBufferData { }
-public struct NativeBufferStruct { }
-public struct NativeCLog { }
-public struct NativeChannelData { }
-public struct NativeCollection { }
-public struct NativeColorUtilities { }
-public struct NativeColumn2 { }
-public struct NativeCommandData { }
-public struct NativeContext2 { }
-public struct NativeContextData { }
-public struct NativeControllerStruct { }
-public struct NativeCrosstab { }
-public struct NativeCssParser { }
-public struct NativeCursor3 { }
-public struct NativeCursor4 { }
-public struct NativeCursorData { }
-public struct NativeCursorStruct { }
-public struct NativeDataItemStruct { }
-public struct NativeDataSet { }
-public struct NativeDocumentStruct { }
-public struct NativeEdge { }
-public struct NativeEdge2 { }
-public struct NativeElement { }
-public struct NativeElementStruct { }
-public struct NativeEventCallbackStruct { }
-public struct NativeExpression { }
-public struct NativeExpressionData { }
-public struct NativeFieldStruct { }
-public struct NativeFile2 { }
-public struct NativeFileData { }
-public struct NativeFilter { }
-public struct NativeFilter2 { }
-public struct NativeForm { }
-public struct NativeFormatTwelve { }
-public struct NativeFormatTwenty { }
-public struct NativeFormatTwentyFive { }
-public struct NativeFormatTwentyFour { }
-public struct NativeFormatTwentySix { }
-public struct NativeFrameStruct { }
-public struct NativeGroup { }
-public struct NativeHandleD { }
-public struct NativeHandleE { }
-public struct NativeHandleF { }
-public struct NativeHandleOwnerData { }
-public struct NativeHandleSetData { }
-public struct NativeIndexStruct { }
-public struct NativeLayer3 { }
-public struct NativeLayerStruct { }
-public struct NativeLayout { }
-public struct NativeLevel { }
-public struct NativeLinkStruct { }
-public struct NativeList { }
-public struct NativeListStruct { }
-public struct NativeLocationFeature { }
-public struct NativeLockData { }
-public struct NativeMap { }
-public struct NativeMappingData { }
-public struct NativeModel { }
-public struct NativeMutexData { }
-public struct NativeNode { }
-public struct NativeNode2 { }
-public struct NativeNodeStruct { }
-public struct NativeNumber { }
-public struct NativeObject { }
-public struct NativeObjectFour { }
-public struct NativeObjectOne { }
-public struct NativeObjectThree { }
-public struct NativeOutputGenerator { }
-public struct NativePalette { }
-public struct NativeParserData { }
-public struct NativePopulator { }
-public struct NativeProvider { }
-public struct NativeQuery3 { }
-public struct NativeQueryData { }
-public struct NativeQueue { }
-public struct NativeRangeStruct { }
-public struct NativeReaderData { }
-public struct NativeRecord0012 { }
-public struct NativeRecord0013 { }
-public struct NativeRecord0032 { }
-public struct NativeRecord0042 { }
-public struct NativeRecord0043 { }
-public struct NativeRecord0052 { }
-public struct NativeRecord0062 { }
-public struct NativeRecord0072 { }
-public struct NativeRecord008 { }
-public struct NativeRecord0083 { }
-public struct NativeRecord0102 { }
-public struct NativeRecord0110 { }
-public struct NativeRecord0111 { }
-public struct NativeRecord0112 { }
-public struct NativeRecord0122 { }
-public struct NativeRecord0123 { }
-public struct NativeRecord0132 { }
-public struct NativeRecord0133 { }
-public struct NativeRecord0142 { }
-public struct NativeRecord015 { }
-public struct NativeRecord0162 { }
-public struct NativeRecord0172 { }
-public struct NativeRecord0182 { }
-public struct NativeRecord0192 { }
-public struct NativeRecord02 { }
-public struct NativeRecord0202 { }
-public struct NativeRecord0211 { }
-public struct NativeRecord0212 { }
-public struct NativeRecord0222 { }
-public struct NativeRecord0232 { }
-public struct NativeRecord0242 { }
-public struct NativeRecord0243 { }
-public struct NativeRecord025 { }
-public struct NativeRecord026 { }
-public struct NativeRecord0263 { }
-public struct NativeRecord027 { }
-public struct NativeRecord0282 { }
-public struct NativeRecord029 { }
-public struct NativeRecord03 { }
-public struct NativeRecord0302 { }
-public struct NativeRecord0311 { }
-public struct NativeRecord0312 { }
-public struct NativeRecord0322 { }
-public struct NativeRecord0332 { }
-public struct NativeRecord0342 { }
-public struct NativeRecord035 { }
-public struct NativeRecord0362 { }
-public struct NativeRecord0372 { }
-public struct NativeRecord0382 { }
-public struct NativeRecord039 { }
-public struct NativeRecord04 { }
-public struct NativeRecord040 { }
-public struct NativeRecord0411 { }
-public struct NativeRecord0412 { }
-public struct NativeRecord0422 { }
-public struct NativeRecord0432 { }
-public struct NativeRecord044 { }
-public struct NativeRecord0453 { }
-public struct NativeRecord05 { }
-public struct NativeRecord0511 { }
-public struct NativeRecord052 { }
-public struct NativeRecord0522 { }
-public struct NativeRecord0533 { }
-public struct NativeRecord054 { }
-public struct NativeRecord0543 { }
-public struct NativeRecord055 { }
-public struct NativeRecord0562 { }
-public struct NativeRecord057 { }
-public struct NativeRecord0573 { }
-public struct NativeRecord0582 { }
-public struct NativeRecord0592 { }
-public struct NativeRecord06 { }
-public struct NativeRecord0603 { }
-public struct NativeRecord061 { }
-public struct NativeRecord0611 { }
-public struct NativeRecord0613 { }
-public struct NativeRecord0682 { }
-public struct NativeRecord069 { }
-public struct NativeRecord07 { }
-public struct NativeRecord0711 { }
-public struct NativeRecord0773 { }
-public struct NativeRecord0783 { }
-public struct NativeRecord08 { }
-public struct NativeRecord0811 { }
-public struct NativeRecord0832 { }
-public struct NativeRecord09 { }
-public struct NativeRecord0911 { }
-public struct NativeRecord1010 { }
-public struct NativeRecord1011 { }
-public struct NativeRecord11 { }
-public struct NativeRecord1111 { }
-public struct NativeRecord12 { }
-public struct NativeRecord1211 { }
-public struct NativeRecord128 { }
-public struct NativeRecord13 { }
-public struct NativeRecord135 { }
-public struct NativeRecord14 { }
-public struct NativeRecord15 { }
-public struct NativeRecord153 { }
-public struct NativeRecord162 { }
-public struct NativeRecord17 { }
-public struct NativeRecord173 { }
-public struct NativeRecord182 { }
-public struct NativeRecord192 { }
-public struct NativeRecord2 { }
-public struct NativeRecord202 { }
-public struct NativeRecord212 { }
-public struct NativeRecord222 { }
-public struct NativeRecord232 { }
-public struct NativeRecord242 { }
-public struct NativeRecord252 { }
-public struct NativeRecord262 { }
-public struct NativeRecord282 { }
-public struct NativeRecord292 { }
-public struct NativeRecord302 { }
-public struct NativeRecord312 { }
-public struct NativeRecord322 { }
-public struct NativeRecordEight { }
-public struct NativeRecordFive { }
-public struct NativeRecordFour { }
-public struct NativeRecordSeven { }
-public struct NativeRecordSix { }
-public struct NativeRefData { }
-public struct NativeRenderBlock { }
-public struct NativeRenderer { }
-public struct NativeReportBlock { }
-public struct NativeResource2 { }
-public struct NativeResourceData { }
-public struct NativeRowStateData { }
-public struct NativeRowStruct { }
-public struct NativeRule { }
-public struct NativeSchema { }
-public struct NativeSchemaStruct { }
-public struct NativeSectionBlock { }
-public struct NativeSelection { }
-public struct NativeSemaphoreData { }
-public struct NativeSessionData { }
-public struct NativeSessionStruct { }
-public struct NativeSet { }
-public struct NativeSlot0812 { }
-public struct NativeSlot0872 { }
-public struct NativeSlot1202 { }
-public struct NativeStack { }
-public struct NativeState { }
-public struct NativeState2 { }
-public struct NativeStateBlock { }
-public struct NativeStateData { }
-public struct NativeStream { }
-public struct NativeStreamData { }
-public struct NativeStringStruct { }
-public struct NativeStructC { }
-public struct NativeStructD { }
-public struct NativeStructE { }
-public struct NativeStructF { }
-public struct NativeStructG { }
-public struct NativeStructH { }
-public struct NativeStructI { }
-public struct NativeStructJ { }
-public struct NativeStructK { }
-public struct NativeStructL { }
-public struct NativeStructM { }
-public struct NativeStructN { }
-public struct NativeStructO { }
-public struct NativeStructP { }
-public struct NativeSymbol { }
-public struct NativeTable { }
-public struct NativeTable2 { }
-public struct NativeTable4 { }
-public struct NativeTarget05 { }
-public struct NativeTarget17 { }
-public struct NativeTarget21 { }
-public struct NativeTargetEight { }
-public struct NativeTargetEighteen { }
-public struct NativeTargetEleven { }
-public struct NativeTargetSixteen { }
-public struct NativeTargetThree { }
-public struct NativeTargetTwenty { }
-public struct NativeTargetTwentyTwo { }
-public struct NativeText { }
-public struct NativeTextStyle { }
-public struct NativeThreadData { }
-public struct NativeTimerData { }
-public struct NativeTimerState { }
-public struct NativeTokenData { }
-public struct NativeTokensData { }
-public struct NativeTooltipMap { }
-public struct NativeTooltipOptions { }
-public struct NativeTrackerStruct { }
-public struct NativeTupleStruct { }
-public struct NativeUtilities { }
-public struct NativeValue { }
-public struct NativeView { }
-public struct NativeView3 { }
-public struct NativeViewStruct { }
-public struct NativeWriterData { }
-public struct NodeAllocator { }
-public struct PathState { }
-public struct PlatformImplementationFactory { }
-public struct PooledToken { }
-public struct RawBlock039 { }
-public struct RawBlock040 { }
-public struct RawBlock041 { }
-public struct RawBlock043 { }
-public struct RawBlock044 { }
-public struct RawBlock046 { }
-public struct RawBlock047 { }
-public struct RawBlock054 { }
-public struct RawBlock059 { }
-public struct RawBlock060 { }
-public struct RawBlock061 { }
-public struct RawBlock062 { }
-public struct RawBlock063 { }
-public struct RawBlock064 { }
-public struct RawBlock065 { }
-public struct RawBlock066 { }
-public struct RawBlock067 { }
-public struct RawBlock068 { }
-public struct RawBlock069 { }
-public struct RawBlock070 { }
-public struct RawBlock071 { }
-public struct RawBlock072 { }
-public struct RawBlock073 { }
-public struct RawBlock074 { }
-public struct RawBlock075 { }
-public struct RawBlock076 { }
-public struct RawBlock077 { }
-public struct RawBlock078 { }
-public struct RawBlock130 { }
-public struct RawBlock131 { }
-public struct RecordNative { }
-public struct RemoteToken { }
-public struct RichTextUtilsNative { }
-public struct RolesInspectorNative { }
-public struct SecondaryCursor { }
-public struct SessionNative { }
-public struct SortBuilderStruct { }
-public struct SortControllerNative { }
-public struct SortListStruct { }
-public struct StreamNative { }
-public struct TableState { }
-public struct TwentyFourByteBlock01 { }
-public struct TwentyFourByteBlock02 { }
-public struct TwentyFourByteBlock03 { }
-public struct TwentyFourByteBlock04 { }
-public struct TwentyFourByteBlock05 { }
-public struct TwentyFourByteBlock13 { }
-public struct TwentyFourByteBlock14 { }
-public struct WrapperBase { }
-public struct acw { }
-public struct aio { }
-public struct aip { }
-public struct cxm { }
-public struct czg { }
-public struct deq { }
-public struct der { }
-public struct dfp { }
-public struct dfw { }
-public struct dga { }
-public struct dgd { }
-public struct dgg { }
-public struct dgk { }
-public struct dgl { }
-public struct dgp { }
-public struct dgw { }
-public struct dgx { }
-public struct dgy { }
-public struct dgz { }
-public struct dha { }
-public struct dif { }
-public struct div { }
-public struct diy { }
-public struct djb { }
-public struct djf { }
-public struct djg { }
-public struct djh { }
-public struct djm { }
-public struct dkb { }
-public struct dkg { }
-public struct edm { }
-public struct eeb { }
-public struct eee { }
-public struct eeh { }
-public struct eej { }
-public struct eel { }
-public struct efe { }
-public struct egf { }
-public struct egu { }
-public struct ehj { }
-public struct ehm { }
-public struct ehp { }
-public struct ehs { }
-public struct ehv { }
-public struct ehy { }
-public struct eib { }
-public struct eie { }
-public struct eij { }
-public struct ein { }
-public struct eio { }
-public struct eje { }
-public struct ejh { }
-public struct ejk { }
-public struct ejn { }
-public struct ejq { }
-public struct ejt { }
-public struct ejw { }
-public struct ekl { }
-public struct eko { }
-public struct eky { }
-public struct elc { }
-public struct eld { }
-public struct emf { }
-public struct emk { }
-public struct eml { }
-public struct emm { }
-public struct emy { }
-public struct eno { }
-public struct enr { }
-public struct enu { }
-public struct enx { }
-public struct eoa { }
-public struct eod { }
-public struct eoh { }
-public struct eoi { }
-public struct eom { }
-public struct epb { }
-public struct kox { }
-public struct kt { }
-public struct kw { }
-public struct ll { }
-public struct lo { }
-public struct ls { }
-public struct lw { }
-public struct mg { }
+public unsafe partial struct ActNative { }
+public unsafe partial struct AgvNative { }
+public unsafe partial struct AhjNative { }
+public unsafe partial struct ArrayAllocator { }
+public unsafe partial struct BoundRef { }
+public unsafe partial struct Chunk09 { }
+public unsafe partial struct Chunk11 { }
+public unsafe partial struct Chunk21 { }
+public unsafe partial struct Chunk25 { }
+public unsafe partial struct Chunk27 { }
+public unsafe partial struct Chunk29 { }
+public unsafe partial struct Chunk32 { }
+public unsafe partial struct CnIterator { }
+public unsafe partial struct CoIterator { }
+public unsafe partial struct ContextNative { }
+public unsafe partial struct DeferredToken { }
+public unsafe partial struct DescriptionContextStruct { }
+public unsafe partial struct ExpressionUtil { }
+public unsafe partial struct FileZipFacility { }
+public unsafe partial struct FilterNative { }
+public unsafe partial struct FixedHeader { }
+public unsafe partial struct GARRETRANetworkManagerImplementation { }
+public unsafe partial struct GeometryNative { }
+public unsafe partial struct GfkBlock { }
+public unsafe partial struct GiqBlock { }
+public unsafe partial struct GiuBlock { }
+public unsafe partial struct GivBlock { }
+public unsafe partial struct GixBlock { }
+public unsafe partial struct GjaBlock { }
+public unsafe partial struct GjcBlock { }
+public unsafe partial struct GjwBlock { }
+public unsafe partial struct GjxBlock { }
+public unsafe partial struct GjyBlock { }
+public unsafe partial struct GkaBlock { }
+public unsafe partial struct GkeBlock { }
+public unsafe partial struct GngBlock { }
+public unsafe partial struct GnoBlock { }
+public unsafe partial struct GnqBlock { }
+public unsafe partial struct GrcBlock { }
+public unsafe partial struct GswBlock { }
+public unsafe partial struct GvkBlock { }
+public unsafe partial struct GwzBlock { }
+public unsafe partial struct GxaBlock { }
+public unsafe partial struct HWND__ { }
+public unsafe partial struct HamBlock { }
+public unsafe partial struct HbiBlock { }
+public unsafe partial struct IndexNative { }
+public unsafe partial struct InlineSlot { }
+public unsafe partial struct IteratorAllocator { }
+public unsafe partial struct JipHandle { }
+public unsafe partial struct KcfBlock { }
+public unsafe partial struct KctNode { }
+public unsafe partial struct KcuNodeList { }
+public unsafe partial struct KcvPair { }
+public unsafe partial struct KcwAllocator { }
+public unsafe partial struct KcxAllocator { }
+public unsafe partial struct KepIterator { }
+public unsafe partial struct KeqIterator { }
+public unsafe partial struct KfhIterator { }
+public unsafe partial struct KftIterator { }
+public unsafe partial struct KgoIterator { }
+public unsafe partial struct KhaIterator { }
+public unsafe partial struct KhmIterator { }
+public unsafe partial struct KhyIterator { }
+public unsafe partial struct KikIterator { }
+public unsafe partial struct KiwIterator { }
+public unsafe partial struct KjiIterator { }
+public unsafe partial struct KjuIterator { }
+public unsafe partial struct KkgIterator { }
+public unsafe partial struct KlcIterator { }
+public unsafe partial struct KloIterator { }
+public unsafe partial struct KmgIterator { }
+public unsafe partial struct KmhIterator { }
+public unsafe partial struct KnhIterator { }
+public unsafe partial struct KniIterator { }
+public unsafe partial struct KnjIterator { }
+public unsafe partial struct KowIterator { }
+public unsafe partial struct KoyIterator { }
+public unsafe partial struct KozIterator { }
+public unsafe partial struct KqgIterator { }
+public unsafe partial struct KqrIterator { }
+public unsafe partial struct KqsIterator { }
+public unsafe partial struct KrjIterator { }
+public unsafe partial struct KrkIterator { }
+public unsafe partial struct KsbIterator { }
+public unsafe partial struct KsnIterator { }
+public unsafe partial struct KsyIterator { }
+public unsafe partial struct LayerState2 { }
+public unsafe partial struct LayoutBlock103 { }
+public unsafe partial struct LayoutBlock16_36 { }
+public unsafe partial struct LayoutBlock16_39 { }
+public unsafe partial struct LayoutBlock16_40 { }
+public unsafe partial struct LayoutBlock16_41 { }
+public unsafe partial struct LayoutBlock16_42 { }
+public unsafe partial struct LayoutBlock24A { }
+public unsafe partial struct LayoutBlock24B { }
+public unsafe partial struct LayoutBlock56 { }
+public unsafe partial struct LayoutBlock59 { }
+public unsafe partial struct LayoutBlock60 { }
+public unsafe partial struct LayoutBlock61 { }
+public unsafe partial struct LayoutBlock62 { }
+public unsafe partial struct LayoutBlock68 { }
+public unsafe partial struct LayoutBlock72 { }
+public unsafe partial struct LayoutBlock82 { }
+public unsafe partial struct LayoutBlock85 { }
+public unsafe partial struct LayoutBlock86 { }
+public unsafe partial struct ListAllocator { }
+public unsafe partial struct LocalToken { }
+public unsafe partial struct ManagedImplementationFactory { }
+public unsafe partial struct ManagedNetworkManagerImpl { }
+public unsafe partial struct ManagedThreadManagerImpl { }
+public unsafe partial struct MapNodeAllocator { }
+public unsafe partial struct MapRoot { }
+public unsafe partial struct NativeAggregatorStruct { }
+public unsafe partial struct NativeAllocatorData { }
+public unsafe partial struct NativeAlrLayout { }
+public unsafe partial struct NativeAlsLayout { }
+public unsafe partial struct NativeAltLayout { }
+public unsafe partial struct NativeAlzLayout { }
+public unsafe partial struct NativeAnbLayout { }
+public unsafe partial struct NativeAneLayout { }
+public unsafe partial struct NativeAoxLayout { }
+public unsafe partial struct NativeBinding { }
+public unsafe partial struct NativeBindingData { }
+public unsafe partial struct NativeBinningRange { }
+public unsafe partial struct NativeBlock00112 { }
+public unsafe partial struct NativeBlock00113 { }
+public unsafe partial struct NativeBlock0016 { }
+public unsafe partial struct NativeBlock002 { }
+public unsafe partial struct NativeBlock00213 { }
+public unsafe partial struct NativeBlock0026 { }
+public unsafe partial struct NativeBlock00312 { }
+public unsafe partial struct NativeBlock0032 { }
+public unsafe partial struct NativeBlock0037 { }
+public unsafe partial struct NativeBlock00412 { }
+public unsafe partial struct NativeBlock0042 { }
+public unsafe partial struct NativeBlock0046 { }
+public unsafe partial struct NativeBlock00513 { }
+public unsafe partial struct NativeBlock0052 { }
+public unsafe partial struct NativeBlock0056 { }
+public unsafe partial struct NativeBlock00613 { }
+public unsafe partial struct NativeBlock0062 { }
+public unsafe partial struct NativeBlock0065 { }
+public unsafe partial struct NativeBlock00713 { }
+public unsafe partial struct NativeBlock0072 { }
+public unsafe partial struct NativeBlock0077 { }
+public unsafe partial struct NativeBlock00813 { }
+public unsafe partial struct NativeBlock0082 { }
+public unsafe partial struct NativeBlock0089 { }
+public unsafe partial struct NativeBlock00912 { }
+public unsafe partial struct NativeBlock0098 { }
+public unsafe partial struct NativeBlock0099 { }
+public unsafe partial struct NativeBlock01012 { }
+public unsafe partial struct NativeBlock0102 { }
+public unsafe partial struct NativeBlock0106 { }
+public unsafe partial struct NativeBlock0111 { }
+public unsafe partial struct NativeBlock01112 { }
+public unsafe partial struct NativeBlock01113 { }
+public unsafe partial struct NativeBlock0117 { }
+public unsafe partial struct NativeBlock012 { }
+public unsafe partial struct NativeBlock0123 { }
+public unsafe partial struct NativeBlock0129 { }
+public unsafe partial struct NativeBlock013 { }
+public unsafe partial struct NativeBlock01312 { }
+public unsafe partial struct NativeBlock0137 { }
+public unsafe partial struct NativeBlock01413 { }
+public unsafe partial struct NativeBlock0142 { }
+public unsafe partial struct NativeBlock0145 { }
+public unsafe partial struct NativeBlock015 { }
+public unsafe partial struct NativeBlock01513 { }
+public unsafe partial struct NativeBlock0153 { }
+public unsafe partial struct NativeBlock01610 { }
+public unsafe partial struct NativeBlock01613 { }
+public unsafe partial struct NativeBlock0164 { }
+public unsafe partial struct NativeBlock0178 { }
+public unsafe partial struct NativeBlock0179 { }
+public unsafe partial struct NativeBlock018 { }
+public unsafe partial struct NativeBlock01813 { }
+public unsafe partial struct NativeBlock0189 { }
+public unsafe partial struct NativeBlock019 { }
+public unsafe partial struct NativeBlock01913 { }
+public unsafe partial struct NativeBlock0197 { }
+public unsafe partial struct NativeBlock02013 { }
+public unsafe partial struct NativeBlock0203 { }
+public unsafe partial struct NativeBlock0207 { }
+public unsafe partial struct NativeBlock0211 { }
+public unsafe partial struct NativeBlock02113 { }
+public unsafe partial struct NativeBlock0213 { }
+public unsafe partial struct NativeBlock02213 { }
+public unsafe partial struct NativeBlock0223 { }
+public unsafe partial struct NativeBlock02313 { }
+public unsafe partial struct NativeBlock0233 { }
+public unsafe partial struct NativeBlock0237 { }
+public unsafe partial struct NativeBlock02411 { }
+public unsafe partial struct NativeBlock0242 { }
+public unsafe partial struct NativeBlock0247 { }
+public unsafe partial struct NativeBlock02513 { }
+public unsafe partial struct NativeBlock0252 { }
+public unsafe partial struct NativeBlock0256 { }
+public unsafe partial struct NativeBlock02612 { }
+public unsafe partial struct NativeBlock0262 { }
+public unsafe partial struct NativeBlock0265 { }
+public unsafe partial struct NativeBlock02713 { }
+public unsafe partial struct NativeBlock0272 { }
+public unsafe partial struct NativeBlock0275 { }
+public unsafe partial struct NativeBlock028 { }
+public unsafe partial struct NativeBlock02813 { }
+public unsafe partial struct NativeBlock0286 { }
+public unsafe partial struct NativeBlock02911 { }
+public unsafe partial struct NativeBlock02913 { }
+public unsafe partial struct NativeBlock0295 { }
+public unsafe partial struct NativeBlock03013 { }
+public unsafe partial struct NativeBlock0304 { }
+public unsafe partial struct NativeBlock0306 { }
+public unsafe partial struct NativeBlock0311 { }
+public unsafe partial struct NativeBlock03113 { }
+public unsafe partial struct NativeBlock0313 { }
+public unsafe partial struct NativeBlock0315 { }
+public unsafe partial struct NativeBlock032 { }
+public unsafe partial struct NativeBlock03213 { }
+public unsafe partial struct NativeBlock0325 { }
+public unsafe partial struct NativeBlock033 { }
+public unsafe partial struct NativeBlock03313 { }
+public unsafe partial struct NativeBlock0335 { }
+public unsafe partial struct NativeBlock03413 { }
+public unsafe partial struct NativeBlock0343 { }
+public unsafe partial struct NativeBlock0346 { }
+public unsafe partial struct NativeBlock035 { }
+public unsafe partial struct NativeBlock03513 { }
+public unsafe partial struct NativeBlock0354 { }
+public unsafe partial struct NativeBlock036 { }
+public unsafe partial struct NativeBlock03613 { }
+public unsafe partial struct NativeBlock03713 { }
+public unsafe partial struct NativeBlock0373 { }
+public unsafe partial struct NativeBlock038 { }
+public unsafe partial struct NativeBlock03812 { }
+public unsafe partial struct NativeBlock039 { }
+public unsafe partial struct NativeBlock03913 { }
+public unsafe partial struct NativeBlock04013 { }
+public unsafe partial struct NativeBlock0402 { }
+public unsafe partial struct NativeBlock0410 { }
+public unsafe partial struct NativeBlock0411 { }
+public unsafe partial struct NativeBlock04113 { }
+public unsafe partial struct NativeBlock0414 { }
+public unsafe partial struct NativeBlock04213 { }
+public unsafe partial struct NativeBlock0422 { }
+public unsafe partial struct NativeBlock043 { }
+public unsafe partial struct NativeBlock04313 { }
+public unsafe partial struct NativeBlock04413 { }
+public unsafe partial struct NativeBlock0443 { }
+public unsafe partial struct NativeBlock045 { }
+public unsafe partial struct NativeBlock0455 { }
+public unsafe partial struct NativeBlock04613 { }
+public unsafe partial struct NativeBlock0462 { }
+public unsafe partial struct NativeBlock04713 { }
+public unsafe partial struct NativeBlock0473 { }
+public unsafe partial struct NativeBlock048 { }
+public unsafe partial struct NativeBlock0485 { }
+public unsafe partial struct NativeBlock049 { }
+public unsafe partial struct NativeBlock0494 { }
+public unsafe partial struct NativeBlock050 { }
+public unsafe partial struct NativeBlock0506 { }
+public unsafe partial struct NativeBlock051 { }
+public unsafe partial struct NativeBlock0515 { }
+public unsafe partial struct NativeBlock052 { }
+public unsafe partial struct NativeBlock0523 { }
+public unsafe partial struct NativeBlock053 { }
+public unsafe partial struct NativeBlock0533 { }
+public unsafe partial struct NativeBlock054 { }
+public unsafe partial struct NativeBlock0543 { }
+public unsafe partial struct NativeBlock05512 { }
+public unsafe partial struct NativeBlock0553 { }
+public unsafe partial struct NativeBlock056 { }
+public unsafe partial struct NativeBlock0564 { }
+public unsafe partial struct NativeBlock057 { }
+public unsafe partial struct NativeBlock0572 { }
+public unsafe partial struct NativeBlock058 { }
+public unsafe partial struct NativeBlock0582 { }
+public unsafe partial struct NativeBlock05910 { }
+public unsafe partial struct NativeBlock0592 { }
+public unsafe partial struct NativeBlock0594 { }
+public unsafe partial struct NativeBlock060 { }
+public unsafe partial struct NativeBlock0604 { }
+public unsafe partial struct NativeBlock061 { }
+public unsafe partial struct NativeBlock0613 { }
+public unsafe partial struct NativeBlock0622 { }
+public unsafe partial struct NativeBlock0626 { }
+public unsafe partial struct NativeBlock0632 { }
+public unsafe partial struct NativeBlock0636 { }
+public unsafe partial struct NativeBlock0639 { }
+public unsafe partial struct NativeBlock0642 { }
+public unsafe partial struct NativeBlock0643 { }
+public unsafe partial struct NativeBlock0648 { }
+public unsafe partial struct NativeBlock06513 { }
+public unsafe partial struct NativeBlock0652 { }
+public unsafe partial struct NativeBlock0654 { }
+public unsafe partial struct NativeBlock0657 { }
+public unsafe partial struct NativeBlock0662 { }
+public unsafe partial struct NativeBlock0663 { }
+public unsafe partial struct NativeBlock0667 { }
+public unsafe partial struct NativeBlock0672 { }
+public unsafe partial struct NativeBlock0673 { }
+public unsafe partial struct NativeBlock0677 { }
+public unsafe partial struct NativeBlock0682 { }
+public unsafe partial struct NativeBlock0686 { }
+public unsafe partial struct NativeBlock0688 { }
+public unsafe partial struct NativeBlock0692 { }
+public unsafe partial struct NativeBlock0693 { }
+public unsafe partial struct NativeBlock0697 { }
+public unsafe partial struct NativeBlock07013 { }
+public unsafe partial struct NativeBlock0703 { }
+public unsafe partial struct NativeBlock0706 { }
+public unsafe partial struct NativeBlock0711 { }
+public unsafe partial struct NativeBlock07110 { }
+public unsafe partial struct NativeBlock0715 { }
+public unsafe partial struct NativeBlock0716 { }
+public unsafe partial struct NativeBlock0724 { }
+public unsafe partial struct NativeBlock0726 { }
+public unsafe partial struct NativeBlock07313 { }
+public unsafe partial struct NativeBlock0736 { }
+public unsafe partial struct NativeBlock0744 { }
+public unsafe partial struct NativeBlock0752 { }
+public unsafe partial struct NativeBlock0753 { }
+public unsafe partial struct NativeBlock0758 { }
+public unsafe partial struct NativeBlock0762 { }
+public unsafe partial struct NativeBlock0765 { }
+public unsafe partial struct NativeBlock0766 { }
+public unsafe partial struct NativeBlock0774 { }
+public unsafe partial struct NativeBlock0776 { }
+public unsafe partial struct NativeBlock0782 { }
+public unsafe partial struct NativeBlock0783 { }
+public unsafe partial struct NativeBlock0784 { }
+public unsafe partial struct NativeBlock07910 { }
+public unsafe partial struct NativeBlock0792 { }
+public unsafe partial struct NativeBlock0795 { }
+public unsafe partial struct NativeBlock0796 { }
+public unsafe partial struct NativeBlock0806 { }
+public unsafe partial struct NativeBlock0808 { }
+public unsafe partial struct NativeBlock0811 { }
+public unsafe partial struct NativeBlock0812 { }
+public unsafe partial struct NativeBlock0813 { }
+public unsafe partial struct NativeBlock0815 { }
+public unsafe partial struct NativeBlock0822 { }
+public unsafe partial struct NativeBlock0825 { }
+public unsafe partial struct NativeBlock0828 { }
+public unsafe partial struct NativeBlock0834 { }
+public unsafe partial struct NativeBlock0835 { }
+public unsafe partial struct NativeBlock0838 { }
+public unsafe partial struct NativeBlock08413 { }
+public unsafe partial struct NativeBlock0843 { }
+public unsafe partial struct NativeBlock0845 { }
+public unsafe partial struct NativeBlock08512 { }
+public unsafe partial struct NativeBlock08513 { }
+public unsafe partial struct NativeBlock0853 { }
+public unsafe partial struct NativeBlock0857 { }
+public unsafe partial struct NativeBlock0865 { }
+public unsafe partial struct NativeBlock0867 { }
+public unsafe partial struct NativeBlock0868 { }
+public unsafe partial struct NativeBlock08713 { }
+public unsafe partial struct NativeBlock0872 { }
+public unsafe partial struct NativeBlock0873 { }
+public unsafe partial struct NativeBlock0877 { }
+public unsafe partial struct NativeBlock08813 { }
+public unsafe partial struct NativeBlock0882 { }
+public unsafe partial struct NativeBlock0883 { }
+public unsafe partial struct NativeBlock0885 { }
+public unsafe partial struct NativeBlock08911 { }
+public unsafe partial struct NativeBlock08912 { }
+public unsafe partial struct NativeBlock08913 { }
+public unsafe partial struct NativeBlock0895 { }
+public unsafe partial struct NativeBlock09013 { }
+public unsafe partial struct NativeBlock0903 { }
+public unsafe partial struct NativeBlock0905 { }
+public unsafe partial struct NativeBlock0907 { }
+public unsafe partial struct NativeBlock0911 { }
+public unsafe partial struct NativeBlock09113 { }
+public unsafe partial struct NativeBlock0914 { }
+public unsafe partial struct NativeBlock0916 { }
+public unsafe partial struct NativeBlock0917 { }
+public unsafe partial struct NativeBlock09213 { }
+public unsafe partial struct NativeBlock0923 { }
+public unsafe partial struct NativeBlock0926 { }
+public unsafe partial struct NativeBlock0927 { }
+public unsafe partial struct NativeBlock09313 { }
+public unsafe partial struct NativeBlock0933 { }
+public unsafe partial struct NativeBlock0936 { }
+public unsafe partial struct NativeBlock0937 { }
+public unsafe partial struct NativeBlock09413 { }
+public unsafe partial struct NativeBlock0942 { }
+public unsafe partial struct NativeBlock0946 { }
+public unsafe partial struct NativeBlock0947 { }
+public unsafe partial struct NativeBlock0952 { }
+public unsafe partial struct NativeBlock0956 { }
+public unsafe partial struct NativeBlock0957 { }
+public unsafe partial struct NativeBlock0962 { }
+public unsafe partial struct NativeBlock0965 { }
+public unsafe partial struct NativeBlock0968 { }
+public unsafe partial struct NativeBlock09711 { }
+public unsafe partial struct NativeBlock09712 { }
+public unsafe partial struct NativeBlock09713 { }
+public unsafe partial struct NativeBlock0976 { }
+public unsafe partial struct NativeBlock0977 { }
+public unsafe partial struct NativeBlock098 { }
+public unsafe partial struct NativeBlock09812 { }
+public unsafe partial struct NativeBlock0986 { }
+public unsafe partial struct NativeBlock0987 { }
+public unsafe partial struct NativeBlock09912 { }
+public unsafe partial struct NativeBlock09913 { }
+public unsafe partial struct NativeBlock0992 { }
+public unsafe partial struct NativeBlock0993 { }
+public unsafe partial struct NativeBlock100 { }
+public unsafe partial struct NativeBlock10014 { }
+public unsafe partial struct NativeBlock1003 { }
+public unsafe partial struct NativeBlock1008 { }
+public unsafe partial struct NativeBlock101 { }
+public unsafe partial struct NativeBlock1011 { }
+public unsafe partial struct NativeBlock10114 { }
+public unsafe partial struct NativeBlock1014 { }
+public unsafe partial struct NativeBlock1018 { }
+public unsafe partial struct NativeBlock10213 { }
+public unsafe partial struct NativeBlock1022 { }
+public unsafe partial struct NativeBlock1023 { }
+public unsafe partial struct NativeBlock1024 { }
+public unsafe partial struct NativeBlock10313 { }
+public unsafe partial struct NativeBlock10314 { }
+public unsafe partial struct NativeBlock1032 { }
+public unsafe partial struct NativeBlock1037 { }
+public unsafe partial struct NativeBlock104 { }
+public unsafe partial struct NativeBlock10412 { }
+public unsafe partial struct NativeBlock1042 { }
+public unsafe partial struct NativeBlock1046 { }
+public unsafe partial struct NativeBlock10514 { }
+public unsafe partial struct NativeBlock1052 { }
+public unsafe partial struct NativeBlock1055 { }
+public unsafe partial struct NativeBlock1057 { }
+public unsafe partial struct NativeBlock10614 { }
+public unsafe partial struct NativeBlock1063 { }
+public unsafe partial struct NativeBlock1067 { }
+public unsafe partial struct NativeBlock10712 { }
+public unsafe partial struct NativeBlock10713 { }
+public unsafe partial struct NativeBlock10714 { }
+public unsafe partial struct NativeBlock1073 { }
+public unsafe partial struct NativeBlock1077 { }
+public unsafe partial struct NativeBlock10814 { }
+public unsafe partial struct NativeBlock1082 { }
+public unsafe partial struct NativeBlock1083 { }
+public unsafe partial struct NativeBlock109 { }
+public unsafe partial struct NativeBlock10913 { }
+public unsafe partial struct NativeBlock1093 { }
+public unsafe partial struct NativeBlock1097 { }
+public unsafe partial struct NativeBlock110 { }
+public unsafe partial struct NativeBlock11013 { }
+public unsafe partial struct NativeBlock1102 { }
+public unsafe partial struct NativeBlock1107 { }
+public unsafe partial struct NativeBlock1111 { }
+public unsafe partial struct NativeBlock1112 { }
+public unsafe partial struct NativeBlock1114 { }
+public unsafe partial struct NativeBlock1118 { }
+public unsafe partial struct NativeBlock1122 { }
+public unsafe partial struct NativeBlock1125 { }
+public unsafe partial struct NativeBlock1127 { }
+public unsafe partial struct NativeBlock1132 { }
+public unsafe partial struct NativeBlock1133 { }
+public unsafe partial struct NativeBlock1136 { }
+public unsafe partial struct NativeBlock1142 { }
+public unsafe partial struct NativeBlock1145 { }
+public unsafe partial struct NativeBlock1146 { }
+public unsafe partial struct NativeBlock11513 { }
+public unsafe partial struct NativeBlock1153 { }
+public unsafe partial struct NativeBlock1154 { }
+public unsafe partial struct NativeBlock1156 { }
+public unsafe partial struct NativeBlock1163 { }
+public unsafe partial struct NativeBlock1164 { }
+public unsafe partial struct NativeBlock1166 { }
+public unsafe partial struct NativeBlock1172 { }
+public unsafe partial struct NativeBlock1174 { }
+public unsafe partial struct NativeBlock1177 { }
+public unsafe partial struct NativeBlock1182 { }
+public unsafe partial struct NativeBlock1183 { }
+public unsafe partial struct NativeBlock1186 { }
+public unsafe partial struct NativeBlock119 { }
+public unsafe partial struct NativeBlock11914 { }
+public unsafe partial struct NativeBlock1198 { }
+public unsafe partial struct NativeBlock12012 { }
+public unsafe partial struct NativeBlock12014 { }
+public unsafe partial struct NativeBlock1204 { }
+public unsafe partial struct NativeBlock1206 { }
+public unsafe partial struct NativeBlock1211 { }
+public unsafe partial struct NativeBlock12110 { }
+public unsafe partial struct NativeBlock1212 { }
+public unsafe partial struct NativeBlock1216 { }
+public unsafe partial struct NativeBlock12212 { }
+public unsafe partial struct NativeBlock1223 { }
+public unsafe partial struct NativeBlock1226 { }
+public unsafe partial struct NativeBlock1227 { }
+public unsafe partial struct NativeBlock123 { }
+public unsafe partial struct NativeBlock12312 { }
+public unsafe partial struct NativeBlock12314 { }
+public unsafe partial struct NativeBlock1233 { }
+public unsafe partial struct NativeBlock1238 { }
+public unsafe partial struct NativeBlock12411 { }
+public unsafe partial struct NativeBlock12413 { }
+public unsafe partial struct NativeBlock12414 { }
+public unsafe partial struct NativeBlock1243 { }
+public unsafe partial struct NativeBlock1248 { }
+public unsafe partial struct NativeBlock125 { }
+public unsafe partial struct NativeBlock12512 { }
+public unsafe partial struct NativeBlock12514 { }
+public unsafe partial struct NativeBlock1253 { }
+public unsafe partial struct NativeBlock12611 { }
+public unsafe partial struct NativeBlock12614 { }
+public unsafe partial struct NativeBlock1263 { }
+public unsafe partial struct NativeBlock1267 { }
+public unsafe partial struct NativeBlock12711 { }
+public unsafe partial struct NativeBlock12713 { }
+public unsafe partial struct NativeBlock12714 { }
+public unsafe partial struct NativeBlock1273 { }
+public unsafe partial struct NativeBlock12812 { }
+public unsafe partial struct NativeBlock1282 { }
+public unsafe partial struct NativeBlock1285 { }
+public unsafe partial struct NativeBlock1288 { }
+public unsafe partial struct NativeBlock12913 { }
+public unsafe partial struct NativeBlock1292 { }
+public unsafe partial struct NativeBlock1295 { }
+public unsafe partial struct NativeBlock1298 { }
+public unsafe partial struct NativeBlock13013 { }
+public unsafe partial struct NativeBlock13014 { }
+public unsafe partial struct NativeBlock1304 { }
+public unsafe partial struct NativeBlock1305 { }
+public unsafe partial struct NativeBlock1308 { }
+public unsafe partial struct NativeBlock131 { }
+public unsafe partial struct NativeBlock13113 { }
+public unsafe partial struct NativeBlock13114 { }
+public unsafe partial struct NativeBlock1313 { }
+public unsafe partial struct NativeBlock1316 { }
+public unsafe partial struct NativeBlock13212 { }
+public unsafe partial struct NativeBlock13213 { }
+public unsafe partial struct NativeBlock1322 { }
+public unsafe partial struct NativeBlock1323 { }
+public unsafe partial struct NativeBlock1325 { }
+public unsafe partial struct NativeBlock133 { }
+public unsafe partial struct NativeBlock13312 { }
+public unsafe partial struct NativeBlock1332 { }
+public unsafe partial struct NativeBlock1336 { }
+public unsafe partial struct NativeBlock134 { }
+public unsafe partial struct NativeBlock1342 { }
+public unsafe partial struct NativeBlock137 { }
+public unsafe partial struct NativeBlock143 { }
+public unsafe partial struct NativeBlock153 { }
+public unsafe partial struct NativeBlock163 { }
+public unsafe partial struct NativeBlock172 { }
+public unsafe partial struct NativeBlock173 { }
+public unsafe partial struct NativeBlock182 { }
+public unsafe partial struct NativeBlock183 { }
+public unsafe partial struct NativeBlock192 { }
+public unsafe partial struct NativeBlock193 { }
+public unsafe partial struct NativeBlock202 { }
+public unsafe partial struct NativeBlock203 { }
+public unsafe partial struct NativeBlock212 { }
+public unsafe partial struct NativeBlock213 { }
+public unsafe partial struct NativeBlock223 { }
+public unsafe partial struct NativeBlock233 { }
+public unsafe partial struct NativeBlock243 { }
+public unsafe partial struct NativeBlock24Part01 { }
+public unsafe partial struct NativeBlock24Part03 { }
+public unsafe partial struct NativeBlock24Part04 { }
+public unsafe partial struct NativeBlock24Part05 { }
+public unsafe partial struct NativeBlock24Part07 { }
+public unsafe partial struct NativeBlock24Part08 { }
+public unsafe partial struct NativeBlock24Part09 { }
+public unsafe partial struct NativeBlock24Part10 { }
+public unsafe partial struct NativeBlock24Part23 { }
+public unsafe partial struct NativeBlock24Part24 { }
+public unsafe partial struct NativeBlock24Part30 { }
+public unsafe partial struct NativeBlock24Part31 { }
+public unsafe partial struct NativeBlock24Part32 { }
+public unsafe partial struct NativeBlock24Part34 { }
+public unsafe partial struct NativeBlock24Part35 { }
+public unsafe partial struct NativeBlock24Part38 { }
+public unsafe partial struct NativeBlock24Part40 { }
+public unsafe partial struct NativeBlock24Part78 { }
+public unsafe partial struct NativeBlock24Part80 { }
+public unsafe partial struct NativeBlock253 { }
+public unsafe partial struct NativeBlock263 { }
+public unsafe partial struct NativeBlock302 { }
+public unsafe partial struct NativeBlock303 { }
+public unsafe partial struct NativeBlock313 { }
+public unsafe partial struct NativeBlock323 { }
+public unsafe partial struct NativeBlock333 { }
+public unsafe partial struct NativeBlock362 { }
+public unsafe partial struct NativeBlock8A { }
+public unsafe partial struct NativeBlock8C { }
+public unsafe partial struct NativeBlockData { }
+public unsafe partial struct NativeBlockHeader { }
+public unsafe partial struct NativeBooleanOperator { }
+public unsafe partial struct NativeBuffer2 { }
+public unsafe partial struct NativeBuffer3 { }
+public unsafe partial struct NativeBuffer5 { }
+public unsafe partial struct NativeBufferData { }
+public unsafe partial struct NativeBufferStruct { }
+public unsafe partial struct NativeCLog { }
+public unsafe partial struct NativeChannelData { }
+public unsafe partial struct NativeCollection { }
+public unsafe partial struct NativeColorUtilities { }
+public unsafe partial struct NativeColumn2 { }
+public unsafe partial struct NativeCommandData { }
+public unsafe partial struct NativeContext2 { }
+public unsafe partial struct NativeContextData { }
+public unsafe partial struct NativeControllerStruct { }
+public unsafe partial struct NativeCrosstab { }
+public unsafe partial struct NativeCssParser { }
+public unsafe partial struct NativeCursor3 { }
+public unsafe partial struct NativeCursor4 { }
+public unsafe partial struct NativeCursorData { }
+public unsafe partial struct NativeCursorStruct { }
+public unsafe partial struct NativeDataItemStruct { }
+public unsafe partial struct NativeDataSet { }
+public unsafe partial struct NativeDocumentStruct { }
+public unsafe partial struct NativeEdge { }
+public unsafe partial struct NativeEdge2 { }
+public unsafe partial struct NativeElement { }
+public unsafe partial struct NativeElementStruct { }
+public unsafe partial struct NativeEventCallbackStruct { }
+public unsafe partial struct NativeExpression { }
+public unsafe partial struct NativeExpressionData { }
+public unsafe partial struct NativeFieldStruct { }
+public unsafe partial struct NativeFile2 { }
+public unsafe partial struct NativeFileData { }
+public unsafe partial struct NativeFilter { }
+public unsafe partial struct NativeFilter2 { }
+public unsafe partial struct NativeForm { }
+public unsafe partial struct NativeFormatTwelve { }
+public unsafe partial struct NativeFormatTwenty { }
+public unsafe partial struct NativeFormatTwentyFive { }
+public unsafe partial struct NativeFormatTwentyFour { }
+public unsafe partial struct NativeFormatTwentySix { }
+public unsafe partial struct NativeFrameStruct { }
+public unsafe partial struct NativeGroup { }
+public unsafe partial struct NativeHandleD { }
+public unsafe partial struct NativeHandleE { }
+public unsafe partial struct NativeHandleF { }
+public unsafe partial struct NativeHandleOwnerData { }
+public unsafe partial struct NativeHandleSetData { }
+public unsafe partial struct NativeIndexStruct { }
+public unsafe partial struct NativeLayer3 { }
+public unsafe partial struct NativeLayerStruct { }
+public unsafe partial struct NativeLayout { }
+public unsafe partial struct NativeLevel { }
+public unsafe partial struct NativeLinkStruct { }
+public unsafe partial struct NativeList { }
+public unsafe partial struct NativeListStruct { }
+public unsafe partial struct NativeLocationFeature { }
+public unsafe partial struct NativeLockData { }
+public unsafe partial struct NativeMap { }
+public unsafe partial struct NativeMappingData { }
+public unsafe partial struct NativeModel { }
+public unsafe partial struct NativeMutexData { }
+public unsafe partial struct NativeNode { }
+public unsafe partial struct NativeNode2 { }
+public unsafe partial struct NativeNodeStruct { }
+public unsafe partial struct NativeNumber { }
+public unsafe partial struct NativeObject { }
+public unsafe partial struct NativeObjectFour { }
+public unsafe partial struct NativeObjectOne { }
+public unsafe partial struct NativeObjectThree { }
+public unsafe partial struct NativeOutputGenerator { }
+public unsafe partial struct NativePalette { }
+public unsafe partial struct NativeParserData { }
+public unsafe partial struct NativePopulator { }
+public unsafe partial struct NativeProvider { }
+public unsafe partial struct NativeQuery3 { }
+public unsafe partial struct NativeQueryData { }
+public unsafe partial struct NativeQueue { }
+public unsafe partial struct NativeRangeStruct { }
+public unsafe partial struct NativeReaderData { }
+public unsafe partial struct NativeRecord0012 { }
+public unsafe partial struct NativeRecord0013 { }
+public unsafe partial struct NativeRecord0032 { }
+public unsafe partial struct NativeRecord0042 { }
+public unsafe partial struct NativeRecord0043 { }
+public unsafe partial struct NativeRecord0052 { }
+public unsafe partial struct NativeRecord0062 { }
+public unsafe partial struct NativeRecord0072 { }
+public unsafe partial struct NativeRecord008 { }
+public unsafe partial struct NativeRecord0083 { }
+public unsafe partial struct NativeRecord0102 { }
+public unsafe partial struct NativeRecord0110 { }
+public unsafe partial struct NativeRecord0111 { }
+public unsafe partial struct NativeRecord0112 { }
+public unsafe partial struct NativeRecord0122 { }
+public unsafe partial struct NativeRecord0123 { }
+public unsafe partial struct NativeRecord0132 { }
+public unsafe partial struct NativeRecord0133 { }
+public unsafe partial struct NativeRecord0142 { }
+public unsafe partial struct NativeRecord015 { }
+public unsafe partial struct NativeRecord0162 { }
+public unsafe partial struct NativeRecord0172 { }
+public unsafe partial struct NativeRecord0182 { }
+public unsafe partial struct NativeRecord0192 { }
+public unsafe partial struct NativeRecord02 { }
+public unsafe partial struct NativeRecord0202 { }
+public unsafe partial struct NativeRecord0211 { }
+public unsafe partial struct NativeRecord0212 { }
+public unsafe partial struct NativeRecord0222 { }
+public unsafe partial struct NativeRecord0232 { }
+public unsafe partial struct NativeRecord0242 { }
+public unsafe partial struct NativeRecord0243 { }
+public unsafe partial struct NativeRecord025 { }
+public unsafe partial struct NativeRecord026 { }
+public unsafe partial struct NativeRecord0263 { }
+public unsafe partial struct NativeRecord027 { }
+public unsafe partial struct NativeRecord0282 { }
+public unsafe partial struct NativeRecord029 { }
+public unsafe partial struct NativeRecord03 { }
+public unsafe partial struct NativeRecord0302 { }
+public unsafe partial struct NativeRecord0311 { }
+public unsafe partial struct NativeRecord0312 { }
+public unsafe partial struct NativeRecord0322 { }
+public unsafe partial struct NativeRecord0332 { }
+public unsafe partial struct NativeRecord0342 { }
+public unsafe partial struct NativeRecord035 { }
+public unsafe partial struct NativeRecord0362 { }
+public unsafe partial struct NativeRecord0372 { }
+public unsafe partial struct NativeRecord0382 { }
+public unsafe partial struct NativeRecord039 { }
+public unsafe partial struct NativeRecord04 { }
+public unsafe partial struct NativeRecord040 { }
+public unsafe partial struct NativeRecord0411 { }
+public unsafe partial struct NativeRecord0412 { }
+public unsafe partial struct NativeRecord0422 { }
+public unsafe partial struct NativeRecord0432 { }
+public unsafe partial struct NativeRecord044 { }
+public unsafe partial struct NativeRecord0453 { }
+public unsafe partial struct NativeRecord05 { }
+public unsafe partial struct NativeRecord0511 { }
+public unsafe partial struct NativeRecord052 { }
+public unsafe partial struct NativeRecord0522 { }
+public unsafe partial struct NativeRecord0533 { }
+public unsafe partial struct NativeRecord054 { }
+public unsafe partial struct NativeRecord0543 { }
+public unsafe partial struct NativeRecord055 { }
+public unsafe partial struct NativeRecord0562 { }
+public unsafe partial struct NativeRecord057 { }
+public unsafe partial struct NativeRecord0573 { }
+public unsafe partial struct NativeRecord0582 { }
+public unsafe partial struct NativeRecord0592 { }
+public unsafe partial struct NativeRecord06 { }
+public unsafe partial struct NativeRecord0603 { }
+public unsafe partial struct NativeRecord061 { }
+public unsafe partial struct NativeRecord0611 { }
+public unsafe partial struct NativeRecord0613 { }
+public unsafe partial struct NativeRecord0682 { }
+public unsafe partial struct NativeRecord069 { }
+public unsafe partial struct NativeRecord07 { }
+public unsafe partial struct NativeRecord0711 { }
+public unsafe partial struct NativeRecord0773 { }
+public unsafe partial struct NativeRecord0783 { }
+public unsafe partial struct NativeRecord08 { }
+public unsafe partial struct NativeRecord0811 { }
+public unsafe partial struct NativeRecord0832 { }
+public unsafe partial struct NativeRecord09 { }
+public unsafe partial struct NativeRecord0911 { }
+public unsafe partial struct NativeRecord1010 { }
+public unsafe partial struct NativeRecord1011 { }
+public unsafe partial struct NativeRecord11 { }
+public unsafe partial struct NativeRecord1111 { }
+public unsafe partial struct NativeRecord12 { }
+public unsafe partial struct NativeRecord1211 { }
+public unsafe partial struct NativeRecord128 { }
+public unsafe partial struct NativeRecord13 { }
+public unsafe partial struct NativeRecord135 { }
+public unsafe partial struct NativeRecord14 { }
+public unsafe partial struct NativeRecord15 { }
+public unsafe partial struct NativeRecord153 { }
+public unsafe partial struct NativeRecord162 { }
+public unsafe partial struct NativeRecord17 { }
+public unsafe partial struct NativeRecord173 { }
+public unsafe partial struct NativeRecord182 { }
+public unsafe partial struct NativeRecord192 { }
+public unsafe partial struct NativeRecord2 { }
+public unsafe partial struct NativeRecord202 { }
+public unsafe partial struct NativeRecord212 { }
+public unsafe partial struct NativeRecord222 { }
+public unsafe partial struct NativeRecord232 { }
+public unsafe partial struct NativeRecord242 { }
+public unsafe partial struct NativeRecord252 { }
+public unsafe partial struct NativeRecord262 { }
+public unsafe partial struct NativeRecord282 { }
+public unsafe partial struct NativeRecord292 { }
+public unsafe partial struct NativeRecord302 { }
+public unsafe partial struct NativeRecord312 { }
+public unsafe partial struct NativeRecord322 { }
+public unsafe partial struct NativeRecordEight { }
+public unsafe partial struct NativeRecordFive { }
+public unsafe partial struct NativeRecordFour { }
+public unsafe partial struct NativeRecordSeven { }
+public unsafe partial struct NativeRecordSix { }
+public unsafe partial struct NativeRefData { }
+public unsafe partial struct NativeRenderBlock { }
+public unsafe partial struct NativeRenderer { }
+public unsafe partial struct NativeReportBlock { }
+public unsafe partial struct NativeResource2 { }
+public unsafe partial struct NativeResourceData { }
+public unsafe partial struct NativeRowStateData { }
+public unsafe partial struct NativeRowStruct { }
+public unsafe partial struct NativeRule { }
+public unsafe partial struct NativeSchema { }
+public unsafe partial struct NativeSchemaStruct { }
+public unsafe partial struct NativeSectionBlock { }
+public unsafe partial struct NativeSelection { }
+public unsafe partial struct NativeSemaphoreData { }
+public unsafe partial struct NativeSessionData { }
+public unsafe partial struct NativeSessionStruct { }
+public unsafe partial struct NativeSet { }
+public unsafe partial struct NativeSlot0812 { }
+public unsafe partial struct NativeSlot0872 { }
+public unsafe partial struct NativeSlot1202 { }
+public unsafe partial struct NativeStack { }
+public unsafe partial struct NativeState { }
+public unsafe partial struct NativeState2 { }
+public unsafe partial struct NativeStateBlock { }
+public unsafe partial struct NativeStateData { }
+public unsafe partial struct NativeStream { }
+public unsafe partial struct NativeStreamData { }
+public unsafe partial struct NativeStringStruct { }
+public unsafe partial struct NativeStructC { }
+public unsafe partial struct NativeStructD { }
+public unsafe partial struct NativeStructE { }
+public unsafe partial struct NativeStructF { }
+public unsafe partial struct NativeStructG { }
+public unsafe partial struct NativeStructH { }
+public unsafe partial struct NativeStructI { }
+public unsafe partial struct NativeStructJ { }
+public unsafe partial struct NativeStructK { }
+public unsafe partial struct NativeStructL { }
+public unsafe partial struct NativeStructM { }
+public unsafe partial struct NativeStructN { }
+public unsafe partial struct NativeStructO { }
+public unsafe partial struct NativeStructP { }
+public unsafe partial struct NativeSymbol { }
+public unsafe partial struct NativeTable { }
+public unsafe partial struct NativeTable2 { }
+public unsafe partial struct NativeTable4 { }
+public unsafe partial struct NativeTarget05 { }
+public unsafe partial struct NativeTarget17 { }
+public unsafe partial struct NativeTarget21 { }
+public unsafe partial struct NativeTargetEight { }
+public unsafe partial struct NativeTargetEighteen { }
+public unsafe partial struct NativeTargetEleven { }
+public unsafe partial struct NativeTargetSixteen { }
+public unsafe partial struct NativeTargetThree { }
+public unsafe partial struct NativeTargetTwenty { }
+public unsafe partial struct NativeTargetTwentyTwo { }
+public unsafe partial struct NativeText { }
+public unsafe partial struct NativeTextStyle { }
+public unsafe partial struct NativeThreadData { }
+public unsafe partial struct NativeTimerData { }
+public unsafe partial struct NativeTimerState { }
+public unsafe partial struct NativeTokenData { }
+public unsafe partial struct NativeTokensData { }
+public unsafe partial struct NativeTooltipMap { }
+public unsafe partial struct NativeTooltipOptions { }
+public unsafe partial struct NativeTrackerStruct { }
+public unsafe partial struct NativeTupleStruct { }
+public unsafe partial struct NativeUtilities { }
+public unsafe partial struct NativeValue { }
+public unsafe partial struct NativeView { }
+public unsafe partial struct NativeView3 { }
+public unsafe partial struct NativeViewStruct { }
+public unsafe partial struct NativeWriterData { }
+public unsafe partial struct NodeAllocator { }
+public unsafe partial struct PathState { }
+public unsafe partial struct PlatformImplementationFactory { }
+public unsafe partial struct PooledToken { }
+public unsafe partial struct RawBlock039 { }
+public unsafe partial struct RawBlock040 { }
+public unsafe partial struct RawBlock041 { }
+public unsafe partial struct RawBlock043 { }
+public unsafe partial struct RawBlock044 { }
+public unsafe partial struct RawBlock046 { }
+public unsafe partial struct RawBlock047 { }
+public unsafe partial struct RawBlock054 { }
+public unsafe partial struct RawBlock059 { }
+public unsafe partial struct RawBlock060 { }
+public unsafe partial struct RawBlock061 { }
+public unsafe partial struct RawBlock062 { }
+public unsafe partial struct RawBlock063 { }
+public unsafe partial struct RawBlock064 { }
+public unsafe partial struct RawBlock065 { }
+public unsafe partial struct RawBlock066 { }
+public unsafe partial struct RawBlock067 { }
+public unsafe partial struct RawBlock068 { }
+public unsafe partial struct RawBlock069 { }
+public unsafe partial struct RawBlock070 { }
+public unsafe partial struct RawBlock071 { }
+public unsafe partial struct RawBlock072 { }
+public unsafe partial struct RawBlock073 { }
+public unsafe partial struct RawBlock074 { }
+public unsafe partial struct RawBlock075 { }
+public unsafe partial struct RawBlock076 { }
+public unsafe partial struct RawBlock077 { }
+public unsafe partial struct RawBlock078 { }
+public unsafe partial struct RawBlock130 { }
+public unsafe partial struct RawBlock131 { }
+public unsafe partial struct RecordNative { }
+public unsafe partial struct RemoteToken { }
+public unsafe partial struct RichTextUtilsNative { }
+public unsafe partial struct RolesInspectorNative { }
+public unsafe partial struct SecondaryCursor { }
+public unsafe partial struct SessionNative { }
+public unsafe partial struct SortBuilderStruct { }
+public unsafe partial struct SortControllerNative { }
+public unsafe partial struct SortListStruct { }
+public unsafe partial struct StreamNative { }
+public unsafe partial struct TableState { }
+public unsafe partial struct TwentyFourByteBlock01 { }
+public unsafe partial struct TwentyFourByteBlock02 { }
+public unsafe partial struct TwentyFourByteBlock03 { }
+public unsafe partial struct TwentyFourByteBlock04 { }
+public unsafe partial struct TwentyFourByteBlock05 { }
+public unsafe partial struct TwentyFourByteBlock13 { }
+public unsafe partial struct TwentyFourByteBlock14 { }
+public unsafe partial struct WrapperBase { }
+public unsafe partial struct acw { }
+public unsafe partial struct aio { }
+public unsafe partial struct aip { }
+public unsafe partial struct cxm { }
+public unsafe partial struct czg { }
+public unsafe partial struct deq { }
+public unsafe partial struct der { }
+public unsafe partial struct dfp { }
+public unsafe partial struct dfw { }
+public unsafe partial struct dga { }
+public unsafe partial struct dgd { }
+public unsafe partial struct dgg { }
+public unsafe partial struct dgk { }
+public unsafe partial struct dgl { }
+public unsafe partial struct dgp { }
+public unsafe partial struct dgw { }
+public unsafe partial struct dgx { }
+public unsafe partial struct dgy { }
+public unsafe partial struct dgz { }
+public unsafe partial struct dha { }
+public unsafe partial struct dif { }
+public unsafe partial struct div { }
+public unsafe partial struct diy { }
+public unsafe partial struct djb { }
+public unsafe partial struct djf { }
+public unsafe partial struct djg { }
+public unsafe partial struct djh { }
+public unsafe partial struct djm { }
+public unsafe partial struct dkb { }
+public unsafe partial struct dkg { }
+public unsafe partial struct edm { }
+public unsafe partial struct eeb { }
+public unsafe partial struct eee { }
+public unsafe partial struct eeh { }
+public unsafe partial struct eej { }
+public unsafe partial struct eel { }
+public unsafe partial struct efe { }
+public unsafe partial struct egf { }
+public unsafe partial struct egu { }
+public unsafe partial struct ehj { }
+public unsafe partial struct ehm { }
+public unsafe partial struct ehp { }
+public unsafe partial struct ehs { }
+public unsafe partial struct ehv { }
+public unsafe partial struct ehy { }
+public unsafe partial struct eib { }
+public unsafe partial struct eie { }
+public unsafe partial struct eij { }
+public unsafe partial struct ein { }
+public unsafe partial struct eio { }
+public unsafe partial struct eje { }
+public unsafe partial struct ejh { }
+public unsafe partial struct ejk { }
+public unsafe partial struct ejn { }
+public unsafe partial struct ejq { }
+public unsafe partial struct ejt { }
+public unsafe partial struct ejw { }
+public unsafe partial struct ekl { }
+public unsafe partial struct eko { }
+public unsafe partial struct eky { }
+public unsafe partial struct elc { }
+public unsafe partial struct eld { }
+public unsafe partial struct emf { }
+public unsafe partial struct emk { }
+public unsafe partial struct eml { }
+public unsafe partial struct emm { }
+public unsafe partial struct emy { }
+public unsafe partial struct eno { }
+public unsafe partial struct enr { }
+public unsafe partial struct enu { }
+public unsafe partial struct enx { }
+public unsafe partial struct eoa { }
+public unsafe partial struct eod { }
+public unsafe partial struct eoh { }
+public unsafe partial struct eoi { }
+public unsafe partial struct eom { }
+public unsafe partial struct epb { }
+public unsafe partial struct kox { }
+public unsafe partial struct kt { }
+public unsafe partial struct kw { }
+public unsafe partial struct ll { }
+public unsafe partial struct lo { }
+public unsafe partial struct ls { }
+public unsafe partial struct lw { }
+public unsafe partial struct mg { }
 }
 namespace NativeLib {
-public struct LayoutBlock52 { }
-public struct LayoutBlock53 { }
-public struct LayoutBlock54 { }
-public struct LayoutBlock55 { }
-public struct LayoutBlock56 { }
-public struct LayoutBlock57 { }
-public struct LayoutBlock58 { }
-public struct NativeBlock252 { }
-public struct NativeBlock272 { }
-public struct NativeBlock282 { }
-public struct NativeStream2 { }
-public struct NativeStruct104 { }
-public struct NativeStruct110 { }
-public struct NativeStruct113 { }
-public struct NativeStruct124 { }
-public struct NativeStruct134 { }
-public struct NativeStruct153 { }
-public struct NativeStruct163 { }
-public struct NativeStruct194 { }
-public struct NativeStruct203 { }
-public struct NativeStruct210 { }
-public struct NativeStruct214 { }
-public struct NativeStruct223 { }
-public struct NativeStruct232 { }
-public struct NativeStruct242 { }
-public struct NativeStruct253 { }
-public struct NativeStruct263 { }
-public struct NativeStruct273 { }
-public struct NativeStruct282 { }
-public struct NativeStruct293 { }
-public struct NativeStruct302 { }
-public struct NativeStruct31 { }
-public struct NativeStruct324 { }
-public struct NativeStruct33 { }
-public struct NativeStruct42 { }
-public struct NativeStruct52 { }
-public struct NativeStruct62 { }
-public struct NativeStruct72 { }
-public struct NativeStruct82 { }
-public struct NativeStruct92 { }
+public unsafe partial struct LayoutBlock52 { }
+public unsafe partial struct LayoutBlock53 { }
+public unsafe partial struct LayoutBlock54 { }
+public unsafe partial struct LayoutBlock55 { }
+public unsafe partial struct LayoutBlock56 { }
+public unsafe partial struct LayoutBlock57 { }
+public unsafe partial struct LayoutBlock58 { }
+public unsafe partial struct NativeBlock252 { }
+public unsafe partial struct NativeBlock272 { }
+public unsafe partial struct NativeBlock282 { }
+public unsafe partial struct NativeStream2 { }
+public unsafe partial struct NativeStruct104 { }
+public unsafe partial struct NativeStruct110 { }
+public unsafe partial struct NativeStruct113 { }
+public unsafe partial struct NativeStruct124 { }
+public unsafe partial struct NativeStruct134 { }
+public unsafe partial struct NativeStruct153 { }
+public unsafe partial struct NativeStruct163 { }
+public unsafe partial struct NativeStruct194 { }
+public unsafe partial struct NativeStruct203 { }
+public unsafe partial struct NativeStruct210 { }
+public unsafe partial struct NativeStruct214 { }
+public unsafe partial struct NativeStruct223 { }
+public unsafe partial struct NativeStruct232 { }
+public unsafe partial struct NativeStruct242 { }
+public unsafe partial struct NativeStruct253 { }
+public unsafe partial struct NativeStruct263 { }
+public unsafe partial struct NativeStruct273 { }
+public unsafe partial struct NativeStruct282 { }
+public unsafe partial struct NativeStruct293 { }
+public unsafe partial struct NativeStruct302 { }
+public unsafe partial struct NativeStruct31 { }
+public unsafe partial struct NativeStruct324 { }
+public unsafe partial struct NativeStruct33 { }
+public unsafe partial struct NativeStruct42 { }
+public unsafe partial struct NativeStruct52 { }
+public unsafe partial struct NativeStruct62 { }
+public unsafe partial struct NativeStruct72 { }
+public unsafe partial struct NativeStruct82 { }
+public unsafe partial struct NativeStruct92 { }
 }
 namespace NorveTor {
 public enum HeaderLocationValue { }
@@ -1105,10 +1105,10 @@ public unsafe partial struct CursorType { public const int NO_CURSOR = 0; public
 public unsafe partial struct DataType { public enum DataTypeKind { } }
 public unsafe partial struct DataTypeExt { public enum DataTypeExtValue { } }
 public enum DataTypeExtValue { }
-public unsafe partial struct DateType { }
+public unsafe partial struct DateType { public enum type { UNIVERSAL } }
 public unsafe partial struct ExpressionKeywords { public enum type { } }
 public unsafe partial struct FunctionExpressionType { public enum type { } }
-public unsafe partial struct HierarchyDataSet { public static bool requiresAdditionalData(long p0) { return default(bool); } }
+public unsafe partial struct HierarchyDataSet { public static bool requiresAdditionalData(long p0) { return NativeState.Get<bool>((long)p0, "HierarchyDataSet.requiresAdditionalData"); } }
 public unsafe partial struct ImageFormat { public enum ImageFormatValue { } }
 public unsafe partial struct ImageOrigin { public enum ImageOriginValue { } }
 public unsafe partial struct KeyCode { public enum KeyCodeValue { ShiftKey, ControlKey, AltKey } }
@@ -1130,8 +1130,8 @@ public unsafe partial struct StylePropertyHandle { public static void clearStyle
 public unsafe partial struct TableCondition { public static void setEvaluatesNumeric(long p0, bool p1) { NativeState.Set((long)p0, "TableCondition.EvaluatesNumeric", p1); } public static void setHasCurrent(long p0, bool p1) { NativeState.Set((long)p0, "TableCondition.HasCurrent", p1); } public static void setHasWildcard(long p0, bool p1) { NativeState.Set((long)p0, "TableCondition.HasWildcard", p1); } public static void setIsNumericCategorical(long p0, bool p1) { NativeState.Set((long)p0, "TableCondition.IsNumericCategorical", p1); } }
 public unsafe partial struct TextAttributesInterface { public static void delete_object(NativeLayouts.NativeBlock0197* p0) { NativeState.Free(p0); } }
 public unsafe partial struct TiledImageLoader { public static uint getContextHandle(long p0) { return NativeState.Get<uint>((long)p0, "TiledImageLoader.ContextHandle"); } public static void setContextHandle(long p0, uint p1) { NativeState.Set((long)p0, "TiledImageLoader.ContextHandle", p1); } }
-public unsafe partial struct TimeUtilities { public static double datepart(double p0) { return default(double); } public static void delete_object(NativeLayouts.NativeBlock0275* p0) { NativeState.Free(p0); } public static double dhms(double p0, int p1, int p2, int p3) { return default(double); } public static int dom(double p0) { return default(int); } public static int dow(double p0) { return default(int); } public static int doy(double p0) { return default(int); } public static double getGARRETRADateFromUnixTime(double p0) { return NativeState.Get<double>(0, "TimeUtilities.GARRETRADateFromUnixTime"); } public static double getGARRETRADatetimeFromUnixTime(double p0) { return NativeState.Get<double>(0, "TimeUtilities.GARRETRADatetimeFromUnixTime"); } public static double getUnixTimeFromGARRETRADate(double p0) { return NativeState.Get<double>(0, "TimeUtilities.UnixTimeFromGARRETRADate"); } public static double getUnixTimeFromGARRETRADatetime(double p0) { return NativeState.Get<double>(0, "TimeUtilities.UnixTimeFromGARRETRADatetime"); } public static double hms(int p0, int p1, int p2) { return default(double); } public static int hour(double p0) { return default(int); } public static bool isLeapYear(int p0) { return NativeState.Get<bool>((long)p0, "TimeUtilities.LeapYear"); } public static bool isToday(double p0) { return NativeState.Get<bool>(0, "TimeUtilities.Today"); } public static double mdy(int p0, int p1, int p2) { return default(double); } public static int minute(double p0) { return default(int); } public static int month(double p0) { return default(int); } public static double now() { return default(double); } public static int qtr(double p0) { return default(int); } public static int second(double p0) { return default(int); } public static double timepart(double p0) { return default(double); } public static double tmdy(double p0, int p1, int p2, int p3) { return default(double); } public static int week(double p0) { return default(int); } public static int year(double p0) { return default(int); } public static double yyq(int p0, int p1) { return default(double); } }
-public struct TimeZoneInfo { public static void delete_object(commons.TimeZoneInfo* p0) { NativeState.Free(p0); } public static double getDaylightSavings(long p0) { return NativeState.Get<double>((long)p0, "TimeZoneInfo.DaylightSavings"); } public static double getOffset(long p0) { return NativeState.Get<double>((long)p0, "TimeZoneInfo.Offset"); } public static double getRawOffset(long p0) { return NativeState.Get<double>((long)p0, "TimeZoneInfo.RawOffset"); } public static bool inDaylightTime(long p0) { return default(bool); } }
+public unsafe partial struct TimeUtilities { public static double datepart(double p0) { return NativeState.Get<double>(0, "TimeUtilities.datepart"); } public static void delete_object(NativeLayouts.NativeBlock0275* p0) { NativeState.Free(p0); } public static double dhms(double p0, int p1, int p2, int p3) { return NativeState.Get<double>(0, "TimeUtilities.dhms"); } public static int dom(double p0) { return NativeState.Get<int>(0, "TimeUtilities.dom"); } public static int dow(double p0) { return NativeState.Get<int>(0, "TimeUtilities.dow"); } public static int doy(double p0) { return NativeState.Get<int>(0, "TimeUtilities.doy"); } public static double getGARRETRADateFromUnixTime(double p0) { return NativeState.Get<double>(0, "TimeUtilities.GARRETRADateFromUnixTime"); } public static double getGARRETRADatetimeFromUnixTime(double p0) { return NativeState.Get<double>(0, "TimeUtilities.GARRETRADatetimeFromUnixTime"); } public static double getUnixTimeFromGARRETRADate(double p0) { return NativeState.Get<double>(0, "TimeUtilities.UnixTimeFromGARRETRADate"); } public static double getUnixTimeFromGARRETRADatetime(double p0) { return NativeState.Get<double>(0, "TimeUtilities.UnixTimeFromGARRETRADatetime"); } public static double hms(int p0, int p1, int p2) { return NativeState.Get<double>((long)p0, "TimeUtilities.hms"); } public static int hour(double p0) { return NativeState.Get<int>(0, "TimeUtilities.hour"); } public static bool isLeapYear(int p0) { return NativeState.Get<bool>((long)p0, "TimeUtilities.LeapYear"); } public static bool isToday(double p0) { return NativeState.Get<bool>(0, "TimeUtilities.Today"); } public static double mdy(int p0, int p1, int p2) { return NativeState.Get<double>((long)p0, "TimeUtilities.mdy"); } public static int minute(double p0) { return NativeState.Get<int>(0, "TimeUtilities.minute"); } public static int month(double p0) { return NativeState.Get<int>(0, "TimeUtilities.month"); } public static double now() { return NativeState.Get<double>(0, "TimeUtilities.now"); } public static int qtr(double p0) { return NativeState.Get<int>(0, "TimeUtilities.qtr"); } public static int second(double p0) { return NativeState.Get<int>(0, "TimeUtilities.second"); } public static double timepart(double p0) { return NativeState.Get<double>(0, "TimeUtilities.timepart"); } public static double tmdy(double p0, int p1, int p2, int p3) { return NativeState.Get<double>(0, "TimeUtilities.tmdy"); } public static int week(double p0) { return NativeState.Get<int>(0, "TimeUtilities.week"); } public static int year(double p0) { return NativeState.Get<int>(0, "TimeUtilities.year"); } public static double yyq(int p0, int p1) { return NativeState.Get<double>((long)p0, "TimeUtilities.yyq"); } }
+public unsafe partial struct TimeZoneInfo { public static void delete_object(commons.TimeZoneInfo* p0) { NativeState.Free(p0); } public static double getDaylightSavings(long p0) { return NativeState.Get<double>((long)p0, "TimeZoneInfo.DaylightSavings"); } public static double getOffset(long p0) { return NativeState.Get<double>((long)p0, "TimeZoneInfo.Offset"); } public static double getRawOffset(long p0) { return NativeState.Get<double>((long)p0, "TimeZoneInfo.RawOffset"); } public static bool inDaylightTime(long p0) { return NativeState.Get<bool>((long)p0, "TimeZoneInfo.inDaylightTime"); } }
 public unsafe partial struct TimeZoneSelectorData { public static void delete_object(NativeLayouts.NativeBlock0306* p0) { NativeState.Free(p0); } public static int getOffset(long p0) { return NativeState.Get<int>((long)p0, "TimeZoneSelectorData.Offset"); } }
 public unsafe partial struct VariableScopeType { public enum type { } }
 public unsafe partial struct WarningLevel { public enum type { } }
@@ -1146,11 +1146,11 @@ public enum DragModeValue { }
 public unsafe partial struct HorizontalAlignment { public enum type { } }
 public unsafe partial struct MapPinType { public enum type { } }
 public unsafe partial struct NLDPickResultDetailsType { public enum type { } }
-public struct NumericGateValues { }
+public unsafe partial struct NumericGateValues { public float min; public float max; }
 public unsafe partial struct OverviewAxisPickPosition { public enum type { } }
 public unsafe partial struct ParallelAxisPickPosition { public enum type { } }
 public enum PickPositionValue { }
-public struct SankeyDiagramNodeOptions { }
+public unsafe partial struct SankeyDiagramNodeOptions { public bool linkTypeMatching; }
 public unsafe partial struct TabPickResultDetailType { public enum type { } }
 public unsafe partial struct TimeDataTipPosition { public enum type { } }
 public unsafe partial struct VerticalAlignment { public enum type { } }
@@ -1162,9 +1162,9 @@ public unsafe partial struct _FillPatternAttributes { public static int* get_fil
 public unsafe partial struct _GTLSortState { public static bool isEmpty(nint p0) { return NativeState.Get<bool>((long)p0, "GTLSortState.Empty"); } public static void removeAllDiscreteSorts(nint p0) {  } }
 public unsafe partial struct _Gauge { public static int* get_overflowColor(nint p0) { return (int*)NativeState.Create(); } public static int* get_underflowColor(nint p0) { return (int*)NativeState.Create(); } }
 public unsafe partial struct _GraphCondition { public static int getType(nint p0) { return NativeState.Get<int>((long)p0, "GraphCondition.Type"); } public static void setEvaluatesNumeric(nint p0, bool p1) { NativeState.Set((long)p0, "GraphCondition.EvaluatesNumeric", p1); } public static void setEvaluatesOther(nint p0, bool p1) { NativeState.Set((long)p0, "GraphCondition.EvaluatesOther", p1); } public static void setHasWildcard(nint p0, bool p1) { NativeState.Set((long)p0, "GraphCondition.HasWildcard", p1); } public static void setType(nint p0, int p1) { NativeState.Set((long)p0, "GraphCondition.Type", p1); } }
-public unsafe partial struct _GraphOperations { public static drabevo.DragModeValue getDragMode(nint p0) { return NativeState.Get<drabevo.DragModeValue>((long)p0, "GraphOperations.DragMode"); } public static bool removeAffordance(nint p0, int p1) { return default(bool); } public static void setDragMode(nint p0, LanviNia.DragMode p1) { NativeState.Set((long)p0, "GraphOperations.DragMode", p1); } }
+public unsafe partial struct _GraphOperations { public static drabevo.DragModeValue getDragMode(nint p0) { return NativeState.Get<drabevo.DragModeValue>((long)p0, "GraphOperations.DragMode"); } public static bool removeAffordance(nint p0, int p1) { return NativeState.Get<bool>((long)p0, "GraphOperations.removeAffordance"); } public static void setDragMode(nint p0, LanviNia.DragMode p1) { NativeState.Set((long)p0, "GraphOperations.DragMode", p1); } }
 public unsafe partial struct _GraphRuleAction { public static void setShouldClearStyleAttributeValue(nint p0, SybeTix.AttributeNames p1, bool p2) { NativeState.Set((long)p0, "GraphRuleAction.ShouldClearStyleAttributeValue", p1); } }
-public unsafe partial struct _GraphRuleContext { public static bool didEncounterGraphsWithMeaningfulColorAssignments(nint p0) { return default(bool); } public static void setEpsilon(nint p0, double p1) { NativeState.Set((long)p0, "GraphRuleContext.Epsilon", p1); } }
+public unsafe partial struct _GraphRuleContext { public static bool didEncounterGraphsWithMeaningfulColorAssignments(nint p0) { return NativeState.Get<bool>((long)p0, "GraphRuleContext.didEncounterGraphsWithMeaningfulColorAssignments"); } public static void setEpsilon(nint p0, double p1) { NativeState.Set((long)p0, "GraphRuleContext.Epsilon", p1); } }
 public unsafe partial struct _GraphSkinModel { public static int* get_blendEndColor(nint p0) { return (int*)NativeState.Create(); } public static int* get_blendEndColorFactor(nint p0) { return (int*)NativeState.Create(); } public static int* get_blendMode(nint p0) { return (int*)NativeState.Create(); } public static int* get_blendStartColor(nint p0) { return (int*)NativeState.Create(); } public static int* get_blendStartColorFactor(nint p0) { return (int*)NativeState.Create(); } public static int* get_dataSkin(nint p0) { return (int*)NativeState.Create(); } public static int* get_glowBlur(nint p0) { return (int*)NativeState.Create(); } public static int* get_glowColor(nint p0) { return (int*)NativeState.Create(); } public static int* get_glowColorFactor(nint p0) { return (int*)NativeState.Create(); } public static int* get_kpiSkin(nint p0) { return (int*)NativeState.Create(); } }
 public unsafe partial struct _HoverAffordanceEvent { public static void showHoverAffordance(nint p0) {  } }
 public unsafe partial struct _InsetPieChartOtherSliceOptions { public static int* get_percent(nint p0) { return (int*)NativeState.Create(); } }
@@ -1172,28 +1172,28 @@ public unsafe partial struct _InsetSizeAttributes { public static int* get_aspec
 public unsafe partial struct _ItemEvent { public static int getObservationIndex(nint p0) { return NativeState.Get<int>((long)p0, "ItemEvent.ObservationIndex"); } public static void setObservationIndex(nint p0, int p1) { NativeState.Set((long)p0, "ItemEvent.ObservationIndex", p1); } }
 }
 namespace jiq {
-public struct BxtyHandle { }
+public unsafe partial struct BxtyHandle { }
 }
 namespace kci {
-public struct _Clear_guard { }
+public unsafe partial struct _Clear_guard { }
 }
 namespace std {
-public struct BIRDModelContextSharedPtr { }
-public struct erp { }
+public unsafe partial struct BIRDModelContextSharedPtr { }
+public unsafe partial struct erp { }
 }
 namespace transport {
-public struct Depot { }
+public unsafe partial struct Depot { }
 public enum DepotStatusValue { }
-public unsafe partial struct EsriAuthenticationDomain { public struct EsriAuthDomainItem { } }
+public unsafe partial struct EsriAuthenticationDomain { public unsafe partial struct EsriAuthDomainItem { } }
 public unsafe partial struct EsriLogonStatus { public enum type { } }
 public unsafe partial struct EsriPortalAuthenticationConfigurationType { public enum type { } }
 public unsafe partial struct EsriPortalLogonStatus { public enum type { } }
 public enum FolderTypeValue { }
 public unsafe partial struct LogonStatus { public enum type { } }
-public unsafe partial struct ReportImageSize { public struct ReportImageSizeItem { } }
+public unsafe partial struct ReportImageSize { public unsafe partial struct ReportImageSizeItem { } }
 public unsafe partial struct ReportStatus { public enum type { } }
 public unsafe partial struct WebLogonAvailability { public enum type { } }
-public unsafe partial struct _Depot { public static bool areTransportDebugFeaturesEnabled() { return NativeState.Get<bool>(0, "Depot.TransportDebugFeaturesEnabled"); } public static void changeAutoUpdateFrequency(nint p0, int p1) {  } public static void checkForFileUpdatesAndDownload(nint p0) {  } public static int getPasscodeAttempts(nint p0) { return NativeState.Get<int>((long)p0, "Depot.PasscodeAttempts"); } public static float getPasscodeTimeout(nint p0) { return NativeState.Get<float>((long)p0, "Depot.PasscodeTimeout"); } public static transport.DepotStatusValue getStatus(nint p0) { return NativeState.Get<transport.DepotStatusValue>((long)p0, "Depot.Status"); } public static bool isDebugEnabled(nint p0) { return NativeState.Get<bool>((long)p0, "Depot.DebugEnabled"); } public static bool isPasscodeRequired(nint p0) { return NativeState.Get<bool>((long)p0, "Depot.PasscodeRequired"); } public static void releaseDelayedEvents(nint p0) {  } public static bool restore(nint p0) { return default(bool); } public static void restoreAllSharedFromCache(nint p0) {  } public static void setDebug(nint p0, bool p1) { NativeState.Set((long)p0, "Depot.Debug", p1); } public static void setUseHighContrastReportStyle(nint p0, bool p1) { NativeState.Set((long)p0, "Depot.UseHighContrastReportStyle", p1); } public static bool shouldUseCatalogSearchViewModels(nint p0) { return NativeState.Get<bool>((long)p0, "Depot.UseCatalogSearchViewModels"); } public static bool shouldUsePkceForOauth2(nint p0) { return NativeState.Get<bool>((long)p0, "Depot.UsePkceForOauth2"); } public static void simulateReportDownloadsFailed(nint p0) {  } public static void startCollectingLogs(nint p0, int p1, int p2) {  } public static void stopCollectingLogs(nint p0) {  } public static void updateTimers() {  } }
+public unsafe partial struct _Depot { public static bool areTransportDebugFeaturesEnabled() { return NativeState.Get<bool>(0, "Depot.TransportDebugFeaturesEnabled"); } public static void changeAutoUpdateFrequency(nint p0, int p1) {  } public static void checkForFileUpdatesAndDownload(nint p0) {  } public static int getPasscodeAttempts(nint p0) { return NativeState.Get<int>((long)p0, "Depot.PasscodeAttempts"); } public static float getPasscodeTimeout(nint p0) { return NativeState.Get<float>((long)p0, "Depot.PasscodeTimeout"); } public static transport.DepotStatusValue getStatus(nint p0) { return NativeState.Get<transport.DepotStatusValue>((long)p0, "Depot.Status"); } public static bool isDebugEnabled(nint p0) { return NativeState.Get<bool>((long)p0, "Depot.DebugEnabled"); } public static bool isPasscodeRequired(nint p0) { return NativeState.Get<bool>((long)p0, "Depot.PasscodeRequired"); } public static void releaseDelayedEvents(nint p0) {  } public static bool restore(nint p0) { return NativeState.Get<bool>((long)p0, "Depot.restore"); } public static void restoreAllSharedFromCache(nint p0) {  } public static void setDebug(nint p0, bool p1) { NativeState.Set((long)p0, "Depot.Debug", p1); } public static void setUseHighContrastReportStyle(nint p0, bool p1) { NativeState.Set((long)p0, "Depot.UseHighContrastReportStyle", p1); } public static bool shouldUseCatalogSearchViewModels(nint p0) { return NativeState.Get<bool>((long)p0, "Depot.UseCatalogSearchViewModels"); } public static bool shouldUsePkceForOauth2(nint p0) { return NativeState.Get<bool>((long)p0, "Depot.UsePkceForOauth2"); } public static void simulateReportDownloadsFailed(nint p0) {  } public static void startCollectingLogs(nint p0, int p1, int p2) {  } public static void stopCollectingLogs(nint p0) {  } public static void updateTimers() {  } }
 public unsafe partial struct _FolderItem { public static transport.FolderTypeValue getFolderType(nint p0) { return NativeState.Get<transport.FolderTypeValue>((long)p0, "FolderItem.FolderType"); } }
 }
 namespace vav {

@@ -9,7 +9,7 @@ namespace drabevo {
 	[StructLayout(LayoutKind.Sequential, Size = 536)]
 	[System.Runtime.CompilerServices.UnsafeValueType]
 	[System.Runtime.CompilerServices.NativeCppClass]
-	unsafe struct AbstractRenderer
+	public unsafe struct AbstractRenderer
 	
 	{
 		/// <summary>

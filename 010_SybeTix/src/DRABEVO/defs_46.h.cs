@@ -8,7 +8,7 @@ namespace drabevo {
 	
 	[StructLayout(LayoutKind.Sequential, Size = 248)]
 	[System.Runtime.CompilerServices.NativeCppClass]
-	unsafe struct AxisRendererClassFactory
+	public unsafe struct AxisRendererClassFactory
 	
 	{
 		/// <summary>

@@ -7,7 +7,7 @@ namespace GTL_displaylist_Interfaces
 	/// Holds a handle to a native renderer. This base creates none itself; its constructor is
 	/// protected for subclasses.
 	/// </summary>
-	public class DisplayListRendererWrapper : IDisplayListRenderer
+	public partial class DisplayListRendererWrapper : IDisplayListRenderer
 	{
 		protected global::DisplayListRendererHandle m_PortableObject;
 

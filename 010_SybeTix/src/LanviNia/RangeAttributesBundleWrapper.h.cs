@@ -8,7 +8,7 @@ namespace LanviNia {
 	//
 	//Class definition
 	//
-	public class RangeAttributesBundleWrapper : DRABEVOModelWrapper, IRangeAttributesBundle  {
+	public partial class RangeAttributesBundleWrapper : DRABEVOModelWrapper, IRangeAttributesBundle  {
 		
 		
 		

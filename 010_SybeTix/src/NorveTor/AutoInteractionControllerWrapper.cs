@@ -23,7 +23,7 @@ namespace NorveTor
                 __result = global::Module1.bnqj(*(long*)getWrappedClass().op_PointerDereference());
 
                 // Converts the native enum type to the managed AutoInteractionMode.
-                result_ = __result;
+                result_ = (NorveTor.AutoInteractionMode)__result;
             }
             catch (Exception e)
             {

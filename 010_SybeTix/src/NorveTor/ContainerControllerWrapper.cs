@@ -75,7 +75,7 @@ namespace NorveTor
                 returnValue = Module1.ContainerController_getContainerType(*(long*)getWrappedClass().op_PointerDereference());
                 // The native kind is converted implicitly to the ContainerType wrapper handed back
                 // to callers.
-                returnValueWrapper = returnValue;
+                returnValueWrapper = (NorveTor.ContainerType)returnValue;
             }
             catch (Exception e)
             {

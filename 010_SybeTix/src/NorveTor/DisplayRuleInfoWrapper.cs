@@ -44,7 +44,7 @@ namespace NorveTor
 				// The first 8 bytes of the handle's block are read as the native object reference.
 				// The native enum value is converted to the managed one when it is assigned.
 				type = Module1.bnys(*(long*)m_PortableObject.op_PointerDereference());
-				result = type;
+				result = (NorveTor.DisplayRuleType)type;
 			}
 			catch (Exception ex)
 			{
@@ -61,7 +61,7 @@ namespace NorveTor
 			try
 			{
 				type = Module1.bnyv(*(long*)m_PortableObject.op_PointerDereference());
-				result = type;
+				result = (NorveTor.ConditionScope)type;
 			}
 			catch (Exception ex)
 			{
@@ -78,7 +78,7 @@ namespace NorveTor
 			try
 			{
 				type = Module1.bnyt(*(long*)m_PortableObject.op_PointerDereference());
-				result = type;
+				result = (NorveTor.IndicatorDisplayType)type;
 			}
 			catch (Exception ex)
 			{

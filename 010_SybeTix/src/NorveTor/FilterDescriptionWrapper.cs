@@ -41,7 +41,7 @@ namespace NorveTor
 				// The native enum value is converted to the managed FilterDescriptionSource on
 				// assignment.
 				BIRD.FilterDescriptionSource.type intermediary = Module1.boaq(*m_PortableObject.op_PointerDereference());
-				result = intermediary;
+				result = (NorveTor.FilterDescriptionSource)intermediary;
 				return result;
 			}
 			catch (Exception ex)

@@ -12,7 +12,7 @@ namespace NorveTor {
 	//
 	//Class definition
 	//
-	public class OpenStreetMapProviderWrapper : BIRDModelWrapper, IOpenStreetMapProvider  {
+	public partial class OpenStreetMapProviderWrapper : BIRDModelWrapper, IOpenStreetMapProvider  {
 		
 		
 		

@@ -91,7 +91,7 @@ namespace NorveTor
                 // result.
                 BIRD.WindowSize.type returnValue = Module1.boqn(*(long*)this.getWrappedClass().op_PointerDereference());
                 GC.KeepAlive(this);
-                result = returnValue;
+                result = (NorveTor.WindowSize)returnValue;
                 return result;
             }
             catch (Exception exception)

@@ -7,7 +7,7 @@ namespace NorveTor {
     /// Reads the visible-cell window of a grid straight out of the native object that the base
     /// wrapper holds, so every value is live and is never cached on the managed side.
     /// </summary>
-    public class VisibleCellsWrapper : BIRDModelWrapper, IVisibleCells {
+    public partial class VisibleCellsWrapper : BIRDModelWrapper, IVisibleCells {
         /// <summary>
         /// Each getter dereferences the wrapped pointer, adds a fixed byte offset and passes the
         /// result to bjsg. The offsets 40, 152, 264 and 376 are 112 bytes apart and must stay in

@@ -18,7 +18,7 @@ public class BinaryRelationalExpressionWrapper : ExpressionWrapper, IBinaryRelat
 			// The native enum value becomes the managed enum through the implicit conversion the
 			// assignment relies on; no range check happens on this side.
 			commons.BinaryRelationalOperator.type oper = Module1.bphj(*(long*)getWrappedClass().op_PointerDereference());
-			BinaryRelationalOperator @operator = oper;
+			BinaryRelationalOperator @operator = (SybeTix.BinaryRelationalOperator)oper;
 			BinaryRelationalOperator result = @operator;
 			return result;
 		}

@@ -15,7 +15,7 @@ public class CLogEventWrapper : PortableEventWrapper, ICLogEvent
 		{
 			// The native level converts implicitly to the managed enum on the next assignment.
 			commons.CLogSectionTypes.type commonsSection = Module1.bphu(*(long*)getWrappedClass().op_PointerDereference());
-			CLogSectionTypes logSection = commonsSection;
+			CLogSectionTypes logSection = (SybeTix.CLogSectionTypes)commonsSection;
 			CLogSectionTypes result = logSection;
 			return result;
 		}

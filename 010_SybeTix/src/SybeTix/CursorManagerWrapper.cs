@@ -5,7 +5,7 @@ namespace SybeTix {
   /// <summary>
   /// Static access to the global cursor manager state; no instance handle is used.
   /// </summary>
-  public class
+  public partial class
   CursorManagerWrapper : EventDispatcherWrapper, ICursorManager
     {
 

@@ -27,7 +27,7 @@ namespace SybeTix
 				// Keeps this wrapper reachable until the native read returns, so a finalizer
 				// cannot release the handle during the call.
 				GC.KeepAlive(this);
-				result = type;
+				result = (SybeTix.NodeType)type;
 			}
 			catch (Exception ex)
 			{

@@ -12,9 +12,9 @@ namespace SybeTix {
           commons.FunctionExpressionType.type __ret_=Module1.GetFunctionType((*((long*)(getWrappedClass().op_PointerDereference()))));
           // The native enum is converted into the managed FunctionExpressionType through
           // assignment. Changing either type must keep that conversion valid.
-          FunctionExpressionType ___ret_ = __ret_;
+          FunctionExpressionType ___ret_ = (SybeTix.FunctionExpressionType)__ret_;
           __ret = __ret_;
-          __ret1 = __ret;
+          __ret1 = (SybeTix.FunctionExpressionType)__ret;
           return __ret1;
         } catch (Exception e) {
           throw e;
@@ -28,9 +28,9 @@ namespace SybeTix {
         DataTypeExt __ret1;
         try {
           commons.DataTypeExt.DataTypeExtValue __ret_=Module1.GetFunctionReturnType((*((long*)(getWrappedClass().op_PointerDereference()))));
-          DataTypeExt ___ret_ = __ret_;
+          DataTypeExt ___ret_ = (SybeTix.DataTypeExt)__ret_;
           __ret = __ret_;
-          __ret1 = __ret;
+          __ret1 = (SybeTix.DataTypeExt)__ret;
           return __ret1;
         } catch (Exception e) {
           throw e;
@@ -98,9 +98,9 @@ namespace SybeTix {
         DataTypeExt __ret1;
         try {
           commons.DataTypeExt.DataTypeExtValue __ret_=Module1.GetDataTypeForParameterIndex((*((long*)(getWrappedClass().op_PointerDereference()))), index);
-          DataTypeExt ___ret_ = __ret_;
+          DataTypeExt ___ret_ = (SybeTix.DataTypeExt)__ret_;
           __ret = __ret_;
-          __ret1 = __ret;
+          __ret1 = (SybeTix.DataTypeExt)__ret;
           return __ret1;
         } catch (Exception e) {
           throw e;

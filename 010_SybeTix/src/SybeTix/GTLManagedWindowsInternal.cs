@@ -827,7 +827,7 @@ namespace SybeTix
                 // The native DataTypeExtValue becomes the managed DataTypeExt through an implicit
                 // conversion on assignment.
                 commons.DataTypeExtValue compareType = global::Module1.bqsk(*(long*)getWrappedClass().op_PointerDereference());
-                DataTypeExt result = compareType;
+                DataTypeExt result = (SybeTix.DataTypeExt)compareType;
                 return result;
             } catch (Exception ex) {
                 throw ex;
@@ -978,7 +978,7 @@ namespace SybeTix
                 // conversion on assignment.
                 commons.SerializationStyleValue style = global::Module1.bqsp(*(long*)m_PortableObject.op_PointerDereference());
                 GC.KeepAlive(this);
-                SerializationStyle result = style;
+                SerializationStyle result = (SybeTix.SerializationStyle)style;
                 return result;
             } catch (Exception ex) {
                 throw ex;

@@ -323,7 +323,7 @@ namespace SybeTix
 					
 				// The native enum converts to the managed RenderingType on assignment.
 				commons.RenderingType.type returnValue = Module1.bpfv( *((long *) this.getWrappedClass().op_PointerDereference()) );
-				RenderingType _returnValue = returnValue;
+				RenderingType _returnValue = (SybeTix.RenderingType)returnValue;
 				return _returnValue;
 				} catch (System.Exception ex) {
 				throw ex;

@@ -17,7 +17,7 @@ namespace SybeTix
                 // The wrapped handle must be set. Dereferencing a null handle pointer here fails
                 // inside the try, not before it.
                 global::commons.CompoundBooleanOperator.CompoundBooleanOperatorKind kind = global::Module1.GetCompoundBooleanOperator(*(long*)getWrappedClass().op_PointerDereference());
-                CompoundBooleanOperator result = kind; return result;
+                CompoundBooleanOperator result = (SybeTix.CompoundBooleanOperator)kind; return result;
             } // End of try
             catch (Exception e)
             { throw e; }

@@ -16,7 +16,7 @@ namespace SybeTix
             try
             { global::commons.DataType.DataTypeKind kind = global::Module1.GetLevelDataType(*(long*)getWrappedClass().op_PointerDereference());
                 // The conversion relies on an implicit conversion from the native kind enum.
-                DataType result = kind; return result; } // End of try
+                DataType result = (SybeTix.DataType)kind; return result; } // End of try
             catch (Exception e)
             { throw e; }
         }

@@ -104,7 +104,7 @@ namespace SybeTix
                 // Converts the native WarningLevel type to the managed WarningLevel.
                 __result = global::Module1.brai(*(long*)m_PortableObject.op_PointerDereference());
 
-                result_ = __result;
+                result_ = (SybeTix.WarningLevel)__result;
             }
             catch (Exception e)
             {

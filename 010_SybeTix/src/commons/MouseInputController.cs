@@ -425,8 +425,8 @@ namespace commons
                     // at most once between Initialize calls, and later entries reuse the cached
                     // value.
                     if (_gestureTypes == -1) {
-                        var ptr = baseViewW.getWrappedClass();
-                        _gestureTypes = (int)(ptr.op_PointerDereference().getGestureProcessingMode());
+                        unsafe {
+                        _gestureTypes = (int)Module1.BaseView_getGestureProcessingMode(*(long*)baseViewW.getWrappedClass().op_PointerDereference()); }
                     }
                 }
 
