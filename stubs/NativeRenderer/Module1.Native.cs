@@ -219,7 +219,6 @@ internal static bool bqcf(long p0) { return NativeState.Get<bool>((long)p0, "Hie
 internal static bool bqcg(long p0) { return NativeState.Get<bool>((long)p0, "Hierarchy.Drillable"); }
 internal static bool bqda(long p0) { return NativeState.Get<bool>((long)p0, "InExpression.InvertedMeaning"); }
 internal static bool bqdk() { return NativeState.Get<bool>(0, "KeyManager.didHandleLastAction"); }
-internal static bool bqdl(commons.KeyCode.KeyCodeValue p0) { return NativeState.Get<bool>(0, "KeyManager.Pressed"); }
 internal static bool bqdr(long p0) { return NativeState.Get<bool>((long)p0, "LanguageTag.Pseudo"); }
 internal static bool bqge(long p0) { return NativeState.Get<bool>((long)p0, "MapSearchHint.IsCollection"); }
 internal static bool bqjo(long p0) { return NativeState.Get<bool>((long)p0, "NetworkDataEvent.FollowRedirects"); }
@@ -727,8 +726,6 @@ internal static uint bcwl(long p0) { return NativeState.Get<uint>((long)p0, "Fil
 internal static uint bogm(long p0) { return NativeState.Get<uint>((long)p0, "MapElementController.CurrentPinIndex"); }
 internal static uint bohl(long p0) { return NativeState.Get<uint>((long)p0, "MapElementController.CurrentSearchMarkerIndex"); }
 internal static uint bojk(long p0) { return NativeState.Get<uint>((long)p0, "PickResultEntryInfo.Color"); }
-internal static uint bpic(uint p0, uint p1) { return NativeState.Get<uint>(0, "ColorUtilities.ContrastingColor"); }
-internal static uint bpid(float p0, uint p1, uint p2) { return NativeState.Get<uint>(0, "ColorUtilities.interpolateColor"); }
 internal static uint bqgl(long p0) { return NativeState.Get<uint>((long)p0, "MapSearchResult.NodeId"); }
 internal static uint bqll(long p0) { return NativeState.Get<uint>((long)p0, "PickResultEntryDisplayRuleIndicator.SwatchColor"); }
 internal static uint bqmn(long p0) { return NativeState.Get<uint>((long)p0, "PickResult.Color"); }
@@ -1143,8 +1140,6 @@ internal static void bpyz(long p0, float p1) { NativeState.Set((long)p0, "Geocod
 internal static void bqan(long p0, int p1) { NativeState.Set((long)p0, "GeoEnrichmentResult.Decimals", p1); }
 internal static void bqcz(long p0, bool p1) { NativeState.Set((long)p0, "InExpression.HasInvertedMeaning", p1); }
 internal static void bqdm() {  }
-internal static void bqdn(commons.KeyCode.KeyCodeValue p0) {  }
-internal static void bqdo(commons.KeyCode.KeyCodeValue p0) {  }
 internal static void bqdy(long p0, bool p1, bool p2) { NativeState.Set((long)p0, "LayoutProxy.NarrowScreenLayout", p1); }
 internal static void bqdz(long p0) {  }
 internal static void bqea(long p0) {  }
