@@ -15,3 +15,16 @@ internal unsafe partial class Module1
 {
 	internal static string DisplayListRenderer_getSerializedDisplayList(long renderer, int format) { return NativeState.Get<string>(renderer, "DisplayListRenderer.SerializedDisplayList." + format) ?? ""; }
 }
+internal unsafe partial class Module1
+{
+	/// <summary>Native operator new: n zeroed bytes.</summary>
+	internal static void* @new(ulong n) { return NativeState.Alloc(n); }
+	internal static void* @new(int n) { return NativeState.Alloc((ulong)n); }
+	/// <summary>The allocation path for large blocks.</summary>
+	internal static void* aemd(ulong n) { return NativeState.Alloc(n); }
+	/// <summary>An element count too large for the address space.</summary>
+	internal static void aemc() { throw new System.OutOfMemoryException(); }
+	/// <summary>Releases an owned map root or a marshalled block.</summary>
+	internal static void bnpq(NativeLayouts.MapRoot* p) { NativeState.Free(p); }
+	internal static void bnpq(void* p) { NativeState.Free(p); }
+}

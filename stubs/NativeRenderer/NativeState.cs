@@ -8,8 +8,7 @@ internal static unsafe class NativeState
 	private static readonly object s_lock = new object();
 	private static readonly HashSet<IntPtr> s_blocks = new HashSet<IntPtr>();
 	private static readonly Dictionary<string, object> s_values = new Dictionary<string, object>();
-	private static long s_nextObject = 0x1000;
-	private static int s_nextCode = 1;
+	private static long s_nextObject = 0;
 
 	/// <summary>Reserves n zeroed bytes of native memory.</summary>
 	internal static void* Alloc(ulong n)
@@ -40,10 +39,10 @@ internal static unsafe class NativeState
 	internal static void* Create() { return Construct(Alloc(64)); }
 
 	/// <summary>A distinct engine code, held in native memory as the engine's globals are.</summary>
-	internal static int* Code(int unused)
+	internal static int* Code(int value)
 	{
 		int* p = (int*)Alloc(sizeof(int));
-		lock (s_lock) *p = s_nextCode++;
+		*p = value;
 		return p;
 	}
 
@@ -59,7 +58,8 @@ internal static unsafe class NativeState
 		}
 	}
 
-	private static long NextObject() { lock (s_lock) return s_nextObject += 16; }
+	// References lie 1 MB apart, so a field address (reference plus offset) never reaches the next object.
+	private static long NextObject() { lock (s_lock) return s_nextObject += 1 << 20; }
 
 	internal static void Set(long owner, string key, object value) { lock (s_lock) s_values[owner + ":" + key] = value; }
 

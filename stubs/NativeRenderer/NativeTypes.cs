@@ -1098,7 +1098,7 @@ public unsafe partial struct BinaryRelationalOperator { public enum type { } }
 public unsafe partial struct CLogSectionTypes { public enum type { } }
 public unsafe partial struct CellVisualType { public enum type { } }
 public unsafe partial struct CompoundBooleanOperator { public enum CompoundBooleanOperatorKind { } }
-public unsafe partial struct CoreEventType { public const int CURSOR_CHANGE_EVENT = 1259; }
+public unsafe partial struct CoreEventType { public const int CURSOR_CHANGE_EVENT = 1257; }
 public unsafe partial struct CrosstabPickButtonType { public enum type { } }
 public unsafe partial struct CursorShape { public enum type { } }
 public unsafe partial struct CursorType { public const int NO_CURSOR = 0; public const int ARROW_CURSOR = 1; public const int DEFAULT_CURSOR = 2; public const int CROSS_CURSOR = 3; public const int POINTING_HAND_CURSOR = 4; public const int WHATS_THIS_CURSOR = 5; public const int TEXT_CURSOR = 6; public const int PEN_CURSOR = 7; public const int SCROLL_ALL = 8; public const int SCROLL_E = 9; public const int SCROLL_N = 10; public const int SCROLL_NE = 11; public const int SCROLL_NS = 12; public const int SCROLL_NW = 13; public const int SCROLL_S = 14; public const int SCROLL_SE = 15; public const int SCROLL_SW = 16; public const int SCROLL_W = 17; public const int SCROLL_WE = 18; public const int SIZE_ALL = 19; public const int SIZE_NESW = 20; public const int SIZE_NS = 21; public const int SIZE_NWSE = 22; public const int SIZE_WE = 23; public const int UP_ARROW_CURSOR = 24; public const int WAIT_CURSOR = 25; }
