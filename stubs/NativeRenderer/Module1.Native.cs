@@ -45,10 +45,8 @@ internal static NativeLayouts.eej* bpsz(NativeLayouts.eej* p0) { return (NativeL
 internal static NorveTor.ExportFileFormat bnzw(long p0) { return NativeState.Get<NorveTor.ExportFileFormat>((long)p0, "ExportDataController.FileFormat"); }
 internal static NorveTor.ExportNumberFormat bnzu(long p0) { return NativeState.Get<NorveTor.ExportNumberFormat>((long)p0, "ExportDataController.NumberFormat"); }
 internal static NorveTor.HeaderLocationValue bocu(long p0) { return NativeState.Get<NorveTor.HeaderLocationValue>((long)p0, "HeaderController.Location"); }
-internal static NorveTor.SortDirectionValue bpay(long p0) { return NativeState.Get<NorveTor.SortDirectionValue>((long)p0, "TooltipSortItem.SortDirection"); }
 internal static SybeTix.DriveTimeTrafficType bqpv(long p0) { return NativeState.Get<SybeTix.DriveTimeTrafficType>((long)p0, "RouteInfo.TrafficType"); }
 internal static SybeTix.HttpVerb bqji(long p0) { return NativeState.Get<SybeTix.HttpVerb>((long)p0, "NetworkDataEvent.HttpVerb"); }
-internal static SybeTix.KeyCodeValue bqdj(long p0) { return NativeState.Get<SybeTix.KeyCodeValue>((long)p0, "KeyEvent.KeyCode"); }
 internal static SybeTix.MapUnits bqqb(long p0) { return NativeState.Get<SybeTix.MapUnits>((long)p0, "RouteInfo.Units"); }
 internal static SybeTix.NetworkDataResponseCode bqjj(long p0) { return NativeState.Get<SybeTix.NetworkDataResponseCode>((long)p0, "NetworkDataEvent.ResponseCode"); }
 internal static SybeTix.NetworkDataResponseCode bqjp(long p0) { return NativeState.Get<SybeTix.NetworkDataResponseCode>((long)p0, "NetworkDataEvent.ExpectedResponseCode"); }
@@ -260,6 +258,7 @@ internal static commons.ExpressionKeywords.type bqdp(long p0) { return NativeSta
 internal static commons.FunctionExpressionType.type GetFunctionType(long p0) { return NativeState.Get<commons.FunctionExpressionType.type>((long)p0, "FunctionExpression.FunctionType"); }
 internal static commons.ImageFormat.ImageFormatValue Image_getOriginFormat(long p0) { return NativeState.Get<commons.ImageFormat.ImageFormatValue>((long)p0, "Image.OriginFormat"); }
 internal static commons.ImageOrigin.ImageOriginValue Image_getOrigin(long p0) { return NativeState.Get<commons.ImageOrigin.ImageOriginValue>((long)p0, "Image.Origin"); }
+internal static commons.KeyCode.KeyCodeValue bqdj(long p0) { return NativeState.Get<commons.KeyCode.KeyCodeValue>((long)p0, "KeyEvent.KeyCode"); }
 internal static commons.NetworkDataCaptureMode.type GetNetworkDataCaptureMode() { return NativeState.Get<commons.NetworkDataCaptureMode.type>(0, "NetworkDataCapture.Mode"); }
 internal static commons.NodeType.type bpvc(long p0) { return NativeState.Get<commons.NodeType.type>((long)p0, "DisplayTreeNode.NodeType"); }
 internal static commons.PickEntryType.type bppe(long p0) { return NativeState.Get<commons.PickEntryType.type>((long)p0, "DataGridPickResultEntry.Type"); }
@@ -267,6 +266,7 @@ internal static commons.RenderingType.type bpfv(long p0) { return NativeState.Ge
 internal static commons.SerializationStyleValue bqsp(long p0) { return NativeState.Get<commons.SerializationStyleValue>((long)p0, "Serializer.Style"); }
 internal static commons.SortDirection.SortDirectionValue DataGridGetSortDirection(long p0, int p1) { return NativeState.Get<commons.SortDirection.SortDirectionValue>((long)p0, "DataGrid.SortDirection"); }
 internal static commons.SortDirection.SortDirectionValue bpaj(long p0) { return NativeState.Get<commons.SortDirection.SortDirectionValue>((long)p0, "TooltipSortController.SortDirection"); }
+internal static commons.SortDirection.SortDirectionValue bpay(long p0) { return NativeState.Get<commons.SortDirection.SortDirectionValue>((long)p0, "TooltipSortItem.SortDirection"); }
 internal static commons.SortDirection.SortDirectionValue bqtq(long p0) { return NativeState.Get<commons.SortDirection.SortDirectionValue>((long)p0, "SortContext.Direction"); }
 internal static commons.SortPreprocessing.type bqto(long p0) { return NativeState.Get<commons.SortPreprocessing.type>((long)p0, "SortContext.Preprocessing"); }
 internal static commons.StatisticType.type LineChart_getStatisticAsStatisticType(long p0) { return NativeState.Get<commons.StatisticType.type>((long)p0, "LineChart.StatisticAsStatisticType"); }
@@ -1074,7 +1074,7 @@ internal static void bpak(long p0, SybeTix.SortDirection p1) {  }
 internal static void bpan(long p0) {  }
 internal static void bpaq(long p0) {  }
 internal static void bpau(long p0, bool p1) { NativeState.Set((long)p0, "TooltipSortItem.Primary", p1); }
-internal static void bpax(long p0, NorveTor.SortDirectionValue p1) { NativeState.Set((long)p0, "TooltipSortItem.SortDirection", p1); }
+internal static void bpax(long p0, commons.SortDirection.SortDirectionValue p1) { NativeState.Set((long)p0, "TooltipSortItem.SortDirection", p1); }
 internal static void bpbr(long p0, float p1) { NativeState.Set((long)p0, "VisualController.FooterHeight", p1); }
 internal static void bpcp(long p0) {  }
 internal static void bpcv(long p0, bool p1) { NativeState.Set((long)p0, "VisualPromptContainerElementController.Active", p1); }

@@ -1086,10 +1086,6 @@ public unsafe partial struct NativeStruct92 { }
 }
 namespace NorveTor {
 public enum HeaderLocationValue { }
-public enum SortDirectionValue { }
-}
-namespace SybeTix {
-public enum KeyCodeValue { }
 }
 namespace commons {
 public unsafe partial struct AttributePriority { public enum type { } }
@@ -1202,9 +1198,4 @@ public unsafe partial struct SidePanelControllerLevel { public enum type { } }
 public unsafe partial struct VisualizationKind { public enum type { } }
 public unsafe partial struct _IntegerContiguousRange { public static int getMax(nint p0) { return NativeState.Get<int>((long)p0, "IntegerContiguousRange.Max"); } public static int getMin(nint p0) { return NativeState.Get<int>((long)p0, "IntegerContiguousRange.Min"); } public static bool isInRange(nint p0, int p1) { return NativeState.Get<bool>((long)p0, "IntegerContiguousRange.InRange"); } }
 }
-namespace NativeLib { }
-namespace jiq { }
-namespace kci { }
-namespace std { }
-namespace transport { }
-namespace vav { }
+

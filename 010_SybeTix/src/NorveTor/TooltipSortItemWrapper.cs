@@ -60,7 +60,7 @@ namespace NorveTor
 
         public virtual unsafe SybeTix.SortDirection getSortDirection()
         {
-            SortDirectionValue nativeDirection;
+            commons.SortDirection.SortDirectionValue nativeDirection;
             SybeTix.SortDirection sortDirection;
 
             try
@@ -85,7 +85,7 @@ namespace NorveTor
             {
                 // The managed direction is cast straight to the native enum, so a value outside
                 // the shared range reaches native code unchanged.
-                Module1.bpax(*(long*)m_PortableObject.op_PointerDereference(), (SortDirectionValue)sortDirection);
+                Module1.bpax(*(long*)m_PortableObject.op_PointerDereference(), (commons.SortDirection.SortDirectionValue)sortDirection);
             }
             catch (Exception ex)
             {

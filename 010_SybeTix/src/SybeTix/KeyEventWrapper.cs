@@ -11,7 +11,7 @@ namespace SybeTix {
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         public virtual unsafe KeyCode getKeyCode() {
             KeyCode executionResult;
-            KeyCodeValue executionResultTemp;
+            commons.KeyCode.KeyCodeValue executionResultTemp;
             try {
                 executionResultTemp = Module1.bqdj((*((long*)(getWrappedClass().op_PointerDereference()))));
                 // Cast by numeric value; both enums must keep matching values for the same key.
