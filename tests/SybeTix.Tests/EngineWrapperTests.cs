@@ -20,4 +20,14 @@ public class EngineWrapperTests
 		Assert.Equal(0xff808080u, ColorUtilitiesWrapper.interpolateColor(0.5f, 0xff000000u, 0xffffffffu));
 		Assert.Equal(0xffffffffu, ColorUtilitiesWrapper.getContrastingColor(0xff101010u, 0xff000000u));
 	}
+
+	[Fact]
+	public void PressedKeysStayPressedUntilReleased()
+	{
+		KeyManagerWrapper.pressKey(KeyCode.KEYCODE_SHIFT);
+		Assert.True(KeyManagerWrapper.isPressed(KeyCode.KEYCODE_SHIFT));
+		Assert.False(KeyManagerWrapper.isPressed(KeyCode.KEYCODE_ALT));
+		KeyManagerWrapper.releaseKey(KeyCode.KEYCODE_SHIFT);
+		Assert.False(KeyManagerWrapper.isPressed(KeyCode.KEYCODE_SHIFT));
+	}
 }
