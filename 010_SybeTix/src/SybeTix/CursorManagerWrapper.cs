@@ -5,7 +5,7 @@ namespace SybeTix {
   /// <summary>
   /// Static access to the global cursor manager state; no instance handle is used.
   /// </summary>
-  public class
+  public partial class
   CursorManagerWrapper : EventDispatcherWrapper, ICursorManager
     {
 
@@ -18,7 +18,7 @@ namespace SybeTix {
       try {
         // Native enum value, cast straight to the managed CursorShape, so both enums must keep
         // matching numeric values.
-        commons.CursorShape.type retval = NativeMethods.CursorManagerGetCursorShape();
+        commons.CursorShape.type retval = Module1.CursorManagerGetCursorShape();
         return (CursorShape)retval;
         }
       catch(Exception e) {

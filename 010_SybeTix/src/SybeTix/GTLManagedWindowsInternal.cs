@@ -827,7 +827,7 @@ namespace SybeTix
                 // The native DataTypeExtValue becomes the managed DataTypeExt through an implicit
                 // conversion on assignment.
                 commons.DataTypeExtValue compareType = global::Module1.bqsk(*(long*)getWrappedClass().op_PointerDereference());
-                DataTypeExt result = compareType;
+                DataTypeExt result = (SybeTix.DataTypeExt)compareType;
                 return result;
             } catch (Exception ex) {
                 throw ex;
@@ -935,7 +935,7 @@ namespace SybeTix
                 // GtlWrappedConstructorFailedException escapes, so m_PortableObject stays null and
                 // later getters would dereference null.
                 if (serializer == null || *(long*)serializer == 0L) {
-                    throw new GtlWrappedConstructorFailedException();
+                    throw new DRABEVO.GtlWrappedConstructorFailedException();
                 }
                 m_PortableObject = new NativeHandleFifteen2(serializer);
             } catch (Exception ex) {
@@ -978,7 +978,7 @@ namespace SybeTix
                 // conversion on assignment.
                 commons.SerializationStyleValue style = global::Module1.bqsp(*(long*)m_PortableObject.op_PointerDereference());
                 GC.KeepAlive(this);
-                SerializationStyle result = style;
+                SerializationStyle result = (SybeTix.SerializationStyle)style;
                 return result;
             } catch (Exception ex) {
                 throw ex;
@@ -1133,7 +1133,7 @@ namespace SybeTix
                 // Same rule as the serializer: a null block or a zero first 8-byte word means the
                 // native provider is unusable, so the constructor throws instead of wrapping it.
                 if (provider == null || *(long*)provider == 0L) {
-                    throw new GtlWrappedConstructorFailedException();
+                    throw new DRABEVO.GtlWrappedConstructorFailedException();
                 }
                 m_PortableObject = new NativeHandleSeventeen2(provider);
             } catch (Exception ex) {
