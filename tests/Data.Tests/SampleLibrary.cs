@@ -1,0 +1,67 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.IO;
+using System.Xml.Linq;
+using Microsoft.Data.Sqlite;
+
+namespace GARRETRA.EC.Data.Tests
+{
+    /// <summary>
+    /// Makes the sample library (libraries/SAMPLE.db beside the tests) from its script once.
+    /// </summary>
+    static class SampleLibrary
+    {
+        static readonly object s_Sync = new object();
+        static bool s_Made;
+
+        public static void Make()
+        {
+            lock (s_Sync)
+            {
+                if (s_Made)
+                    return;
+                string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libraries");
+                string file = Path.Combine(folder, "SAMPLE.db");
+                System.IO.Directory.CreateDirectory(folder);
+                File.Delete(file);
+                using (var connection = new SqliteConnection("Data Source=" + file))
+                using (SqliteCommand command = connection.CreateCommand())
+                {
+                    connection.Open();
+                    command.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SAMPLE.sql"));
+                    command.ExecuteNonQuery();
+                }
+                SqliteConnection.ClearAllPools();
+                s_Made = true;
+            }
+        }
+    }
+}
+
+namespace GARRETRA.EC.Task.Producers
+{
+    /// <summary>
+    /// A producer as the engine loads them: the request's Garretra element becomes one job that
+    /// runs its code on its server, and the request id comes back with the job.
+    /// </summary>
+    static class TestProgram
+    {
+        static Collection<NameValueCollection> Execute(string request)
+        {
+            XElement xrequest = XElement.Parse(request);
+            XElement program = xrequest.Element("Garretra");
+            return new Collection<NameValueCollection>
+            {
+                new NameValueCollection
+                {
+                    { "Jobname", (string)program.Attribute("Name") },
+                    { "Server", (string)program.Attribute("Server") },
+                    { "Code", program.Value },
+                    { "KeepCodeLog", "True" },
+                    { "ReturnData", (string)xrequest.Attribute("Id") }
+                }
+            };
+        }
+    }
+}
