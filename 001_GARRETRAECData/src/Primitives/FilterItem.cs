@@ -68,7 +68,7 @@ namespace GARRETRA.EC.Data.Primitives {
       if( formatter == null || !GARRETRAFormat.TryParse( this.Format, out format )
           || !double.TryParse( value, NumberStyles.Float, CultureInfo.InvariantCulture, out number ) )
         return ( value );
-      return ( formatter.FormatNumericValues( new double[,] { { number } }, new[] { format }, true )[ 0, 0 ] );
+      return ( formatter.FormatNumericValues( new double[,] { { number } }, new[] { format }, true )[ 0, 0 ].Trim() );
     }
   }
 }
