@@ -129,6 +129,7 @@ namespace GARRETRA.EC.Data.Tests
             Assert.Equal("Employee name, Yearly salary", copy.GetSelectText(true));
             Assert.True(copy.IsSortEqual(filter));
 
+            Assert.True(new DataSource(source.GetXml().Element("Source"), null).IsEqual(source));
             var query = new Query(new XElement("Query", source.GetXml(), copy.GetXml()));
             string code = query.GetCode();
             string alias = "T" + source.Id;

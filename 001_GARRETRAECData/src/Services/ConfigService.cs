@@ -3,7 +3,8 @@ using System;
 namespace GARRETRA.EC.Data.Services
 {
     /// <summary>
-    /// Holds the data settings of the model; it keeps no state of its own yet.
+    /// The model's configuration service: ModelService starts it first and disposes it on release; it
+    /// holds no settings of its own.
     /// </summary>
     public sealed class ConfigService : IDisposable
     {

@@ -3,7 +3,8 @@ using System;
 namespace GARRETRA.EC.Data.Services
 {
     /// <summary>
-    /// Owns the data providers that the model opens; it keeps no state of its own yet.
+    /// The model's provider service: ModelService starts, resets and disposes it; it holds no providers of
+    /// its own.
     /// </summary>
     public sealed class ProviderService : IDisposable
     {

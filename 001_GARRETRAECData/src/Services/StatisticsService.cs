@@ -1,9 +1,8 @@
-using System;
-
 namespace GARRETRA.EC.Data.Services
 {
     /// <summary>
-    /// Asks for column statistics (eStatisticFlags) through the engine; it keeps no state of its own yet.
+    /// The model's statistics service: ModelService starts and resets it; it makes no statistics request
+    /// (eStatisticFlags) of its own.
     /// </summary>
     public sealed class StatisticsService
     {
