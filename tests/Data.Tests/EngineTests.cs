@@ -148,5 +148,34 @@ namespace GARRETRA.EC.Data.Tests
             Assert.Equal(2, reader.GetValues()[0].Items.Count);
             reader.Close();
         }
-    }
+    
+
+        [Fact]
+        public void ListRangeAndMissingConditionsSelectTheirRows()
+        {
+            var source = new DataSource("Local:SAMPLE.STAFF");
+            var filter = new DataFilter();
+            var depts = new FilterItem(source.Id, "Dept", ColumnType.Character, null, 8, null, null) { Operator = "IN" };
+            depts.Values.AddRange(new[] { "IT", "Finance" });
+            var range = new FilterItem(source.Id, "Salary", ColumnType.Currency, null, 8, null, null) { Operator = "BETWEEN" };
+            range.Values.AddRange(new[] { "60000", "70000" });
+            var both = new FilterGroup();
+            both.Members.Add(depts);
+            both.Members.Add(range);
+            filter.RootFilterGroup.Operand = FilterGroup.c_Or;
+            filter.RootFilterGroup.Members.Add(both);
+            filter.RootFilterGroup.Members.Add(new FilterItem(source.Id, "Rating", ColumnType.Numeric, null, 8, null, null) { Operator = "ISMISSING" });
+            filter.SortItems.Add(new SortItem(source.Id, "Name", null, ColumnType.Character, eSortOrder.Ascending));
+
+            var query = new Query(new XElement("Query", source.GetXml(), filter.GetXml()));
+            Assert.Equal(eSubmitStatus.Success, Completed(Submit("conditions", query.GetCode())).Status);
+
+            XElement output = XElement.Parse(query.GetResults()).Element("Source");
+            var reader = new DataReader("Local:USERLIB." + output.Attribute("Name").Value);
+            reader.Open();
+            Assert.True(reader.Read(0, 10));
+            Assert.Equal(new[] { "Blake", "Casey", "Finley" }, reader.GetValues().Select(r => r.Items[0].Text));
+            reader.Close();
+        }
+}
 }
