@@ -4,7 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace NorveTor
 {
-    public class ConditionsUtilsWrapper : IConditionsUtils
+    public partial class ConditionsUtilsWrapper : IConditionsUtils
     {
         // ---------------------------------------------------------------------
         //       utility functions

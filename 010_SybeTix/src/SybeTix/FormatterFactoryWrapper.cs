@@ -1,7 +1,7 @@
 namespace SybeTix {
   using System;
   using System.Runtime.ExceptionServices;
-  public class FormatterFactoryWrapper: IFormatterFactory {
+  public partial class FormatterFactoryWrapper: IFormatterFactory {
     protected global::FormatterFactoryHandle m_PortableObject = null;
     public global::FormatterFactoryHandle getWrappedClass() {
       return (m_PortableObject);
