@@ -9,3 +9,12 @@ internal unsafe partial class Module1
 	internal static string ConditionsUtils_getExpressionDescription(NorveTor.ISASReport report, NorveTor.IVisualElement visualElement, NorveTor.IConditionReference conditionReference, NorveTor.IIfExpressionEntry ifEntry) { return ""; }
 	internal static List<string> ConditionsUtils_getConditionScopeDescriptions(NorveTor.ISASReport report, NorveTor.IVisualElement visualElement, NorveTor.IConditionReference conditionReference) { return new List<string>(); }
 }
+
+internal unsafe partial class Module1
+{
+	/// <summary>A new native view of the controller (or of its KPI at the index), drawn at the given size.</summary>
+	internal static NativeLayouts.NativeBlock0883* BIRDPortableViewFactory_createView(long factory, long controller, uint index, int width, int height, bool opaqueBackground, bool enableAnimations) { return (NativeLayouts.NativeBlock0883*)NativeState.Create(); }
+	/// <summary>The number of views parsed from the report; the stand-in reads no report files, so none.</summary>
+	internal static uint BIRDPortableViewFactory_parseVisualElement(long factory, string reportDirectory, string visualElementName) { return 0; }
+	internal static NativeLayouts.NativeBlock0883* BIRDPortableViewFactory_getParsedView(long factory, uint index) { return (NativeLayouts.NativeBlock0883*)NativeState.Create(); }
+}

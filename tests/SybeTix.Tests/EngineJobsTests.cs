@@ -1,4 +1,8 @@
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
 using GTL_Managed_Windows_Interfaces;
+using SybeTix;
 using Xunit;
 
 /// <summary>The engine's jobs as a caller reaches them: through the contracts (009), found by name in 010.</summary>
@@ -27,7 +31,7 @@ public class EngineJobsTests
 	[Fact]
 	public void FormatterFactoryIsShared()
 	{
-		SybeTix.IFormatterFactory factory = FormatterFactory.GetSharedInstance();
+		IFormatterFactory factory = FormatterFactory.GetSharedInstance();
 		Assert.NotNull(factory);
 		Assert.Same(factory, FormatterFactory.GetSharedInstance());
 	}
@@ -37,5 +41,29 @@ public class EngineJobsTests
 	{
 		Assert.Equal("", ConditionsUtilsWrapper.GetExpressionDescription(null, "Bar chart 1", "Alert 1", "Clause 1"));
 		Assert.Empty(ConditionsUtilsWrapper.GetConditionScopeDescriptions(null, null, null));
+	}
+
+	[Fact]
+	public void GraphViewShowsInAFormAndTakesMouseAndKeys()
+	{
+		IGTLGraphView view = GTLGraphViewFactory.CreateGraph(new NorveTor.GraphElementControllerWrapper(), 200, 100, false, true);
+		Control control = Assert.IsAssignableFrom<Control>(view);
+		using (Form form = new Form())
+		{
+			form.Controls.Add(control);
+			form.Show();
+			Assert.Equal(new Size(200, 100), control.Size);
+			raise(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 20, 30, 0));
+			raise(control, "OnKeyDown", new KeyEventArgs(Keys.A));
+			Assert.True(KeyManagerWrapper.isPressed(KeyCode.KEYCODE_KEYBOARD_A));
+			raise(control, "OnKeyUp", new KeyEventArgs(Keys.A));
+			Assert.False(KeyManagerWrapper.isPressed(KeyCode.KEYCODE_KEYBOARD_A));
+		}
+	}
+
+	// Input as Windows Forms delivers it to the control's handlers.
+	private static void raise(Control control, string handler, System.EventArgs e)
+	{
+		typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
 	}
 }

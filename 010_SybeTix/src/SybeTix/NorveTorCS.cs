@@ -176,7 +176,7 @@ namespace SybeTix
 	/// View wrapper whose instance methods forward to the native view through the first word of the
 	/// wrapped block.
 	/// </summary>
-	public class BaseViewWrapper : SybeTix.EventDispatcherWrapper, SybeTix.IBaseView
+	public partial class BaseViewWrapper : SybeTix.EventDispatcherWrapper, SybeTix.IBaseView
 	{
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]

@@ -10,12 +10,19 @@ namespace commons
 	public abstract class AbstractInputController : IDisposable
 	{
 		protected System.Windows.Forms.UserControl _viewUserControlWF;
-		protected System.Windows.FrameworkElement _viewUserControl;
+		// Held as object so that the class loads where WPF is missing (Mono); only WPF code reads it.
+		private object _viewUserControlWPF;
+		protected System.Windows.FrameworkElement _viewUserControl { get { return (System.Windows.FrameworkElement)_viewUserControlWPF; } }
 		protected BaseViewWrapper _baseView;
 
-		protected AbstractInputController(System.Windows.Forms.UserControl viewUserControl) { _viewUserControlWF = viewUserControl; }
+		protected AbstractInputController(System.Windows.Forms.UserControl viewUserControl)
+		{
+			_viewUserControlWF = viewUserControl;
+			GTLViewUserControl view = viewUserControl as GTLViewUserControl;
+			if (view != null) _baseView = view.getBaseView();
+		}
 
-		protected AbstractInputController(System.Windows.FrameworkElement viewUserControl) { _viewUserControl = viewUserControl; }
+		protected AbstractInputController(System.Windows.FrameworkElement viewUserControl) { _viewUserControlWPF = viewUserControl; }
 
 		protected void handleMouseDown(System.Windows.Forms.MouseEventArgs e) { pointer(0, e.X, e.Y, 0); }
 		protected void handleMouseDown(System.Windows.Input.MouseButtonEventArgs e) { var p = e.GetPosition(_viewUserControl); pointer(0, (int)p.X, (int)p.Y, 0); }
