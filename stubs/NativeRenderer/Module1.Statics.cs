@@ -18,3 +18,11 @@ internal unsafe partial class Module1
 	internal static uint BIRDPortableViewFactory_parseVisualElement(long factory, string reportDirectory, string visualElementName) { return 0; }
 	internal static NativeLayouts.NativeBlock0883* BIRDPortableViewFactory_getParsedView(long factory, uint index) { return (NativeLayouts.NativeBlock0883*)NativeState.Create(); }
 }
+
+internal unsafe partial class Module1
+{
+	/// <summary>Builds a model object in the block.</summary>
+	internal static NativeLayouts.NativeBlock0883* ConstructModel(NativeLayouts.NativeBlock0883* block) { return (NativeLayouts.NativeBlock0883*)NativeState.Construct(block); }
+	/// <summary>The bounds that the layout gave each child, kept as its frame.</summary>
+	internal static void LayoutEngine_layoutContainer(System.Collections.Generic.List<long> children, double x, double y, double width, double height) { foreach (long child in children) NativeState.Set(child, "PositionedModelController.Frame", new[] { x, y, width, height }); }
+}

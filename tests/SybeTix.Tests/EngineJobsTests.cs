@@ -44,6 +44,18 @@ public class EngineJobsTests
 	}
 
 	[Fact]
+	public void FactoriesCreateTheEngineModels()
+	{
+		Assert.NotNull(NorveTor.PromptHint.create());
+		Assert.NotNull(LanviNia.MapPickResultDetails.create());
+		Assert.NotNull(LanviNia.VectorPlotDisplay.create("ALL"));
+		LanviNia.IVectorPlotDisplay standard = LanviNia.VectorPlotDisplay.createSTANDARD();
+		Assert.NotNull(standard);
+		Assert.Same(standard, LanviNia.VectorPlotDisplay.getValueFromString("NONE", standard));
+		Assert.NotSame(standard, LanviNia.VectorPlotDisplay.getValueFromString("ALL", standard));
+	}
+
+	[Fact]
 	public void GraphViewShowsInAFormAndTakesMouseAndKeys()
 	{
 		IGTLGraphView view = GTLGraphViewFactory.CreateGraph(new NorveTor.GraphElementControllerWrapper(), 200, 100, false, true);

@@ -6,7 +6,7 @@ namespace LanviNia
 	/// </summary>
 	public class MapPickResultDetailsWrapper : global::SybeTix.PickResultDetailsWrapper, global::LanviNia.IMapPickResultDetails
 	{
-		protected MapPickResultDetailsWrapper()
+		public MapPickResultDetailsWrapper()
 		{
 		}
 	}
