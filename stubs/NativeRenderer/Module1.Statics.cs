@@ -1,5 +1,6 @@
-// Stand-in for the native chart and report renderer (not in the repo): the shared formatter factory and the
-// condition descriptions. With no report model loaded there is nothing to describe, so descriptions are empty.
+// Stand-in for the native chart and report renderer (not in the repo): the shared formatter factory, condition
+// descriptions, views made by the portable view factory, model objects and the layout engine. With no report model
+// loaded there is nothing to describe or parse, so descriptions and parsed views are empty.
 using System.Collections.Generic;
 
 internal unsafe partial class Module1

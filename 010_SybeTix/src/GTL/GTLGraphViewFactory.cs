@@ -63,6 +63,7 @@ namespace GTL
 			commons.GTLViewUserControl control = new commons.GTLViewUserControl();
 			control.Size = new System.Drawing.Size(width, height);
 			control.setBaseView(SybeTix.BaseViewWrapper.wrap(new global::NativeHandleSeventeen4(view)));
+			// The input controller lives as long as the control whose events it handles.
 			new commons.MouseInputController(control);
 			return control;
 		}
