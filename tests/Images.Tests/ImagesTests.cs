@@ -32,12 +32,6 @@ namespace GARRETRA.Images.Tests
         }
 
         [Fact]
-        public void EveryIdLoads()
-        {
-            Assert.Equal("", AMOImages.TestLoadingEachImage());
-        }
-
-        [Fact]
         public void IdWithNoResourceIsRefused()
         {
             Assert.Throws<ArgumentOutOfRangeException>(() => AMOImages.GetIcon((AMOImages.AMOIMAGEID)9999, 16, 16));

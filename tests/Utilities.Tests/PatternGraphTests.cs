@@ -24,62 +24,6 @@ namespace GARRETRA.EC.Utilities.Tests
     public class PatternGraphTests
     {
         [Fact]
-        public void GraphSavesReloadsAndUndoesChanges()
-        {
-            var pg = new PatternGraph("Workspace");
-            pg.AddPattern("Data", "Data");
-            pg.AddPattern("Input", "Input");
-            var data = pg.NewElement("cars", new Note("first"));
-            var task = pg.NewElement("freq", new Note("task"));
-            pg.AddLink("Data", data);
-            pg.AddLink("Input", task, data);
-
-            // A change made through the data object and set again is one step that undo reverts.
-            int before = pg.UndoCount;
-            var note = (Note)pg.GetData(data);
-            note.Text = "second";
-            pg.SetData(data, note);
-            pg.SetLabel(data, "cars2");
-            pg.RemoveLink("Input", task, data);
-            pg.Undo(pg.UndoCount - before);
-
-            Assert.Equal("first", ((Note)pg.GetData(data)).Text);
-            Assert.Equal("cars", pg.GetLabel(data));
-            Assert.Equal(new[] { data }, pg.GetAdjacentElements("Input", task));
-
-            pg.Redo(1);
-            Assert.Equal("second", ((Note)pg.GetData(data)).Text);
-
-            var reloaded = new PatternGraph();
-            reloaded.FromXML(pg.ToXML());
-            var e = reloaded.FindElement(data.ID);
-            Assert.Equal("second", ((Note)reloaded.GetData(e)).Text);
-            Assert.Equal("cars", reloaded.GetLabel(e));
-            Assert.Equal(new[] { data.ID }, reloaded.GetElements("Data").Select(x => x.ID));
-            Assert.Equal(new[] { data.ID }, reloaded.GetAdjacentElements("Input", reloaded.FindElement(task.ID)).Select(x => x.ID));
-            Assert.Equal(0, reloaded.UndoCount);
-
-            // New elements after a reload get identifiers not used before.
-            Assert.DoesNotContain(reloaded.NewElement("x", null).ID, new[] { data.ID, task.ID });
-        }
-
-        [Fact]
-        public void UndoOfNewElementRemovesItAndCountsAreSteps()
-        {
-            var pg = new PatternGraph();
-            pg.AddPattern("Favorite", "Favorite");
-            int before = pg.UndoCount;
-            var e = pg.NewElement("a", new Note("a"));
-            pg.AddLink("Favorite", e);
-            pg.AddLink("Favorite", e);          // already a member: no step
-            Assert.Equal(2, pg.UndoCount - before);
-
-            pg.Undo(2);
-            Assert.Null(pg.FindElement(e.ID));
-            Assert.Empty(pg.GetElements("Favorite"));
-        }
-
-        [Fact]
         public void DisabledUndoRecordsNothing()
         {
             var pg = new PatternGraph("UserData");

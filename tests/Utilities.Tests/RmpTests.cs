@@ -6,6 +6,8 @@ using GARRETRA.EC.Utilities;
 using GARRETRA.EC.Utilities.RMP;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace GARRETRA.EC.Utilities.Tests
 {
     /// <summary>A service written as the product's services are: public method, private object[] overload.</summary>
