@@ -8,8 +8,5 @@ namespace SybeTix
 		public static ICursorManager getSharedInstance() { return s_sharedInstance ?? (s_sharedInstance = new CursorManagerWrapper()); }
 
 		public event commons.EventCallbackDelegate All;
-
-		/// <summary>Hands an event to the All handlers.</summary>
-		internal void raiseAll(IPortableEvent e) { All?.Invoke(e); }
 	}
 }
