@@ -36,11 +36,6 @@ namespace System.Windows.Controls
 		/// </summary>
 		public event EventHandler SelectionChanged;
 
-		/// <summary>
-		/// Raised by FireExceptionEvent with the sender, the method, the item's display name and the exception.
-		/// </summary>
-		public event Action<object, string, string, Exception> ExceptionOccurred;
-
 		public IList SelectedItems
 		{
 			get { return _selectedItems; }
@@ -81,14 +76,7 @@ namespace System.Windows.Controls
 
 		public void FireExceptionEvent(object sender, string method, string displayName, Exception exception)
 		{
-			if (ExceptionOccurred != null)
-			{
-				ExceptionOccurred(sender, method, displayName, exception);
-			}
-			else
-			{
-				Trace.TraceError("{0} ({1}): {2}", method, displayName, exception);
-			}
+			Trace.TraceError("{0} ({1}): {2}", method, displayName, exception);
 		}
 
 		/// <summary>
