@@ -8,7 +8,6 @@ namespace GARRETRA.EC.Session
   using GARRETRA.EC.Directory;
 
   using GARRETRA.EC.TaskManagement;
-  using GARRETRA.EC.TaskManagement.Schema;
 
   using GARRETRA.EC.Utilities;
   using GARRETRA.EC.Utilities.RMP;

@@ -117,6 +117,14 @@ namespace GARRETRA.EC.Session
 
     public ExecutionService ExecutionService { get; internal set; }
 
+    public MessageService MessageService { get; internal set; }
+
+    public GARRETRA.EC.Directory.DirectoryService DirectoryService { get; internal set; }
+
+    public GARRETRA.EC.TaskManagement.TaskManager TaskManager { get; internal set; }
+
+    public GARRETRA.EC.Workspace.UserWorkspace UserWorkspace { get; internal set; }
+
 
     public string Userid
     {
