@@ -90,7 +90,7 @@ public class SharedView : RemoteObject
 
   public event EventHandler<EventArgs> StatusChanged;
 
-  private void OnShareMessage(object sender, ShareMessage msg)
+  internal void OnShareMessage(object sender, ShareMessage msg)
     {
     switch (msg.Command)
       {

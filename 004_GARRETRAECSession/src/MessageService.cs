@@ -61,6 +61,8 @@ namespace GARRETRA.EC.Session
 
 		public void Send(Message msg)
 		{
+			if (msg is ShareMessage)
+				((SharedView)m_IS.GetCachedObject(typeof(SharedView).FullName)).OnShareMessage(this, (ShareMessage)msg);
 			ProcessEvent(eEvent.Send, msg);
 		}
 
@@ -122,7 +124,7 @@ namespace GARRETRA.EC.Session
 								m_State = eState.Ready;
 								break;
 							case eState.Request:
-								m_State = eState.Ready;
+								m_State = eState.Request;
 								break;
 							case eState.Enabled:
 								m_State = eState.Enabled;

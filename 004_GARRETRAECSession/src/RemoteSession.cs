@@ -144,6 +144,7 @@ namespace GARRETRA.EC.Session
 			AddCachedObject(ExecutionService.GetType().FullName, ExecutionService);
 			AddCachedObject(TaskManager.GetType().FullName, TaskManager);
 			AddCachedObject(MessageService.GetType().FullName, MessageService);
+			AddCachedObject(typeof(SharedView).FullName, new SharedView());
 			AddCachedObject(GetType().FullName, this);
 
 			if (s_UserData == null)

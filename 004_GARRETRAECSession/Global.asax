@@ -1,0 +1,1 @@
+<%@ Application Inherits="GARRETRA.EC.Session.Global" %>
