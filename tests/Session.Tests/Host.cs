@@ -9,12 +9,14 @@ using System.Threading;
 using System.Xml.Linq;
 
 using GARRETRA.EC.Utilities.RMP;
+using Microsoft.Data.Sqlite;
 
 namespace Session.Tests
 {
 	/// <summary>
 	/// Runs part 004's web application as README starts it (the ASP.NET FastCGI server behind lighttpd), in a copy
-	/// of its built site with a guest user added to the metadata server stand-in, on free ports of 127.0.0.1.
+	/// of its built site with the grid responders of part 015, the sample library and a guest user added to the
+	/// metadata server stand-in, on free ports of 127.0.0.1.
 	/// </summary>
 	public sealed class Host : IDisposable
 	{
@@ -28,6 +30,20 @@ namespace Session.Tests
 				Directory.CreateDirectory(dir.Replace(site, Root));
 			foreach (string file in Directory.GetFiles(site, "*", SearchOption.AllDirectories))
 				File.Copy(file, file.Replace(site, Root));
+
+			foreach (string name in new[] { "Task.dll", "GARRETRA.EC.Data.dll", "GARRETRA.IomProvider.dll", "Newtonsoft.Json.dll" })
+				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), Path.Combine(Root, "bin", name), true);
+			Directory.CreateDirectory(Path.Combine(Root, "libraries"));
+			using (var connection = new SqliteConnection("Data Source=" + Path.Combine(Root, "libraries", "SAMPLE.db")))
+			{
+				connection.Open();
+				using (SqliteCommand command = connection.CreateCommand())
+				{
+					command.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SAMPLE.sql"));
+					command.ExecuteNonQuery();
+				}
+			}
+			SqliteConnection.ClearAllPools();
 
 			string store = Path.Combine(Root, "bin", "MetadataStore.xml");
 			XElement metadata = XElement.Load(store);

@@ -143,7 +143,7 @@ namespace Session.Tests
 		}
 
 		[Fact]
-		public void CallsTheWorkspaceAndTheTaskManagerThroughTheSession()
+		public void CallsTheWorkspaceTheTaskManagerAndTheGridRespondersThroughTheSession()
 		{
 			var client = NewClient();
 			client.SignIn("analyst", "analyst1");
@@ -154,6 +154,11 @@ namespace Session.Tests
 			XElement model = client.Call("GARRETRA.EC.TaskManagement.TaskManager", "OpenModel", "GARRETRA.EC.TaskManagement", "GARRETRA.EC.TaskManagement.ProcModels.Freq", "SAMPLE", "CLASS");
 			Assert.StartsWith("GARRETRA.EC.TaskManagement.ProcModels.Freq,", (string)model.Attribute("type"));
 			Assert.Equal("GARRETRA.EC.TaskManagement.TaskManager", (string)model.Element("TaskManager").Attribute("ref"));
+
+			XElement payload = XElement.Parse(client.Call("GARRETRA.EC.Execution.ExecutionService", "DirectRequest",
+				"<r><server>Local</server><source>SAMPLE.STAFF</source></r>", "Task", "GARRETRAData", "GetModelExt").Value).Element("payload");
+			Assert.Equal("success", payload.Element("status").Value);
+			Assert.Equal("6", payload.Element("count").Value);
 		}
 
 		[Fact]

@@ -81,7 +81,7 @@ namespace GARRETRA.EC.Session
 			}
 			catch (Exception ex)
 			{
-				return new XElement("Error", (ex is TargetInvocationException ? ex.InnerException : ex).Message).ToString();
+				return new XElement("Error", ex.GetBaseException().Message).ToString();
 			}
 		}
 	}
