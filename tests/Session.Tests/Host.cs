@@ -134,13 +134,13 @@ namespace Session.Tests
 			Post("<Call method=\"Connect\"><holdTime>" + holdTime + "</holdTime></Call>");
 		}
 
-		/// <summary>Waits on the long poll until a message of the given kind arrives, and returns it.</summary>
-		public XElement WaitFor(string type)
+		/// <summary>Waits on the long poll until a message of the given kind (and condition) arrives, and returns it.</summary>
+		public XElement WaitFor(string type, Func<XElement, bool> condition = null)
 		{
 			for (int i = 0; i < 10; i++)
 			{
 				XElement message = Post("<Call method=\"Wait\"/>").Element("Object").Element("Message");
-				if ((string)message.Attribute("type") == type)
+				if ((string)message.Attribute("type") == type && (condition == null || condition(message)))
 					return message;
 			}
 			throw new TimeoutException("No " + type + " message arrived.");

@@ -54,6 +54,23 @@ namespace Session.Tests
 
 			Assert.Matches(@"^Welcome Data Analyst\r?\nSession RS\d+ on localhost$", client.Call(null, "Login", "analyst", "analyst1").Value);
 			Assert.Equal("Invalid login attempt to existing ASP.NET session", client.Call(null, "Login", "guest", "guest1").Value);
+			// Without a password the trusted user of web.config signs the user in.
+			Assert.Matches(@"^Welcome Guest\r?\n", NewClient().Call(null, "Login", "guest", "").Value);
+		}
+
+		[Fact]
+		public async Task SigningInAgainFromAnotherClientMovesTheSession()
+		{
+			var first = NewClient();
+			first.SignIn("analyst", "analyst1");
+			string session = first.Call(null, "UserInfo").Element("SessionID").Value;
+			var moved = Task.Run(() => first.WaitFor("System", m => (string)m.Attribute("reason") == "MoveSession"));
+			Thread.Sleep(500);
+
+			var second = NewClient();
+			Assert.Equal("Session reconnected as Data Analyst [" + session + "]", second.Call(null, "Login", "analyst", "analyst1").Value);
+			await moved;
+			Assert.Equal(session, second.Call(null, "UserInfo").Element("SessionID").Value);
 		}
 
 		[Fact]

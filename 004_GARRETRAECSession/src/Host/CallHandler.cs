@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.SessionState;
@@ -15,10 +16,10 @@ namespace GARRETRA.EC.Session
 	/// <summary>
 	/// The host's call handler. A request is <c>&lt;Call object="key" method="Name"&gt;&lt;Arg/&gt;…&lt;/Call&gt;</c>:
 	/// the first request of an ASP.NET session creates its <see cref="RemoteSession"/>; Connect, Wait and Return go
-	/// to the session's <see cref="MessageService"/>; any other method is a [Callable] member, or a public method of
-	/// the <see cref="ExecutionService"/> (its responders), of the object that the session caches under the key
-	/// (the session itself when there is none). The answer is the encoded <c>&lt;Return&gt;</c> value, or an
-	/// <c>&lt;Error&gt;</c> text.
+	/// to the session's <see cref="MessageService"/>; any other method is a [Callable] member of the object that the
+	/// session caches under the key (the session itself when there is none), or DirectRequest of the
+	/// <see cref="ExecutionService"/>, which calls a responder. The answer is the encoded <c>&lt;Return&gt;</c> value,
+	/// or an <c>&lt;Error&gt;</c> text.
 	/// </summary>
 	public class CallHandler : IHttpAsyncHandler, IRequiresSessionState
 	{
@@ -47,7 +48,9 @@ namespace GARRETRA.EC.Session
 
 			if (name == "Connect" || name == "Wait" || name == "Return")
 			{
-				session.MessageService.ProcessCall(call, context, cb);
+				// A message sent from another request completes this one; the rest of its pipeline runs on a pool
+				// thread, so that it does not take over the sending request's thread and context.
+				session.MessageService.ProcessCall(call, context, ar => ThreadPool.QueueUserWorkItem(state => cb(ar)));
 				return session.MessageService;
 			}
 
@@ -71,7 +74,7 @@ namespace GARRETRA.EC.Session
 					return Encoder.Convert(property.GetValue(target, null), true, true, "Return");
 
 				MethodInfo method = target.GetType().GetMethods().FirstOrDefault(m => m.Name == name &&
-					(target is ExecutionService || m.IsDefined(typeof(CallableAttribute), true)));
+					(m.IsDefined(typeof(CallableAttribute), true) || (target is ExecutionService && name == "DirectRequest")));
 				if (method == null)
 					throw new MissingMethodException(target.GetType().FullName, name);
 				XElement[] args = call.Elements("Arg").ToArray();
