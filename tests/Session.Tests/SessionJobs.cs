@@ -18,6 +18,7 @@ namespace Session.Tests
 	public sealed class SessionJobs : IDisposable
 	{
 		private const string c_SharedView = "GARRETRA.EC.Session.SharedView";
+		private const string c_Workspace = "GARRETRA.EC.Workspace.UserWorkspace";
 		private readonly Host m_Host = new Host();
 
 		public void Dispose()
@@ -33,6 +34,11 @@ namespace Session.Tests
 		private static User[] Users(Client client)
 		{
 			return (User[])Decoder.GetObject(typeof(User[]), client.Call(null, "GetAllUsers"), null, false);
+		}
+
+		private static string[] DataLabels(Client client)
+		{
+			return XElement.Parse(client.Call(c_Workspace, "GetList", eItemType.Data).Value).Elements().Select(e => (string)e.Attribute("label")).ToArray();
 		}
 
 		/// <summary>Whether the user's session ends within ten seconds, as another client sees it.</summary>
@@ -164,9 +170,8 @@ namespace Session.Tests
 		{
 			var client = NewClient();
 			client.SignIn("analyst", "analyst1");
-			const string workspace = "GARRETRA.EC.Workspace.UserWorkspace";
-			client.Call(workspace, "UpdateObject", eOperation.OpenData, "<Request><Data label='Class'><Location>SAMPLE.CLASS</Location></Data></Request>");
-			Assert.Equal(new[] { "Class" }, XElement.Parse(client.Call(workspace, "GetList", eItemType.Data).Value).Elements().Select(e => (string)e.Attribute("label")));
+			client.Call(c_Workspace, "UpdateObject", eOperation.OpenData, "<Request><Data label='Class'><Location>SAMPLE.CLASS</Location></Data></Request>");
+			Assert.Equal(new[] { "Class" }, DataLabels(client));
 
 			XElement model = client.Call("GARRETRA.EC.TaskManagement.TaskManager", "OpenModel", "GARRETRA.EC.TaskManagement", "GARRETRA.EC.TaskManagement.ProcModels.Freq", "SAMPLE", "CLASS");
 			Assert.StartsWith("GARRETRA.EC.TaskManagement.ProcModels.Freq,", (string)model.Attribute("type"));
@@ -195,12 +200,19 @@ namespace Session.Tests
 		}
 
 		[Fact]
-		public void ASessionWhoseClientStopsWaitingIsAbandoned()
+		public void ASessionWhoseClientStopsWaitingIsAbandonedAndItsWorkspaceSaved()
 		{
-			NewClient().SignIn("analyst", "analyst1", 1);
+			var analyst = NewClient();
+			analyst.Call(null, "Login", "analyst", "analyst1");
+			analyst.Call(c_Workspace, "UpdateObject", eOperation.OpenData, "<Request><Data label='Class'><Location>SAMPLE.CLASS</Location></Data></Request>");
+			analyst.Connect(1);
 			var guest = NewClient();
 			guest.SignIn("guest", "guest1");
 			Assert.True(SignsOut(guest, "analyst"));
+
+			var again = NewClient();
+			again.SignIn("analyst", "analyst1");
+			Assert.Equal(new[] { "Class" }, DataLabels(again));
 		}
 	}
 }
