@@ -71,7 +71,8 @@ namespace Session.Tests
 			first.SignIn("analyst", "analyst1");
 			string session = first.Call(null, "UserInfo").Element("SessionID").Value;
 			var moved = Task.Run(() => first.WaitFor("System", m => (string)m.Attribute("reason") == "MoveSession"));
-			Thread.Sleep(500);
+			// The moving sign-in answers the long poll that waits then.
+			Thread.Sleep(1500);
 
 			var second = NewClient();
 			Assert.Equal("Session reconnected as Data Analyst [" + session + "]", second.Call(null, "Login", "analyst", "analyst1").Value);
