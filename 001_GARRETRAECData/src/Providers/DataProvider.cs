@@ -12,7 +12,6 @@ using System.Xml.Linq;
 using System.Threading;
 using System.Data.OleDb;
 using log4net;
-using GARRETRA.EC.Data.Collections;
 
 using GARRETRA.EC.Data.Model;
 using GARRETRA.EC.Format;
@@ -1429,6 +1428,7 @@ namespace GARRETRA.EC.Data.Providers
                             result.Add(newRow);
 
                             readcount++;
+                            rowidx++;
                         }
 
                         FormatData(result, startColumnIndex, pageColumnCount);
@@ -1932,6 +1932,7 @@ namespace GARRETRA.EC.Data.Providers
                                 result.Add(newRow);
 
                                 readcount++;
+                                rowidx++;
 
                                 // Reading stops after exactly pageRowCount rows. The shared reader
                                 // keeps its position, so the next page call continues from the
