@@ -20,11 +20,27 @@ public class EngineJobsTests
 	}
 
 	[Fact]
+	public void DefaultsKeepWhatIsSet()
+	{
+		GTLDefaults.SetControlKeyExtendsSelection(true);
+		Assert.True(GTLDefaults.GetControlKeyExtendsSelection(false));
+		GTLDefaults.SetControlKeyExtendsSelection(false);
+		Assert.False(GTLDefaults.GetControlKeyExtendsSelection(true));
+	}
+
+	[Fact]
 	public void FormatterFactoryIsShared()
 	{
 		IFormatterFactory factory = FormatterFactory.GetSharedInstance();
 		Assert.NotNull(factory);
 		Assert.Same(factory, FormatterFactory.GetSharedInstance());
+	}
+
+	[Fact]
+	public void ConditionDescriptionsReachTheEngine()
+	{
+		Assert.Equal("", ConditionsUtilsWrapper.GetExpressionDescription(null, "Bar chart 1", "Alert 1", "Clause 1"));
+		Assert.Empty(ConditionsUtilsWrapper.GetConditionScopeDescriptions(null, null, null));
 	}
 
 	[Fact]
