@@ -41,11 +41,19 @@ namespace Session.Tests
 			return XElement.Parse(client.Call(c_Workspace, "GetList", eItemType.Data).Value).Elements().Select(e => (string)e.Attribute("label")).ToArray();
 		}
 
-		/// <summary>Whether the user's session ends within ten seconds, as another client sees it.</summary>
-		private static bool SignsOut(Client observer, string user)
+		private string TempFolder(Client client)
+		{
+			return Path.Combine(m_Host.Root, "temp", new Uri(client.Call(null, "RootURI").Value).Segments.Last());
+		}
+
+		/// <summary>
+		/// Whether the user's session ends within ten seconds, as another client sees it, and its temp folder, which
+		/// goes once its workspace is saved, is removed.
+		/// </summary>
+		private static bool SignsOut(Client observer, string user, string temp)
 		{
 			for (int i = 0; i < 50; i++, Thread.Sleep(200))
-				if (Users(observer).Single(u => u.Userid == user).SessionID == null)
+				if (Users(observer).Single(u => u.Userid == user).SessionID == null && !Directory.Exists(temp))
 					return true;
 			return false;
 		}
@@ -191,13 +199,13 @@ namespace Session.Tests
 			analyst.SignIn("analyst", "analyst1");
 			var guest = NewClient();
 			guest.SignIn("guest", "guest1");
-			string temp = Path.Combine(m_Host.Root, "temp", new Uri(analyst.Call(null, "RootURI").Value).Segments.Last());
+			string temp = TempFolder(analyst);
 			Assert.True(Directory.Exists(temp));
 
 			analyst.Call(null, "Close");
 			Assert.False(Directory.Exists(temp));
 			analyst.Get("AbandonSession.aspx");
-			Assert.True(SignsOut(guest, "analyst"));
+			Assert.True(SignsOut(guest, "analyst", temp));
 		}
 
 		[Fact]
@@ -205,11 +213,12 @@ namespace Session.Tests
 		{
 			var analyst = NewClient();
 			analyst.Call(null, "Login", "analyst", "analyst1");
+			string temp = TempFolder(analyst);
 			analyst.Call(c_Workspace, "UpdateObject", eOperation.OpenData, "<Request><Data label='Class'><Location>SAMPLE.CLASS</Location></Data></Request>");
 			analyst.Connect(1);
 			var guest = NewClient();
 			guest.SignIn("guest", "guest1");
-			Assert.True(SignsOut(guest, "analyst"));
+			Assert.True(SignsOut(guest, "analyst", temp));
 
 			var again = NewClient();
 			again.SignIn("analyst", "analyst1");

@@ -48,9 +48,17 @@ namespace GARRETRA.EC.Session
 
 			if (name == "Connect" || name == "Wait" || name == "Return")
 			{
-				// A message sent from another request completes this one; the rest of its pipeline runs on a pool
-				// thread, so that it does not take over the sending request's thread and context.
-				session.MessageService.ProcessCall(call, context, ar => ThreadPool.QueueUserWorkItem(state => cb(ar)));
+				// A call answered before this method returns completes here, while the pipeline waits for the return;
+				// one that another request answers later finishes on a pool thread, so that it does not take over the
+				// sending request's thread and context.
+				int state = 0;
+				session.MessageService.ProcessCall(call, context, ar =>
+				{
+					if (Interlocked.CompareExchange(ref state, 1, 0) != 0)
+						ThreadPool.QueueUserWorkItem(x => cb(ar));
+				});
+				if (Interlocked.Exchange(ref state, 2) == 1)
+					cb(session.MessageService);
 				return session.MessageService;
 			}
 
