@@ -52,10 +52,7 @@ namespace GARRETRA.EC.Data.Tests
 
         string Submit(string name, string code)
         {
-            var request = new XElement("Request",
-                new XElement("Producer", new XAttribute("Assembly", "Data.Tests"), new XAttribute("Class", "TestProgram"), new XAttribute("Method", "Execute")),
-                new XElement("Garretra", new XAttribute("Server", "Local"), new XAttribute("Name", name), code));
-            return m_Engine.Submit(request, ePriority.Normal);
+            return m_Engine.Submit(code, "Local", name, ePriority.Normal);
         }
 
         /// <summary>
@@ -102,6 +99,8 @@ namespace GARRETRA.EC.Data.Tests
             ResultItem result = Completed(id);
             Assert.Equal(eSubmitStatus.Canceled, result.Status);
             Assert.Equal(eSubmitStatus.Canceled, m_Engine.GetSubmitItemFromRequestId(id).Single().Status);
+
+            Assert.Equal(eSubmitStatus.Success, Completed(Submit("after", "PROC SQL; SELECT * FROM SAMPLE.STAFF; QUIT;")).Status);
         }
 
         [Fact]

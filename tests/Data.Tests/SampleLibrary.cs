@@ -1,8 +1,5 @@
 using System;
-using System.Collections.ObjectModel;
-using System.Collections.Specialized;
 using System.IO;
-using System.Xml.Linq;
 using Microsoft.Data.Sqlite;
 
 namespace GARRETRA.EC.Data.Tests
@@ -35,33 +32,6 @@ namespace GARRETRA.EC.Data.Tests
                 SqliteConnection.ClearAllPools();
                 s_Made = true;
             }
-        }
-    }
-}
-
-namespace GARRETRA.EC.Task.Producers
-{
-    /// <summary>
-    /// A producer as the engine loads them: the request's Garretra element becomes one job that
-    /// runs its code on its server, and the request id comes back with the job.
-    /// </summary>
-    static class TestProgram
-    {
-        static Collection<NameValueCollection> Execute(string request)
-        {
-            XElement xrequest = XElement.Parse(request);
-            XElement program = xrequest.Element("Garretra");
-            return new Collection<NameValueCollection>
-            {
-                new NameValueCollection
-                {
-                    { "Jobname", (string)program.Attribute("Name") },
-                    { "Server", (string)program.Attribute("Server") },
-                    { "Code", program.Value },
-                    { "KeepCodeLog", "True" },
-                    { "ReturnData", (string)xrequest.Attribute("Id") }
-                }
-            };
         }
     }
 }

@@ -218,14 +218,12 @@ namespace GARRETRA.EC.Data.Services
         }
 
         /// <summary>
-        /// Id is preset to 0, so AddRequest will not assign a fresh id. Every request built here
-        /// shares request id "0", and cancelling by that id affects all of them.
+        /// The request has no Id, so AddRequest gives it a fresh one like every other request.
         /// </summary>
         public string Submit(string program, string server, string name, ePriority priority, SynchronizationContext context)
         {
 
             XElement xRequest = new XElement("Request",
-                            new XAttribute("Id", 0),
                             new XElement("Producer",
                                         new XAttribute("Assembly", "Task"),
                                         new XAttribute("Class", "GARRETRAProcess"),
