@@ -62,7 +62,13 @@ namespace GARRETRA.EC.Session
 		public void Send(Message msg)
 		{
 			if (msg is ShareMessage)
-				((SharedView)m_IS.GetCachedObject(typeof(SharedView).FullName)).OnShareMessage(this, (ShareMessage)msg);
+			{
+				// The receiving view handles the message as its own session, so that its replies name this session.
+				ISession caller = Util.CallSession;
+				Util.CallSession = m_IS;
+				try { ((SharedView)m_IS.GetCachedObject(typeof(SharedView).FullName)).OnShareMessage(this, (ShareMessage)msg); }
+				finally { Util.CallSession = caller; }
+			}
 			ProcessEvent(eEvent.Send, msg);
 		}
 

@@ -71,10 +71,11 @@ namespace GARRETRA.EC.Utilities
         }
 
         /// <summary>
-        /// Sets the session seen by the current worker thread; null returns it to the caller's default.
+        /// Gets or sets the session seen by the current thread; null returns it to the caller's default.
         /// </summary>
-        internal static ISession CallSession
+        public static ISession CallSession
         {
+            get { return t_CallSession; }
             set { t_CallSession = value; }
         }
 

@@ -164,6 +164,7 @@ namespace Session.Tests
 			Assert.Equal("View", guest.Call(c_SharedView, "Status").Value);
 			Assert.Equal("draft", guest.Call(c_SharedView, "Content").Value);
 			Assert.Equal("Request", guest.WaitFor("Share").Attribute("command").Value);
+			Assert.Equal(guestSession, analyst.WaitFor("Share").Attribute("sender").Value);
 
 			analyst.Call(c_SharedView, "Send", "final");
 			Assert.Equal("final", guest.Call(c_SharedView, "Content").Value);
