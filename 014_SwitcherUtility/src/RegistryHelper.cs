@@ -548,7 +548,7 @@ namespace SwitcherUtility
         /// </summary>
         /// <param name="version">The version to get the HKLM key for</param>
         /// <param name="writable">Whether you need write access to the reg key</param>
-        /// <param name="addinType">The type of add-in (VA or Classic)</param>
+        /// <param name="addinType">The type of add-in (AMO or Viewer)</param>
         /// <returns>The registry key for the given version, if found; otherwise, null</returns>
         internal static RegistryKey GetVersionKeyFromLocalMachine(string version, bool writable, AddInType addinType)
         {
