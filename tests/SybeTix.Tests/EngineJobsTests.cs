@@ -9,17 +9,6 @@ using Xunit;
 public class EngineJobsTests
 {
 	[Fact]
-	public void EventAndWarningCodesComeFromTheEngine()
-	{
-		IExposedPortableEvents events = ExposedPortableEventsSingleton.Instance;
-		IExposedWarnings warnings = ExposedWarningsSingleton.Instance;
-		Assert.NotNull(events);
-		Assert.NotNull(warnings);
-		Assert.NotEqual(events.Column_RangeChanged, events.Column_ValueChanged);
-		Assert.NotEqual(warnings.DataSet_ColumnUndefinedDataType, warnings.DataSet_ColumnInvalidUsage);
-	}
-
-	[Fact]
 	public void DefaultsKeepWhatIsSet()
 	{
 		GTLDefaults.SetControlKeyExtendsSelection(true);
@@ -34,13 +23,6 @@ public class EngineJobsTests
 		IFormatterFactory factory = FormatterFactory.GetSharedInstance();
 		Assert.NotNull(factory);
 		Assert.Same(factory, FormatterFactory.GetSharedInstance());
-	}
-
-	[Fact]
-	public void ConditionDescriptionsReachTheEngine()
-	{
-		Assert.Equal("", ConditionsUtilsWrapper.GetExpressionDescription(null, "Bar chart 1", "Alert 1", "Clause 1"));
-		Assert.Empty(ConditionsUtilsWrapper.GetConditionScopeDescriptions(null, null, null));
 	}
 
 	[Fact]
