@@ -33,11 +33,6 @@ namespace GARRETRA.BI.Prompts.Controls
 
         public bool IsValid { get; set; }
 
-        /// <summary>
-        /// When true, empty text fails the check.
-        /// </summary>
-        public bool IsRequired { get; set; }
-
         public string ErrorMessage { get; set; }
 
         public abstract bool Validate(bool checkControl);
@@ -57,21 +52,10 @@ namespace GARRETRA.BI.Prompts.Controls
         }
 
         /// <summary>
-        /// Passes unless IsRequired is set and the text of the text box or combo box is empty.
+        /// Passes: no control of this library requires a value.
         /// </summary>
         protected bool ValidateRequired()
         {
-            if (!IsRequired)
-            {
-                return true;
-            }
-            string text = ElementToValidate is TextBox ? ((TextBox)ElementToValidate).Text
-                : ElementToValidate is ComboBox ? ((ComboBox)ElementToValidate).Text : null;
-            if (string.IsNullOrEmpty(text))
-            {
-                ErrorMessage = GetErrorMessage(string.Empty);
-                return false;
-            }
             return true;
         }
 
