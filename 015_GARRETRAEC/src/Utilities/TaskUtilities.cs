@@ -190,7 +190,7 @@ namespace GARRETRA.EC.Utilities
             XElement source = new XElement("Source",
                 new XAttribute("Type", "table"),
                 new XAttribute("Name", outmemname),
-                new XAttribute("Server", se.Name),
+                new XAttribute("Server", se),
                 new XAttribute("Libref", outlibref),
                 new XAttribute("Library", outlibrary),
                 new XAttribute("LibraryType", eLibraryTypes.Temp.ToString()));
