@@ -118,8 +118,10 @@ namespace GARRETRA
 
         public Libref UseLibref(string name)
         {
-            if (name == null || !IsLibref(name))
-                throw new COMException(name == null ? "No libref was given." : "Libref " + name + " is not assigned.", E_FAIL);
+            if (name == null)
+                throw new COMException("No libref was given.", E_FAIL);
+            if (!IsLibref(name))
+                throw new COMException("Libref " + name + " is not assigned.", E_FAIL);
             return new LocalLibref(this, name);
         }
 

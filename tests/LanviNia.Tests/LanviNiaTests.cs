@@ -1,6 +1,5 @@
 using GTL_Managed_Windows_Interfaces;
 using NorveTor;
-using SybeTix;
 using Xunit;
 
 namespace LanviNia.Tests
