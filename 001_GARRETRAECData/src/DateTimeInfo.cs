@@ -240,10 +240,10 @@ namespace GARRETRA.EC.Data
 
             int feb = 0;
             int[] daysperMonth = { 31, -1, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31 };
-            // The day borrow uses the length of the month that start falls in (after adding the
-            // hour borrow), not the month before end. February is resolved with start's year.
+            // The day borrow uses the length of the month that start falls in, not the month
+            // before end. February is resolved with start's year.
             // Example: Jan 31 to Mar 1 borrows 31 days, giving 1 month 1 day.
-            feb = (start.Day + borrow > end.Day) ? daysperMonth[start.AddDays(borrow).Month - 1] : 0;
+            feb = (start.Day + borrow > end.Day) ? daysperMonth[start.Month - 1] : 0;
             if (feb == -1)
             {
                 if (DateTime.IsLeapYear(start.Year))
