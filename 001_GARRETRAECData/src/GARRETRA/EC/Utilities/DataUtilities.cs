@@ -271,8 +271,8 @@ namespace GARRETRA.EC.Utilities
                         optclause += " ";
                     // obs is the last row number to read, not a count. Example: start 10 and 5
                     // rows give firstobs=10 obs=14. When no start is given (-1), 5 rows give
-                    // obs=3.
-                    optclause += String.Format("obs={0}", nStartIndex + nRows - 1);
+                    // obs=5.
+                    optclause += String.Format("obs={0}", (nStartIndex >= 0 ? nStartIndex : 1) + nRows - 1);
                 }
 
                 if (optclause.Length > 0)
