@@ -336,7 +336,7 @@ namespace GARRETRA.EC.Data.Model
                     // appended.
                     if (!uri.EndsWith("(table)") && !uri.EndsWith("(view)")) uri = source + "(table)";
                     X.Model.OMDataset dataset = X.Model.Broker.Instance.GetObject(uri) as X.Model.OMDataset;
-                    if (dataset.Servers.Count > 0)
+                    if (dataset != null && dataset.Servers.Count > 0)
                     {
                         this.Server = dataset.Servers[0];
                         this.Library = dataset.Library;
