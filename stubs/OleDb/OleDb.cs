@@ -116,6 +116,8 @@ namespace GARRETRA.IomProvider
 
         public int FieldCount { get { return m_reader.FieldCount; } }
 
+        public bool IsClosed { get { return m_reader.IsClosed; } }
+
         public bool Read()
         {
             return m_reader.Read();

@@ -68,6 +68,9 @@ namespace GARRETRA.EC.Data.Tests
             Assert.Equal(new[] { 1, 2 }, page.Select(r => r.Index));
             Assert.Equal(new[] { "Blake", "Emery" }, page.Select(r => r.Items[0].Text));
             Assert.Equal("$58,000.00", page[1].Items[1].Formatted.Trim());
+            // The reader closed at the end of the data gives an empty page for the rows after it.
+            Assert.True(reader.Read(5, 5));
+            Assert.Empty(reader.GetValues());
             reader.Close();
         }
 

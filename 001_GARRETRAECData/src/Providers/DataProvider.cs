@@ -352,6 +352,8 @@ namespace GARRETRA.EC.Data.Providers
                         m_sequentialReader.Dispose();
                     }
                     m_sequentialReader = null;
+                    m_sequentialPageCache.Clear();
+                    m_sequentialCountCache.Clear();
 
                     if (m_connection != null)
                     {
@@ -1903,7 +1905,7 @@ namespace GARRETRA.EC.Data.Providers
                             }
 
 
-                            while (m_sequentialReader.Read())
+                            while (!m_sequentialReader.IsClosed && m_sequentialReader.Read())
                             {
                                 // Sequential rows carry the same 1-based numbering as dynamic
                                 // ones.
@@ -1911,9 +1913,9 @@ namespace GARRETRA.EC.Data.Providers
                                 object[] values = new object[m_sequentialReader.FieldCount];
                                 m_sequentialReader.GetValues(values);
 
-                                for (int i = 0; i < values.Length; i++)
+                                for (int i = startColumnIndex; i < values.Length && i < (startColumnIndex + pageColumnCount); i++)
                                 {
-                                    DataCell item = new DataCell(rowidx, (i + startColumnIndex));
+                                    DataCell item = new DataCell(rowidx, i);
                                     item.Text = values[i].ToString().Trim();
                                     item.Formatted = values[i].ToString();
                                     item.Value = values[i];
