@@ -163,8 +163,8 @@ namespace GARRETRA.EC.Data.Providers
         }
 
         /// <summary>
-        /// Returns at most pageCount rows from the current reader position, and each row's Index is
-        /// startIndex + 1.
+        /// Returns at most pageCount rows from the current reader position, and row Indexes count up
+        /// from startIndex + 1.
         /// </summary>
         protected virtual IList<IDataRow> ReadValues(int startIndex, int pageCount, out long overallCount)
         {
@@ -205,6 +205,7 @@ namespace GARRETRA.EC.Data.Providers
                             }
                             list.Add(dataRow);
                             counter++;
+                            localCursorIndex++;
                             if (counter == pageCount)
                             {
                                 break;
