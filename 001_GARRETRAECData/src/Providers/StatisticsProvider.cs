@@ -73,6 +73,7 @@ namespace GARRETRA.EC.Data.Providers
 
                             list.Add(dataRow);
                             counter++;
+                            localCursorIndex++;
                             if (counter == pageCount)
                             {
                                 break;
