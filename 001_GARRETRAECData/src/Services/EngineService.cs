@@ -599,18 +599,20 @@ namespace GARRETRA.EC.Data.Services
                         SubmitItem submitItem = null;
                         string key = check.ReturnData;
 
-                        // Item [0] is always the item AddRequest created, so that item is reused
-                        // by every ClaimCheck with this key. Each one overwrites its JobId; only
-                        // the first job id reaches m_submitIndex through this branch.
+                        // Item [0] is always the item AddRequest created. It is reused only while
+                        // it has no JobId; a job id seen before maps back to its own item.
                         if (m_requestIndex.ContainsKey(key) && m_requestIndex[key].Count > 0)
                         {
-                            submitItem = m_requestIndex[key][0];
+                            if (m_submitIndex.ContainsKey(check.JobID))
+                                submitItem = m_submitIndex[check.JobID];
+                            else if (string.IsNullOrEmpty(m_requestIndex[key][0].JobId))
+                                submitItem = m_requestIndex[key][0];
 
                             if (context == null)
-                                context = submitItem.Context;
+                                context = m_requestIndex[key][0].Context;
 
                             if (request == null)
-                                request = submitItem.Request;
+                                request = m_requestIndex[key][0].Request;
                         }
                         if (submitItem == null)
                         {
