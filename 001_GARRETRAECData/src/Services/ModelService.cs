@@ -29,13 +29,15 @@ namespace GARRETRA.EC.Data.Services
 
         private static volatile ModelService instance = null;
 
+        private static volatile bool ready = false;
+
         private static object syncRoot = new Object();
 
         public static ModelService Instance
         {
             get
             {
-                if (instance == null)
+                if (!ready)
                 {
                     lock (syncRoot)
                     {
@@ -54,6 +56,8 @@ namespace GARRETRA.EC.Data.Services
                             instance.ProviderService.OnInitialize(instance);
                             instance.StatisticsService.OnInitialize(instance);
                         }
+
+                        ready = true;
                     }
                 }
 
