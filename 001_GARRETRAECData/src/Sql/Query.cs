@@ -354,7 +354,7 @@ namespace GARRETRA.EC.Data.Sql
             // PROC SQL option(s)
             string outobs = null;
             {
-                var attr = xquery.Attribute("OutObs");
+                var attr = xquery == null ? null : xquery.Attribute("OutObs");
                 if (attr != null)
                 {
                     outobs = attr.Value;
@@ -378,7 +378,7 @@ namespace GARRETRA.EC.Data.Sql
                 m_from = GetFromClause();
             }
 
-            XElement xselect = xquery.Element("Select");
+            XElement xselect = xquery == null ? null : xquery.Element("Select");
             if (xselect != null)
             {
                 var attr = xselect.Attribute("Distinct");
@@ -817,7 +817,7 @@ namespace GARRETRA.EC.Data.Sql
             var server   = (GARRETRA.EG.SDS.Model.Server)GARRETRA.EG.SDS.Model.Broker.Instance.Root.Servers[data.ServerName];
 
             Server       = server.Name;
-            Library      = server.Name;
+            Library      = data.Library.Name;
             Libref       = data.Library.Libref;
             Member       = data.Name;
             Password     = password;
@@ -918,7 +918,7 @@ namespace GARRETRA.EC.Data.Sql
 
             if ((UserLibrary != null) && (UserPath != null))
             {
-                code.AppendLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "libname {0} BASE '{1}';", UserLibrary, UserPath));
+                code.AppendLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "libname {0} BASE '{1}';", UserLibref, UserPath));
             }
 
             return code.ToString();
