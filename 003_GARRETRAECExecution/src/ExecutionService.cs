@@ -45,6 +45,7 @@ namespace GARRETRA.EC.Execution
         /// </summary>
         private List<Job> m_ReadyQueue = new List<Job>(10);
         private Queue<Job> m_SequentialQueue = new Queue<Job>(10);
+        private bool m_SequentialActive;
         private SortedList<string, NetJob> m_NetQueue = new SortedList<string, NetJob>(10);
         private Dictionary<string, ClaimCheck> m_BackgroundJobs = new Dictionary<string, ClaimCheck>();
         private Dictionary<string, IProcessor> m_RunningJobs = new Dictionary<string, IProcessor>(10);
@@ -333,12 +334,19 @@ namespace GARRETRA.EC.Execution
             }
 
             // Peek to see if any sequential jobs exist
-            if (m_SequentialQueue.Count > 0)
+            Job seqJob = null;
+            m_SQLock.EnterWriteLock();
+            if (!m_SequentialActive && m_SequentialQueue.Count > 0)
             {
                 // SequentialJobs are queued one at a time.
-                Job job = m_SequentialQueue.Dequeue();
-                job.Status = eJobState.Ready;
-                MakeReady(job);
+                seqJob = m_SequentialQueue.Dequeue();
+                m_SequentialActive = true;
+            }
+            m_SQLock.ExitWriteLock();
+            if (seqJob != null)
+            {
+                seqJob.Status = eJobState.Ready;
+                MakeReady(seqJob);
             }
 
             // A dispatch pass is queued on the thread pool so the caller is not blocked while jobs
@@ -440,15 +448,22 @@ namespace GARRETRA.EC.Execution
             // dispatcher start the next ready job.
             Interlocked.Decrement(ref m_RunningCount);
 
-            if ((finishedJob as SequentialJob != null) && (m_SequentialQueue.Count > 0))
+            if (finishedJob as SequentialJob != null)
             {
+                Job job = null;
                 m_SQLock.EnterWriteLock();
-                Job job = m_SequentialQueue.Dequeue();
+                if (m_SequentialQueue.Count > 0)
+                    job = m_SequentialQueue.Dequeue();
+                else
+                    m_SequentialActive = false;
                 m_SQLock.ExitWriteLock();
 
-                job.Status = eJobState.Ready;
-                MakeReady(job);
-                return;
+                if (job != null)
+                {
+                    job.Status = eJobState.Ready;
+                    MakeReady(job);
+                    return;
+                }
             }
 
             NetJob netJob = finishedJob as NetJob;
