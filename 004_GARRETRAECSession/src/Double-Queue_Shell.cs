@@ -113,10 +113,11 @@ public class SharedView : RemoteObject
           Respond(msg.Sender, false);
         break;
       case ShareMessage.eCommand.Close:
-        // Close is honoured only from Edit or View; a Close that arrives in Request, Accept or
+        // Close is honoured from Edit, View or Request (a refusal); a Close that arrives in Accept or
         // Closed throws.
         switch (m_Status)
           {
+          case eState.Request:
           case eState.Edit:
           case eState.View:
             m_Status = eState.Closed;
@@ -223,10 +224,11 @@ public class SharedView : RemoteObject
     string partnerID = args[0] as string;
     bool isAccepted = (bool)args[1];
 
-    // The partner ID is recorded even when refusing, so a refusal sent while already shared
-    // replaces the current partner.
-    m_PartnerID = partnerID;
-    var session = RemoteSession.GetSession(m_PartnerID);
+    // The partner ID is recorded only when accepting, so a refusal sent while already shared
+    // keeps the current partner.
+    if (isAccepted)
+      m_PartnerID = partnerID;
+    var session = RemoteSession.GetSession(partnerID);
     if (session == null)
       throw new ArgumentException("Session not found", "partnerID");
     session.MessageService.Send(new ShareMessage(GARRETRA.EC.Utilities.Util.CurrentSession.SessionID, isAccepted ? ShareMessage.eCommand.Accept : ShareMessage.eCommand.Close, null));

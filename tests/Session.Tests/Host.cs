@@ -48,6 +48,7 @@ namespace Session.Tests
 			string store = Path.Combine(Root, "bin", "MetadataStore.xml");
 			XElement metadata = XElement.Load(store);
 			metadata.Add(new XElement("Person", new XAttribute("Name", "guest"), new XAttribute("Password", "guest1"), new XAttribute("DisplayName", "Guest")));
+			metadata.Add(new XElement("Person", new XAttribute("Name", "reviewer"), new XAttribute("Password", "reviewer1"), new XAttribute("DisplayName", "Reviewer")));
 			metadata.Save(store);
 
 			int fastCgiPort = FreePort(), httpPort = FreePort();

@@ -170,6 +170,13 @@ namespace Session.Tests
 			Assert.Equal("final", guest.Call(c_SharedView, "Content").Value);
 			guest.Call(c_SharedView, "Edit");
 			Assert.Equal("View", analyst.Call(c_SharedView, "Status").Value);
+			// A third session asking to share an open view is refused and the view keeps its partner.
+			var reviewer = NewClient();
+			reviewer.SignIn("reviewer", "reviewer1");
+			string analystSession = Users(analyst).Single(u => u.Userid == "analyst").SessionID;
+			reviewer.Call(c_SharedView, "Request", analystSession, "other");
+			Assert.Equal("Closed", reviewer.Call(c_SharedView, "Status").Value);
+			Assert.Equal(guestSession, analyst.Call(c_SharedView, "PartnerID").Value);
 			guest.Call(c_SharedView, "Close");
 			Assert.Equal("Closed", analyst.Call(c_SharedView, "Status").Value);
 			Assert.Equal("", analyst.Call(c_SharedView, "PartnerID").Value);
