@@ -221,7 +221,7 @@ namespace GARRETRA.EC.Session
 									wr.CookieContainer = new CookieContainer();
 									wr.CookieContainer.Add(m_ASPSessionCookie);
 
-									X509CertificateHelper.SetupCertificates(wr, () => { wr.GetResponse(); });
+									X509CertificateHelper.SetupCertificates(wr, () => { using (wr.GetResponse()) { } });
 								}
 								catch (Exception) { }
 								break;
@@ -233,8 +233,11 @@ namespace GARRETRA.EC.Session
 
 		public void ProcessCall(XElement request, HttpContext context, AsyncCallback callback)
 		{
-			m_Context = context;
-			m_HTTPCallback = callback;
+			lock (m_Sync)
+			{
+				m_Context = context;
+				m_HTTPCallback = callback;
+			}
 
 			switch (request.Attribute("method").Value)
 			{
@@ -266,9 +269,12 @@ namespace GARRETRA.EC.Session
 			XElement response = new XElement("Return", new XAttribute("method", "Connect"));
 			response.Add(XElement.Parse(Encoder.Convert(m_HoldTime, true, true, "Object")));
 
-			m_Context.Response.Write(response.ToString());
-			ProcessEvent(MessageService.eEvent.Connect, null);
-			SendResponse();
+			lock (m_Sync)
+			{
+				m_Context.Response.Write(response.ToString());
+				ProcessEvent(MessageService.eEvent.Connect, null);
+				SendResponse();
+			}
 		}
 
 		private void DoSend(Object msg)
