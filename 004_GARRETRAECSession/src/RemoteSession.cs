@@ -209,7 +209,10 @@ namespace GARRETRA.EC.Session
 				throw new InvalidOperationException("Invalid login attempt to existing ASP.NET session");
 
 			string serverToken;
-			if (string.IsNullOrEmpty(password))
+			var principal = HttpContext.Current.User;
+			string identity = principal != null && principal.Identity != null && principal.Identity.IsAuthenticated
+				? Regex.Replace(principal.Identity.Name, @".*\\(.*)", "$1", RegexOptions.CultureInvariant) : null;
+			if (string.IsNullOrEmpty(password) && string.Equals(identity, userid, StringComparison.OrdinalIgnoreCase))
 				serverToken = DirectoryService.LoginAs(user, s_OMRHostname, s_OMRPort, s_OMRTrustUser, s_OMRTrustPassword);
 			else
 				serverToken = DirectoryService.Login(s_OMRHostname, s_OMRPort, user, password, "Negotiate", "", "Kerberos,NTLM");
@@ -383,12 +386,11 @@ namespace GARRETRA.EC.Session
 			var users = GetAllUsers().Where(user => user.Userid == recipient).Select(user => user.SessionID);
 			string session = users.FirstOrDefault();
 
-			if (!string.IsNullOrEmpty(session))
+			RemoteSession remote;
+			// Session is in same AppDomain
+			if (!string.IsNullOrEmpty(session) && s_Sessions.TryGetValue(session, out remote))
 			{
-				RemoteSession remote;
-				// Session is in same AppDomain
-				if (s_Sessions.TryGetValue(session, out remote))
-					remote.MessageService.Send(msg);
+				remote.MessageService.Send(msg);
 			}
 			else
 			{

@@ -68,8 +68,8 @@ namespace Session.Tests
 
 			Assert.Matches(@"^Welcome Data Analyst\r?\nSession RS\d+ on localhost$", client.Call(null, "Login", "analyst", "analyst1").Value);
 			Assert.Equal("Invalid login attempt to existing ASP.NET session", client.Call(null, "Login", "guest", "guest1").Value);
-			// Without a password the trusted user of web.config signs the user in.
-			Assert.Matches(@"^Welcome Guest\r?\n", NewClient().Call(null, "Login", "guest", "").Value);
+			// Without a password, a user whom the web server has not signed in is refused.
+			Assert.StartsWith("Access denied", NewClient().Call(null, "Login", "guest", "").Value);
 		}
 
 		[Fact]
