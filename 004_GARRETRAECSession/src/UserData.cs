@@ -39,25 +39,28 @@ namespace GARRETRA.EC.Session
 
 		internal User GetOrAddUser(string userid, string displayName, string sessionID)
 		{
-			// Users are matched on Userid, and if several share one, the first match is used.
-			var x = m_PG.GetElements(c_Users)
-				.Cast<Element>()
-				.Where(e => GetUser(e).Userid == userid)
-				.Select(e => GetUser(e))
-				.FirstOrDefault();
-			if (x == null)
+			lock (m_Sync)
 			{
-				x = new User(userid, displayName, sessionID);
-				m_PG.AddLink(c_Users, m_PG.NewElement(displayName, x));
+				// Users are matched on Userid, and if several share one, the first match is used.
+				var x = m_PG.GetElements(c_Users)
+					.Cast<Element>()
+					.Where(e => GetUser(e).Userid == userid)
+					.Select(e => GetUser(e))
+					.FirstOrDefault();
+				if (x == null)
+				{
+					x = new User(userid, displayName, sessionID);
+					m_PG.AddLink(c_Users, m_PG.NewElement(displayName, x));
+				}
+				else
+				{
+					x.LastAccess = DateTime.UtcNow;
+					x.SessionID = sessionID;
+				}
+				// Every call rewrites the whole file, even when only LastAccess and SessionID changed.
+				File.WriteAllText(m_Path, m_PG.ToXML());
+				return x;
 			}
-			else
-			{
-				x.LastAccess = DateTime.UtcNow;
-				x.SessionID = sessionID;
-			}
-			// Every call rewrites the whole file, even when only LastAccess and SessionID changed.
-			File.WriteAllText(m_Path, m_PG.ToXML());
-			return x;
 		}
 		internal void UpdateUser(string userid, string sessionID)
 		{
