@@ -438,7 +438,7 @@ namespace GARRETRA.EC.Workspace
                     element = GetExistingElement(oldId);
                     m_PG.SetLabel(element, label);
                     processFlowItem = GetItem(element);
-                    processFlowPattern = null;
+                    processFlowPattern = processFlowItem.Location;
                 }
                 else
                 {
@@ -755,6 +755,7 @@ namespace GARRETRA.EC.Workspace
         void AddInputs(XElement request, Element target, Dictionary<string, Element> IOMap)
         {
             if (request.Element("Inputs") == null) return;
+            if (IOMap == null) IOMap = new Dictionary<string, Element>();
 
             foreach (var el in request.Element("Inputs").Elements())
             {
@@ -794,6 +795,7 @@ namespace GARRETRA.EC.Workspace
         void AddOutputs(XElement request, Element target, Dictionary<string, Element> IOMap)
         {
             if (request.Element("Outputs") == null) return;
+            if (IOMap == null) IOMap = new Dictionary<string, Element>();
 
             foreach (var el in request.Element("Outputs").Elements())
             {
