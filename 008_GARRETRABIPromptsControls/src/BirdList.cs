@@ -70,8 +70,8 @@ namespace GARRETRA.BI.Prompts.Controls {
         }
 
         /// <summary>
-        /// This default collection is created once and shared by every BirdList that never sets
-        /// DataSource.
+        /// This default collection is replaced by a separate collection for each BirdList in its
+        /// constructor.
         /// </summary>
         private static readonly DependencyProperty DataSourceProperty =
             DependencyProperty.Register("DataSource", typeof (ObservableCollection<string>), typeof (BirdList),
@@ -111,8 +111,11 @@ namespace GARRETRA.BI.Prompts.Controls {
             var me = d as BirdList;
 
             try {
+                me._controlError = string.Empty;
+                me._errorItemIndex = -1;
+                me._itemError = string.Empty;
                 int index = 0;
-                foreach (string error in me.ErrorMessage) {
+                foreach (string error in me.ErrorMessage ?? new List<string>()) {
                     if (!string.IsNullOrEmpty(error)) {
                         if (index == 0) {
                             me._controlError = error;
@@ -175,6 +178,8 @@ namespace GARRETRA.BI.Prompts.Controls {
 
         public BirdList() {
             DefaultStyleKey = typeof (BirdList);
+            SetValue(DataSourceProperty, new ObservableCollection<string>());
+            ItemsSource = null;
             if (DesignerProperties.GetIsInDesignMode(this)) return;
             GotFocus += OnElementGotFocus;
             LostFocus += OnElementLostFocus;
@@ -200,16 +205,23 @@ namespace GARRETRA.BI.Prompts.Controls {
             btnRemove.Click += OnRemoveButtonClick;
         }
 
+        private bool _disabledByLimit;
+
         /// <summary>
         /// Over the limit, the whole list and all buttons are disabled; at the limit only Add is
         /// off. The template buttons must exist before this runs.
         /// </summary>
         public void UpdateButtonsStatus() {
             btnAdd.IsEnabled = true;
+            if (_disabledByLimit) {
+                _disabledByLimit = false;
+                IsEnabled = true;
+            }
             if (MaximumValueCount >= 0) {
                 if (DataSource.Count > MaximumValueCount) {
                     btnAdd.IsEnabled = btnRemove.IsEnabled = btnDown.IsEnabled = btnUp.IsEnabled = false;
                     IsEnabled = false;
+                    _disabledByLimit = true;
                     return;
                 } else if (DataSource.Count == MaximumValueCount) {
                     btnAdd.IsEnabled = false;
@@ -364,11 +376,15 @@ namespace GARRETRA.BI.Prompts.Controls {
 
         private void b_TextChanged(object sender, System.EventArgs e) {
             try {
-                // Writes the edit into both DataSource and the displayed item at the selected row,
-                // then replaces DataSource with a copy so the change is raised as a property
-                // change.
-                DataSource[SelectedIndex] = (sender as BirdTextBox).Text;
-                (ItemsSource as ObservableCollection<TextItem>)[SelectedIndex].Value = (sender as BirdTextBox).Text;
+                // Writes the edit into both DataSource and the displayed item at the row holding
+                // the edited text box, then replaces DataSource with a copy so the change is raised
+                // as a property change.
+                DependencyObject row = sender as DependencyObject;
+                while (row != null && !(row is ListBoxItem))
+                    row = VisualTreeHelper.GetParent(row);
+                int index = ItemContainerGenerator.IndexFromContainer(row);
+                DataSource[index] = (sender as BirdTextBox).Text;
+                (ItemsSource as ObservableCollection<TextItem>)[index].Value = (sender as BirdTextBox).Text;
                 ResetDataSource();
             } catch {
             }
