@@ -32,13 +32,13 @@ namespace GARRETRA.BI.Prompts.Controls
 
         public string LeftTitle
         {
-            set { _lblLeftTitle.Text = value; }
-            get { return _lblLeftTitle.Text; }
+            set { _leftTitle = value; if (_lblLeftTitle != null) _lblLeftTitle.Text = value; }
+            get { return _lblLeftTitle != null ? _lblLeftTitle.Text : _leftTitle; }
         }
         public string RightTitle
         {
-            set { _lblRightTitle.Text = value; }
-            get { return _lblRightTitle.Text; }
+            set { _rightTitle = value; if (_lblRightTitle != null) _lblRightTitle.Text = value; }
+            get { return _lblRightTitle != null ? _lblRightTitle.Text : _rightTitle; }
         }
 
         public IEnumerable LeftItemsSource
@@ -56,6 +56,8 @@ namespace GARRETRA.BI.Prompts.Controls
         private ListBox _lbRight;
         private TextBlock _lblLeftTitle;
         private TextBlock _lblRightTitle;
+        private string _leftTitle;
+        private string _rightTitle;
 
         private Button _btnMoveRight;
         private Button _btnMoveAllRight;
@@ -117,6 +119,10 @@ namespace GARRETRA.BI.Prompts.Controls
 
             _lblLeftTitle = GetTemplateChild("lblLeftTitle") as TextBlock;
             _lblRightTitle = GetTemplateChild("lblRightTitle") as TextBlock;
+            if (_leftTitle != null && _lblLeftTitle != null)
+                _lblLeftTitle.Text = _leftTitle;
+            if (_rightTitle != null && _lblRightTitle != null)
+                _lblRightTitle.Text = _rightTitle;
 
             _btnMoveRight = GetTemplateChild("btnMoveRight") as Button;
             _btnMoveAllRight = GetTemplateChild("btnMoveAllRight") as Button;
