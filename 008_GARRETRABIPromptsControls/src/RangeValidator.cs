@@ -331,7 +331,8 @@ namespace GARRETRA.BI.Prompts.Controls
         private static void ValidatorsPropertyChangedCallback(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             ValidatorBase ValidatorBase = e.NewValue as ValidatorBase;
-            ValidatorBase.Initialize(d as Control);
+            if (ValidatorBase != null)
+                ValidatorBase.Initialize(d as Control);
         }
 
     }
