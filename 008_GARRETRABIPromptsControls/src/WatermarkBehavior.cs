@@ -193,6 +193,23 @@ namespace GARRETRA.BI.Prompts.Controls
             _control.DragLeave -= ControlDragLeave;
             if (_control is TextBox)
                 ((TextBox)_control).TextChanged -= TextBoxTextChanged;
+            RemoveValueChangedHandlers();
+        }
+
+        private void OnWatchedValueChanged(object sender, EventArgs e)
+        {
+            UpdateAdorner();
+        }
+
+        private void RemoveValueChangedHandlers()
+        {
+            DependencyPropertyDescriptor.FromProperty(UIElement.IsFocusedProperty, typeof(FrameworkElement))?.RemoveValueChanged(_control, OnWatchedValueChanged);
+            DependencyPropertyDescriptor.FromProperty(HasTextProperty, typeof(TextBox))?.RemoveValueChanged(_control, OnWatchedValueChanged);
+            DependencyPropertyDescriptor.FromProperty(UIElement.IsKeyboardFocusedProperty, typeof(ComboBox))?.RemoveValueChanged(_control, OnWatchedValueChanged);
+            DependencyPropertyDescriptor.FromProperty(UIElement.IsKeyboardFocusWithinProperty, typeof(ComboBox))?.RemoveValueChanged(_control, OnWatchedValueChanged);
+            DependencyPropertyDescriptor.FromProperty(ComboBox.TextProperty, typeof(ComboBox))?.RemoveValueChanged(_control, OnWatchedValueChanged);
+            DependencyPropertyDescriptor.FromProperty(ComboBox.SelectedIndexProperty, typeof(ComboBox))?.RemoveValueChanged(_control, OnWatchedValueChanged);
+            DependencyPropertyDescriptor.FromProperty(ComboBox.SelectedItemProperty, typeof(ComboBox))?.RemoveValueChanged(_control, OnWatchedValueChanged);
         }
 
         /// <summary>
@@ -264,35 +281,37 @@ namespace GARRETRA.BI.Prompts.Controls
             
             UpdateAdorner();
 
+            RemoveValueChangedHandlers();
+
             var isFocusedPropertyDescriptor = DependencyPropertyDescriptor.FromProperty(UIElement.IsFocusedProperty, typeof(FrameworkElement));
             // A focus change re-runs UpdateAdorner, so the hint hides while the field is focused.
-            isFocusedPropertyDescriptor?.AddValueChanged(_control, (sender, args) => UpdateAdorner());
+            isFocusedPropertyDescriptor?.AddValueChanged(_control, OnWatchedValueChanged);
 
             if (_control is TextBox)
             {
                 // Watching HasText instead of Text re-evaluates the hint only when the field
                 // switches between empty and non-empty.
                 var textPropertyDescriptor = DependencyPropertyDescriptor.FromProperty(HasTextProperty, typeof(TextBox));
-                textPropertyDescriptor?.AddValueChanged(_control, (sender, args) => UpdateAdorner());
+                textPropertyDescriptor?.AddValueChanged(_control, OnWatchedValueChanged);
             }
             else if (_control is ComboBox)
             {                
                 // Focus can sit on an element inside the ComboBox template, so keyboard focus and
                 // focus within are watched as well as IsFocused.
                 var isKeyboardFocusPropertyDescriptor = DependencyPropertyDescriptor.FromProperty(UIElement.IsKeyboardFocusedProperty, typeof(ComboBox));
-                isKeyboardFocusPropertyDescriptor?.AddValueChanged(_control, (sender, args) => UpdateAdorner());
+                isKeyboardFocusPropertyDescriptor?.AddValueChanged(_control, OnWatchedValueChanged);
 
                 var isKeyboardFocusWithinPropertyDescriptor = DependencyPropertyDescriptor.FromProperty(UIElement.IsKeyboardFocusWithinProperty, typeof(ComboBox));
-                isKeyboardFocusWithinPropertyDescriptor?.AddValueChanged(_control, (sender, args) => UpdateAdorner());
+                isKeyboardFocusWithinPropertyDescriptor?.AddValueChanged(_control, OnWatchedValueChanged);
 
                 var textPropertyDescriptor = DependencyPropertyDescriptor.FromProperty(ComboBox.TextProperty, typeof(ComboBox));
-                textPropertyDescriptor?.AddValueChanged(_control, (sender, args) => UpdateAdorner());
+                textPropertyDescriptor?.AddValueChanged(_control, OnWatchedValueChanged);
 
                 var selectedIndexPropertyDescriptor = DependencyPropertyDescriptor.FromProperty(ComboBox.SelectedIndexProperty, typeof(ComboBox));
-                selectedIndexPropertyDescriptor?.AddValueChanged(_control, (sender, args) => UpdateAdorner());
+                selectedIndexPropertyDescriptor?.AddValueChanged(_control, OnWatchedValueChanged);
 
                 var selectItemPropertyDescriptor = DependencyPropertyDescriptor.FromProperty(ComboBox.SelectedItemProperty, typeof(ComboBox));
-                selectItemPropertyDescriptor?.AddValueChanged(_control, (sender, args) => UpdateAdorner());
+                selectItemPropertyDescriptor?.AddValueChanged(_control, OnWatchedValueChanged);
                 
             }
         }
