@@ -24,8 +24,8 @@ namespace LanviNia {
         [HandleProcessCorruptedStateExceptions]
         public unsafe virtual void setDragMode( DragMode dragMode ) {
             try {
-                // The managed enum is passed through to the native setter as it is.
-                drabevo._GraphOperations.setDragMode( (nint) getWrappedClass()[0] , dragMode );
+                // The managed enum is cast to the native enum type for the native setter.
+                drabevo._GraphOperations.setDragMode( (nint) getWrappedClass()[0] , ( drabevo.DragModeValue ) dragMode );
             }
             catch( Exception eee ) {
                 throw eee;//Cannot rethrow a structured exception.
