@@ -477,6 +477,9 @@ namespace commons
                 case System.Windows.Forms.Keys.ControlKey:
                     newCode = SybeTix.KeyCode.KEYCODE_CONTROL;
                     break;
+                case System.Windows.Forms.Keys.Menu:
+                    newCode = SybeTix.KeyCode.KEYCODE_ALT;
+                    break;
 
 
                     //Space Bar
