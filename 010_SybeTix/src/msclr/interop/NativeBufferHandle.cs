@@ -13,12 +13,16 @@ namespace msclr.interop
 		}
 
 		/// <summary>
-		/// Frees the buffer through Module1.bnpq on every call; nothing here clears _ptr
+		/// Frees the buffer through Module1.bnpq once; _ptr is cleared
 		/// afterwards.
 		/// </summary>
 		private unsafe void FreeBuffer()
 		{
-			global::Module1.bnpq((void*)_ptr);
+			if (_ptr != null)
+			{
+				global::Module1.bnpq((void*)_ptr);
+				_ptr = null;
+			}
 			GC.KeepAlive(this);
 		}
 
