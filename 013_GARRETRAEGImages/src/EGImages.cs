@@ -385,14 +385,36 @@ namespace GARRETRA.EG.Images
                                         imgListSmall.TransparentColor = System.Drawing.Color.FromArgb(255, 255, 255);
                                         imgListSmall.Images.Add(bitmap, System.Drawing.Color.FromArgb(255, 255, 255));
                                         // GetHicon creates a native icon handle. Icon.FromHandle
-                                        // does not take ownership of it, so it stays alive after
-                                        // the ImageList and the bitmap are disposed.
-                                        return System.Drawing.Icon.FromHandle((imgListSmall.Images[0] as System.Drawing.Bitmap).GetHicon());
+                                        // does not take ownership of it, so a clone is returned
+                                        // and the handle is destroyed here.
+                                        IntPtr hIconList = (imgListSmall.Images[0] as System.Drawing.Bitmap).GetHicon();
+                                        try
+                                        {
+                                            using (System.Drawing.Icon icn = System.Drawing.Icon.FromHandle(hIconList))
+                                            {
+                                                return (System.Drawing.Icon)(icn.Clone());
+                                            }
+                                        }
+                                        finally
+                                        {
+                                            DestroyIcon(hIconList);
+                                        }
                                     }
                                 }
                                 else
                                 {
-                                    return System.Drawing.Icon.FromHandle(bitmap.GetHicon());
+                                    IntPtr hIconBmp = bitmap.GetHicon();
+                                    try
+                                    {
+                                        using (System.Drawing.Icon icn = System.Drawing.Icon.FromHandle(hIconBmp))
+                                        {
+                                            return (System.Drawing.Icon)(icn.Clone());
+                                        }
+                                    }
+                                    finally
+                                    {
+                                        DestroyIcon(hIconBmp);
+                                    }
                                 }
                             }
                         }
