@@ -469,12 +469,12 @@ namespace SwitcherUtility
         internal void
         MergeBannedApplications( List<string> args )
         {
-            // The &= can only lift bans: an application stays banned only if args also names it.
-            // Tags that are absent, and an empty list, clear every ban. A null list throws.
-            this.BannedInExcel &= args.Contains( "#EXCEL" );
-            this.BannedInPowerPoint &= args.Contains( "#POWERPOINT" );
-            this.BannedInWord &= args.Contains( "#WORD" );
-            this.BannedInOutlook &= args.Contains( "#OUTLOOK" );
+            // The |= can only add bans: an application named in args becomes banned, and existing
+            // bans are kept. Tags that are absent change nothing. A null list throws.
+            this.BannedInExcel |= args.Contains( "#EXCEL" );
+            this.BannedInPowerPoint |= args.Contains( "#POWERPOINT" );
+            this.BannedInWord |= args.Contains( "#WORD" );
+            this.BannedInOutlook |= args.Contains( "#OUTLOOK" );
         }
 
         /// <summary>
@@ -583,6 +583,7 @@ namespace SwitcherUtility
                 excelKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey( string.Format( CultureInfo.InvariantCulture, "Software\\Microsoft\\Office\\{0}\\AddIns\\GARRETRA.OfficeAddin.Loader.ConnectProxy", "Excel" ), true );
                 wordKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey( string.Format( CultureInfo.InvariantCulture, "Software\\Microsoft\\Office\\{0}\\AddIns\\GARRETRA.OfficeAddin.Loader.ConnectProxy", "Word" ), true );
                 powerpointKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey( string.Format( CultureInfo.InvariantCulture, "Software\\Microsoft\\Office\\{0}\\AddIns\\GARRETRA.OfficeAddin.Loader.ConnectProxy", "PowerPoint" ), true );
+                outlookKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey( string.Format( CultureInfo.InvariantCulture, "Software\\Microsoft\\Office\\{0}\\AddIns\\GARRETRA.OfficeAddin.Loader.ConnectProxy", "Outlook" ), true );
                 // Machine-wide BootstrapConnectProxy keys are used only as a fallback when there
                 // is no per-user key and registry permission allows it.
                 if( RegistryHelper.RegistryPermission )
