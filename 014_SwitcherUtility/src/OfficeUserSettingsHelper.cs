@@ -549,7 +549,7 @@ namespace SwitcherUtility
                     // The add-in key is created if it is absent, so this entry can exist even
                     // where the add-in entries were not written.
                     using (RegistryKey amoKey = userSettingsKey.CreateSubKey(@"GARRETRA Add-In for Microsoft Office", RegistryKeyPermissionCheck.ReadWriteSubTree))
-                    using (RegistryKey outlookDoNotDisableKey = amoKey.CreateSubKey(@"Create\Software\Microsoft\Office\15.0\Outlook\Resiliency\DoNotDisableAddinList", RegistryKeyPermissionCheck.ReadWriteSubTree))
+                    using (RegistryKey outlookDoNotDisableKey = amoKey.CreateSubKey(string.Format(CultureInfo.InvariantCulture, @"Create\Software\Microsoft\Office\{0}\Outlook\Resiliency\DoNotDisableAddinList", userSettingsKeyName.Split('\\')[3]), RegistryKeyPermissionCheck.ReadWriteSubTree))
                     {
                         outlookDoNotDisableKey.SetValue(@"GARRETRA.OutlookAddIn", @"1", RegistryValueKind.DWord);
                     }
