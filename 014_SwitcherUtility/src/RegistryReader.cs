@@ -77,15 +77,16 @@ namespace SwitcherUtility
                 using (RegistryKey baseKey = RegistryKey.OpenBaseKey(hive, RegistryView.Default))
                 {
                     key = baseKey.OpenSubKey(path);
-                    // A key missing in the default view returns early, so its 32-bit view is never
+                    // A key missing in the default view is reported, and its 32-bit view is still
                     // checked.
                     if (key == null)
                     {
                         Switcher.WriteToConsole(string.Format("[NOT FOUND] {0}\\{1}]", hive, path));
-                        return;
                     }
-
-                    Process(key);
+                    else
+                    {
+                        Process(key);
+                    }
                 }
 
                 if (Environment.Is64BitOperatingSystem)
