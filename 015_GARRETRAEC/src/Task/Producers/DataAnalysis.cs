@@ -75,6 +75,10 @@ namespace GARRETRA.EC.Task.Producers
                     if(xformat != null)
                     {
                         format = xcolumn.Attribute("Format").Value;
+                        if (!format.All(c => char.IsLetterOrDigit(c) || c == '_' || c == '$' || c == '.'))
+                        {
+                            throw new InvalidOperationException("Format is not valid.");
+                        }
                     }
                 }
 
@@ -193,6 +197,10 @@ namespace GARRETRA.EC.Task.Producers
                 {
                     columnname = xcolumn.Attribute("Name").Value;
                     varnum = xcolumn.Attribute("VarNum").Value;
+                    if (!varnum.All(c => char.IsLetterOrDigit(c) || c == '_'))
+                    {
+                        throw new InvalidOperationException("VarNum is not valid.");
+                    }
                 }
 
                 var requestid = string.Empty;
