@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Security;
@@ -602,11 +603,11 @@ namespace GARRETRA.EC.Task.Producers
                         for (var a = 0; a < xMeasures.Elements().Count(); a++)
                         {
                             // The offset starts at -0.3 and steps by 0.2, so 3 measures get -0.3,
-                            // -0.1 and 0.1, each 0.2 wide. temp.ToString() uses the current
-                            // culture, so a comma decimal separator would give "-0,3" in the
-                            // generated code.
+                            // -0.1 and 0.1, each 0.2 wide. temp is written with the invariant
+                            // culture, so the generated code always uses a point as the decimal
+                            // separator.
                             double temp = offset + 0.2 * a;
-                            var xoffset = temp.ToString();
+                            var xoffset = temp.ToString(CultureInfo.InvariantCulture);
                             remainingCode += string.Format("VBar {0} / Response={1} discreteoffset={2} barwidth=.2 STAT={3};\n", xSortedColumns.Elements().ElementAt(0).Attribute("colName").Value, xMeasures.Elements().ElementAt(a).Attribute("colName").Value, xoffset, chartStatisticValue);
                         }
                     }
@@ -1447,7 +1448,7 @@ namespace GARRETRA.EC.Task.Producers
                         }
 
                         double xtempvar = xscaleoffset + xscale1 * a;
-                        var xscaleoffsetvalue = xtempvar.ToString();
+                        var xscaleoffsetvalue = xtempvar.ToString(CultureInfo.InvariantCulture);
                         var additionalgroupvar4 = "";
                         if (xSortedColumns.Elements().Count() > 1)
                         {
@@ -1458,7 +1459,7 @@ namespace GARRETRA.EC.Task.Producers
                                 "BarChart X={0} Y={1} / {2} discreteoffset={3} barwidth={4} STAT={5}{6} name='VBar{7}';\n",
                                 xSortedColumns.Elements().ElementAt(0).Attribute("colName").Value,
                                 xMeasures.Elements().ElementAt(a).Attribute("colName").Value, testvar1, xscaleoffsetvalue,
-                                xscale2.ToString(), chartStatisticValue, additionalgroupvar4, a.ToString());
+                                xscale2.ToString(CultureInfo.InvariantCulture), chartStatisticValue, additionalgroupvar4, a.ToString());
                         discretelegend += string.Format("'VBar{0}' ", a.ToString());
                     }
                     discretelegend += ";";
