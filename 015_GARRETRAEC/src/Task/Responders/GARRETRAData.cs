@@ -398,6 +398,10 @@ namespace GARRETRA.EC.Task.Responders
                         {
                             dataset1 = DataUtilities.GetDataset(server, library, name);
                             XElement data = GetColumns(dataset1);
+                            if (requestId != null)
+                            {
+                                data.Add(new XAttribute("RequestId", requestId));
+                            }
                             if (id != null)
                             {
                                 data.Add(new XAttribute("Id", id));
