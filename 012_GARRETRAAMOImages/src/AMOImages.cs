@@ -533,7 +533,16 @@ namespace GARRETRA.AMO.Images
                                         // The list has already converted the image to 32-bit with
                                         // white made clear. The icon is built from that converted
                                         // image, not from SourceImage.
-                                        return Icon.FromHandle(((Bitmap)il.Images[0]).GetHicon());
+                                        IntPtr handle = ((Bitmap)il.Images[0]).GetHicon();
+                                        try
+                                        {
+                                            using (Icon tempIcon = Icon.FromHandle(handle))
+                                                return (Icon)tempIcon.Clone();
+                                        }
+                                        finally
+                                        {
+                                            DestroyIcon(handle);
+                                        }
                                     }    //End of the ImageList il using block
 
 
@@ -542,7 +551,16 @@ namespace GARRETRA.AMO.Images
                                     //Since this is a 32-bit bitmap, we can return an Icon object directly out of the Bitmap
                                     //object without an intermediate in-memory image list.
 
-                                    return Icon.FromHandle(SourceImage.GetHicon());
+                                    IntPtr handle = SourceImage.GetHicon();
+                                    try
+                                    {
+                                        using (Icon tempIcon = Icon.FromHandle(handle))
+                                            return (Icon)tempIcon.Clone();
+                                    }
+                                    finally
+                                    {
+                                        DestroyIcon(handle);
+                                    }
 
                                 }  //End of if (SourceImage.PixelFormat & PixelFormat.Format1bppIndexed) == PixelFormat.Format1bppIndexed
 
