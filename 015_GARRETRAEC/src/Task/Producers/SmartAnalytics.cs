@@ -1435,16 +1435,16 @@ namespace GARRETRA.EC.Task.Producers
                     string discretelegend = "DiscreteLegend ";
                     for (var a = 0; a < xMeasures.Elements().Count(); a++)
                     {
-                        string testvar1 = "";
+                        string primaryoption = "";
                         // Only the first BarChart is marked primary=true. Each gets the name
                         // VBar<n> so that DiscreteLegend can list it.
                         if (a == 0)
                         {
-                            testvar1 = "primary=true";
+                            primaryoption = "primary=true";
                         }
                         else
                         {
-                            testvar1 = "";
+                            primaryoption = "";
                         }
 
                         double xtempvar = xscaleoffset + xscale1 * a;
@@ -1458,7 +1458,7 @@ namespace GARRETRA.EC.Task.Producers
                         barchartQuery += string.Format(
                                 "BarChart X={0} Y={1} / {2} discreteoffset={3} barwidth={4} STAT={5}{6} name='VBar{7}';\n",
                                 xSortedColumns.Elements().ElementAt(0).Attribute("colName").Value,
-                                xMeasures.Elements().ElementAt(a).Attribute("colName").Value, testvar1, xscaleoffsetvalue,
+                                xMeasures.Elements().ElementAt(a).Attribute("colName").Value, primaryoption, xscaleoffsetvalue,
                                 xscale2.ToString(CultureInfo.InvariantCulture), chartStatisticValue, additionalgroupvar4, a.ToString());
                         discretelegend += string.Format("'VBar{0}' ", a.ToString());
                     }
