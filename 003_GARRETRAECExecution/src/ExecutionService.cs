@@ -161,7 +161,8 @@ namespace GARRETRA.EC.Execution
                     s_Logger.ErrorFormat(CultureInfo.InvariantCulture, "   InnerException detail: " + ex.InnerException.ToString());
 
                 // Reflection wraps exceptions thrown by the invoked method, so the inner exception
-                // is rethrown to give callers the original error.
+                // is rethrown to give callers the original error, with the request it failed on.
+                (ex.InnerException ?? ex).Data["inData"] = inData;
                 if (ex.InnerException != null) throw ex.InnerException;
                 throw;
             }

@@ -104,6 +104,16 @@ namespace GARRETRA.EC.Data.Tests
         }
 
         [Fact]
+        public void RequestThatCannotBeDispatchedEndsFailed()
+        {
+            string id = m_Engine.Submit(new XElement("Request", new XElement("Producer", new XAttribute("Assembly", "Task"),
+                new XAttribute("Class", "NoSuchProducer"), new XAttribute("Method", "Summary"))), ePriority.Normal);
+
+            SubmitItem item = m_Engine.GetSubmitItemFromRequestId(id).Single();
+            Assert.True(SpinWait.SpinUntil(() => item.Status == eSubmitStatus.Failure, 30000), item.Status.ToString());
+        }
+
+        [Fact]
         public void FilterSortAndSelectRunAsAQueryIntoANewTable()
         {
             var source = new DataSource("Local:SAMPLE.STAFF");

@@ -455,14 +455,14 @@ namespace GARRETRA.EC.Data.Services
         }
 
         /// <summary>
-        /// Parses the failed request's Id out of the exception data but does nothing further with
-        /// it. Malformed inData would throw from here.
+        /// Parses the failed request's Id out of the exception data and marks the request's items
+        /// that still wait for their jobs as failed. Malformed inData would throw from here.
         /// </summary>
         private void OnError(Exception ex)
         {
-            if (ex is ArgumentException)
+            if (ex.Data["inData"] is string)
             {
-                ArgumentException ax = ex as ArgumentException;
+                Exception ax = ex;
 
                 // If the DataItem was pulled from the Engine, it will be part of the error data
                 string inData = ax.Data["inData"] as string;
@@ -479,6 +479,19 @@ namespace GARRETRA.EC.Data.Services
                     if (attr != null)
                     {
                         szRequest = attr.Value;
+                    }
+
+                    lock (m_syncObject)
+                    {
+                        List<SubmitItem> items = szRequest != null ? GetSubmitItemFromRequestId(szRequest) : null;
+                        if (items != null)
+                        {
+                            foreach (SubmitItem item in items)
+                            {
+                                if (item.Status == eSubmitStatus.Requested)
+                                    item.Status = eSubmitStatus.Failure;
+                            }
+                        }
                     }
                 }
             }
