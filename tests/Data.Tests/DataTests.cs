@@ -74,6 +74,23 @@ namespace GARRETRA.EC.Data.Tests
             reader.Close();
         }
 
+        class PairReader : GenericReader
+        {
+            public override void Open() { base.Open(); ColumnCount = 2; }
+        }
+
+        class PairProvider : GenericProvider
+        {
+            public PairProvider() : base(new PairReader()) { }
+            public IList<IDataColumn> Columns() { Open(); int count; return ReadColumns(0, 2, out count); }
+        }
+
+        [Fact]
+        public void ColumnsOfAGenericSourceAreNumberedInOrder()
+        {
+            Assert.Equal(new[] { 0, 1 }, new PairProvider().Columns().Select(c => c.Index));
+        }
+
         [Fact]
         public void ValuesOfARangeOfRowsAreWrittenAsXml()
         {

@@ -147,8 +147,7 @@ namespace GARRETRA.EC.Data.Providers
         #region Private Members
 
         /// <summary>
-        /// Names columns C0, C1 and so on; pageCount only sizes the list, and every column gets
-        /// index 0.
+        /// Names columns C0, C1 and so on, each with its own index; pageCount only sizes the list.
         /// </summary>
         protected virtual IList<IDataColumn> ReadColumns(int startIndex, int pageCount, out int overallCount)
         {
@@ -156,7 +155,7 @@ namespace GARRETRA.EC.Data.Providers
             List<IDataColumn> list = new List<IDataColumn>(pageCount);
             for (int i = 0; i < Data.ColumnCount; i++)
             {
-                DataColumn col = new DataColumn(0, string.Format("C{0}", i), GARRETRAColumnType.DATA_PROVIDER, null);
+                DataColumn col = new DataColumn(i, string.Format("C{0}", i), GARRETRAColumnType.DATA_PROVIDER, null);
                 list.Add(col);
             }
             return list;
