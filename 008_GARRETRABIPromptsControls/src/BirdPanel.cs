@@ -150,9 +150,9 @@ namespace GARRETRA.BI.Prompts.Controls {
         private void UpdateComputedValues() {
             ComputedColumns = ColumnCount;
             ComputedRows = RowCount;
-            // A blank count that fills the whole first row is reset to 0 so at least one item fits
-            // on that row.
-            if (FirstColumnBlankCount >= ComputedColumns) FirstColumnBlankCount = 0;
+            // A blank count that fills the whole first row of a given column count is reset to 0 so
+            // at least one item fits on that row.
+            if (ComputedColumns > 0 && FirstColumnBlankCount >= ComputedColumns) FirstColumnBlankCount = 0;
 
             if (ComputedRows == 0 || ComputedColumns == 0) {
                 int nvis = 0;

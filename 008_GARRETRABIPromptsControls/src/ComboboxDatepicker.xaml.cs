@@ -280,9 +280,9 @@ namespace GARRETRA.BI.Prompts.Controls
                                                                   };
 
         /// <summary>
-        /// Quarter is computed as (month - 1) / 3 + 1 and the neighbours as that value plus or
-        /// minus 1, with no wrap-around. In January, PreviousQuarter is "0". In December,
-        /// NextQuarter is "5".
+        /// Quarter is computed as (month - 1) / 3 + 1, and the neighbours as the quarters three
+        /// months before and after, so PreviousQuarter in January is "4" and NextQuarter in
+        /// December is "1".
         /// </summary>
         private Dictionary<string, string> _QuarterDictionary = new Dictionary<string, string>()
                                                                     {
@@ -293,13 +293,13 @@ namespace GARRETRA.BI.Prompts.Controls
                                                                             ,
                                                                         {
                                                                             Strings.PreviousQuarter,
-                                                                            (GetQuarterOfYear(DateTime.Now) - 1)
+                                                                            GetQuarterOfYear(DateTime.Now.AddMonths(-3))
                                                                                 .ToString()
                                                                             }
                                                                             ,
                                                                         {
                                                                             Strings.NextQuarter,
-                                                                            (GetQuarterOfYear(DateTime.Now) + 1)
+                                                                            GetQuarterOfYear(DateTime.Now.AddMonths(3))
                                                                                 .ToString()
                                                                             }
                                                                             ,
@@ -320,21 +320,21 @@ namespace GARRETRA.BI.Prompts.Controls
                                                                             ,
                                                                         {
                                                                             Strings.NQuartersAgo,
-                                                                            (GetQuarterOfYear(DateTime.Now) - 1)
+                                                                            GetQuarterOfYear(DateTime.Now.AddMonths(-3))
                                                                                 .ToString()
                                                                             }
                                                                             ,
                                                                         {
                                                                             Strings.NQuartersFromNow,
-                                                                            (GetQuarterOfYear(DateTime.Now) + 1)
+                                                                            GetQuarterOfYear(DateTime.Now.AddMonths(3))
                                                                                 .ToString()
                                                                             }
                                                                     };
 
         /// <summary>
         /// Week numbers come from the current culture's calendar rule and first day of week.
-        /// Previous and next are plain plus or minus 1, so the first week gives "0" for
-        /// PreviousWeek.
+        /// Previous and next are the weeks of the dates seven days before and after, so the first
+        /// week gives the last week of the year before for PreviousWeek.
         /// </summary>
         private Dictionary<string, string> _WeekDictionary = new Dictionary<string, string>()
                                                                  {
@@ -345,12 +345,12 @@ namespace GARRETRA.BI.Prompts.Controls
                                                                          ,
                                                                      {
                                                                          Strings.PreviousWeek,
-                                                                         (GetWeekOfYear(DateTime.Now) - 1).ToString()
+                                                                         GetWeekOfYear(DateTime.Now.AddDays(-7)).ToString()
                                                                          }
                                                                          ,
                                                                      {
                                                                          Strings.NextWeek,
-                                                                         (GetWeekOfYear(DateTime.Now) + 1).ToString()
+                                                                         GetWeekOfYear(DateTime.Now.AddDays(7)).ToString()
                                                                          }
                                                                          ,
                                                                      {
@@ -369,12 +369,12 @@ namespace GARRETRA.BI.Prompts.Controls
                                                                          ,
                                                                      {
                                                                          Strings.NWeeksAgo,
-                                                                         (GetWeekOfYear(DateTime.Now) - 1).ToString()
+                                                                         GetWeekOfYear(DateTime.Now.AddDays(-7)).ToString()
                                                                          }
                                                                          ,
                                                                      {
                                                                          Strings.NWeeksFromNow,
-                                                                         (GetWeekOfYear(DateTime.Now) + 1).ToString()
+                                                                         GetWeekOfYear(DateTime.Now.AddDays(7)).ToString()
                                                                          }
                                                                  };
 
@@ -541,8 +541,8 @@ namespace GARRETRA.BI.Prompts.Controls
         /// </summary>
         private string GetDateValue(DateTypes dateType)
         {
-            // This is reached only after OnSelectionChanged has checked that SelectedValue is not
-            // null.
+            // This is reached only after OnSelectionChanged or the LostFocus handler has checked
+            // that SelectedValue is not null.
             if (string.IsNullOrEmpty(SelectedValue.ToString()))
             {
                 return string.Empty;
@@ -601,7 +601,8 @@ namespace GARRETRA.BI.Prompts.Controls
             }
 
             // Text that is exactly an entry of the current type's list counts as valid, and no
-            // further checks run.
+            // further checks run; a relative entry first takes the count from the count box into
+            // its value.
             if
                 (
                 //Day
@@ -629,6 +630,15 @@ namespace GARRETRA.BI.Prompts.Controls
                         Enum.Parse(typeof(DateTypes), DateType).Equals(DateTypes.Year) && _YearDictionary.Keys.Contains(
                              Text.Trim())))
             {
+                if (SelectedValue != null && (Text == Strings.NDaysAgo || Text == Strings.NDaysFromNow ||
+                    Text == Strings.NMonthsAgo || Text == Strings.NMonthsFromNow ||
+                    Text == Strings.NQuartersAgo || Text == Strings.NQuartersFromNow ||
+                    Text == Strings.NWeeksAgo || Text == Strings.NWeeksFromNow ||
+                    Text == Strings.NYearsAgo || Text == Strings.NYearsFromNow))
+                {
+                    UpdateDicValue();
+                    SetValue(ValueProperty, GetDateValue((DateTypes)Enum.Parse(typeof(DateTypes), DateType)));
+                }
                 return;
             }
 
@@ -799,12 +809,12 @@ namespace GARRETRA.BI.Prompts.Controls
                     {
                          {Strings.NDaysAgo,DateTime.Today.AddDays(-number).ToShortDateString()},
                         {Strings.NDaysFromNow,DateTime.Today.AddDays(number).ToShortDateString()},
-                        {Strings.NMonthsAgo,(DateTime.Now.Month-number).ToString()},
-                        {Strings.NMonthsFromNow,(DateTime.Now.Month+number).ToString()},
-                        {Strings.NQuartersAgo,(GetQuarterOfYear(DateTime.Now)-number).ToString()},
-                        {Strings.NQuartersFromNow,(GetQuarterOfYear(DateTime.Now)+number).ToString()},
-                        {Strings.NWeeksAgo,(GetWeekOfYear(DateTime.Now)-number).ToString()},
-                        {Strings.NWeeksFromNow,(GetWeekOfYear(DateTime.Now)+number).ToString()},
+                        {Strings.NMonthsAgo,DateTime.Now.AddMonths(-number).Month.ToString()},
+                        {Strings.NMonthsFromNow,DateTime.Now.AddMonths(number).Month.ToString()},
+                        {Strings.NQuartersAgo,GetQuarterOfYear(DateTime.Now.AddMonths(-3*number)).ToString()},
+                        {Strings.NQuartersFromNow,GetQuarterOfYear(DateTime.Now.AddMonths(3*number)).ToString()},
+                        {Strings.NWeeksAgo,GetWeekOfYear(DateTime.Now.AddDays(-7*number)).ToString()},
+                        {Strings.NWeeksFromNow,GetWeekOfYear(DateTime.Now.AddDays(7*number)).ToString()},
                         {Strings.NYearsAgo,(DateTime.Now.Year-number).ToString()},
                         {Strings.NYearsFromNow,(DateTime.Now.Year+number).ToString()}
                     };
