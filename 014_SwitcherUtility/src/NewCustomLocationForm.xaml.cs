@@ -73,9 +73,18 @@ namespace SwitcherUtility
             }
 
             // An empty Location makes Path.Combine return just the file name, so the check then
-            // looks in the current working directory. Invalid path characters make Path.Combine or
-            // FileInfo throw.
-            FileInfo addinFile = new FileInfo(Path.Combine(Location, "GARRETRA.OfficeAddin.dll"));
+            // looks in the current working directory. A location that is no valid path is shown as
+            // an error, like a missing add-in.
+            FileInfo addinFile;
+            try
+            {
+                addinFile = new FileInfo(Path.Combine(Location, "GARRETRA.OfficeAddin.dll"));
+            }
+            catch (Exception x) when (x is ArgumentException || x is NotSupportedException || x is PathTooLongException)
+            {
+                MessageBox.Show(string.Format("\"{0}\" is not a valid location: {1}", Location, x.Message), "Error", MessageBoxButton.OK, MessageBoxImage.Error);
+                return;
+            }
             if (!addinFile.Exists)
             {
                 string message = string.Format("Unable to find {0}", addinFile.FullName);
